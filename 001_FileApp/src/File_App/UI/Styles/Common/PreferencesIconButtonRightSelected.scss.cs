@@ -1,0 +1,42 @@
+namespace File_App.UI.Styles.Common
+{
+    using global::System;
+    using global::System.Threading.Tasks;
+    using global::System.Collections.Generic;
+    using global::Olive;
+    using global::Zebble;
+    using global::Zebble.Services;
+
+
+    [EscapeGCop("Auto-generated")]
+    [CssSelector("", "Preferences .IconButtonRightSelected")]
+    [CssBody(@"background-color: #32BDD2; font-size: 12px; color: #FFFFFF; padding-bottom: 8px; width: 60px; height: 30px; margin: 5px 0;")]
+    internal class PreferencesIconButtonRightSelectedCssRule : CssRule
+    {
+        /// <summary>
+        /// Succeeds for any view with a Preferences ancestor; the class in the selector is not
+        /// checked in this method.
+        /// </summary>
+        public override bool Matches(View view)
+        {
+            view = CssEngine.FindParentByType<global::UI.Pages.Preferences>(view);
+            if (view == null)
+                return false;
+            return true;
+        }
+
+        public override Task Apply(View view)
+        {
+            view.Css.Height = 30;
+            view.Css.Width = 60;
+            view.Css.Font.Size = 12;
+            view.Css.Padding.Bottom = 8;
+            // Top stays unchanged because null is passed; right becomes 0 and bottom 5, following
+            // the "margin: 5px 0" body.
+            view.Css.Margin(null, 0, 5);
+            view.Css.BackgroundColor = "#32BDD2";
+            view.Css.TextColor = "#FFFFFF";
+            return Task.CompletedTask;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System.Threading.Tasks;
+using Zebble;
+using Zebble.Services;
+using Olive;
+
+namespace File_App.UI.Styles.Common
+{
+    /// <summary>
+    /// Uses the same light Poppins face and normal weight for secondary section titles.
+    /// </summary>
+    [EscapeGCop("Auto-generated")]
+    [CssSelector("App.UI/Styles/Settings.scss:50", ".secondary-section-title")]
+    [CssBody("font-family: \"Poppins-Light.otf#Poppins\"; font-weight: normal;")]
+    class SecondarySectionTitleCssRule : CssRule
+    {
+        /// <summary>
+        /// Always true here, so this rule's matching rests entirely on its selector.
+        /// </summary>
+        public override bool Matches(View view)
+        {
+            
+            return true;
+        }
+
+        public override Task Apply(View view)
+        {
+            view.Css.Font.Name = "Poppins-Light.otf#Poppins";
+            view.Css.Font.Bold = false;
+            
+            return Task.CompletedTask;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+namespace File_App.UI.Styles.Common;
+
+using System.Threading.Tasks;
+using Olive;
+using Zebble;
+using Zebble.Services;
+using global::UI.Pages;
+
+/// <summary>
+/// VideoAdHost SafeArea #ControlOverlay #Counter
+/// background: #595959; border-radius: 15px; width: 30px; height: 30px; text-align: center; vertical-align: middle;
+/// </summary>
+[EscapeGCop("Auto-generated")]
+[CssSelector("App.UI/Styles/Features/Guide.scss:2", "VideoAdHost SafeArea #ControlOverlay #Counter")]
+[CssBody("background: #595959; border-radius: 15px; width: 30px; height: 30px; text-align: center; vertical-align: middle;")]
+internal class VideoAdHostSafeAreaControlOverlayCounterCssRule : CssRule
+{
+    /// <summary>
+    /// Only ancestors are checked, so any view inside ControlOverlay matches, not just the Counter.
+    /// </summary>
+    public override bool Matches(View view) =>
+    	(view = view.FindParentById("ControlOverlay")) != null &&
+    	(view = view.FindParentByType<SafeArea>()) != null &&
+    	(view = view.FindParentByType<VideoAdHost>()) != null;
+
+    public override Task Apply(View view)
+    {
+        
+        view.Css.Height = 30;
+        view.Css.Width = 30;
+        view.Css.BackgroundColor = "#595959";
+        // A 15 radius on a 30-by-30 box makes it a circle.
+        view.Css.BorderRadius = 15;
+        // TextAlignment is set twice to the same Middle value.
+        view.Css.TextAlignment = Alignment.Middle;
+        view.Css.TextAlignment = Alignment.Middle;
+        return Task.CompletedTask;
+    }
+}

@@ -1,0 +1,9 @@
+using Zebble;
+
+/// <summary>
+/// Vertically centred stack.
+/// </summary>
+internal class Middle : Stack
+{
+    public Middle() => this.CenterVertically();
+}

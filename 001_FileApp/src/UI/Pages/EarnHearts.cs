@@ -1,0 +1,6 @@
+namespace UI.Pages;
+
+partial class EarnHearts 
+{
+	public partial class HeartsItem {}
+}

@@ -1,0 +1,6 @@
+namespace UI.Pages;
+
+partial class EarnHearts
+{
+	partial class HeartsItem {}
+}

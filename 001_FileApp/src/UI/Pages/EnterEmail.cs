@@ -1,0 +1,3 @@
+namespace UI.Pages;
+
+partial class EnterEmail {}

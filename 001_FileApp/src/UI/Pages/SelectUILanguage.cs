@@ -1,0 +1,43 @@
+namespace UI.Pages
+{
+	using System.Threading.Tasks;
+	using Olive;
+	using VM.Pages;
+	using Zebble;
+	using Zebble.Services.Css;
+
+	[EscapeGCop("Auto-generated"), SourceCode("Views/Onboarding/SelectUILanguage.zbl")]
+	class SelectUILanguage : OnboardingPage<VM.Pages.SelectUILanguage>
+	{
+		protected override async Task InitializeFromMarkup()
+		{
+			await base.InitializeFromMarkup();
+			// Checked state comes only from the model's UseEnglish and UseNative flags. The tap
+			// handlers just notify the model, which decides which option is selected.
+			var customRadio1 = new CustomRadio
+			{
+				Text = "English"
+			}.Bind(x => x.Checked, () => Model.UseEnglish).Tapped(v =>
+			{
+				Model.TapEnglish();
+			});
+			var vGap1 = new VGap
+			{
+				Xs = true
+			};
+			// The second option's label is the learner's native language name, read from the
+			// model.
+			var customRadio2 = new CustomRadio().Bind(x => x.Checked, () => Model.UseNative).Bind(x => x.Text, () => Model.NativeLanguageName).Tapped(v =>
+			{
+				Model.TapNative();
+			});
+			var primaryButton1 = new PrimaryButton
+			{
+				Text = "Continue",
+				Translate = true
+			}.Tapped(v => Model.TapContinue());
+			await Content.AddRange(customRadio1, vGap1, customRadio2);
+			await Footer.Add(primaryButton1);
+		}
+	}
+}

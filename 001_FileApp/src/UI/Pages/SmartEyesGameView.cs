@@ -1,0 +1,56 @@
+using System.Threading.Tasks;
+using Domain;
+using UI.Modules;
+using UI.Views;
+using Zebble;
+using Zebble.Animation;
+
+namespace UI.Pages
+{
+    /// <summary>
+    /// Image game with no countdown; the score is shown as stars that are updated from the question
+    /// view's CountDown event.
+    /// </summary>
+    public class SmartEyesGameView : GameView
+    {
+        public ImageView QuestionImage = new ImageView().Id("QuestionImage").Scale(0f).Rotation(-35f);
+        public TextView ScoreText = new TextView { Id = "ScoreText" };
+        public ScoreStars ScoreStars = new ScoreStars();
+
+        public override int TimePerQuestion => 0;
+
+        /// <summary>
+        /// An empty countdown stops the base timer from running.
+        /// </summary>
+        protected override Task CountDown(System.Threading.CancellationToken token) => Task.CompletedTask;
+
+        protected override GameQuestionView CreateQuestionView() => new SmartEyesQuestionView();
+
+        public override float GetMaxQuestionHeight() => base.GetMaxQuestionHeight() - 100;
+
+        public override async Task OnInitializing()
+        {
+            await base.OnInitializing();
+            await MediaContainer.Add(QuestionImage.Height(Length.AutoStartegy.FitContent));
+            // CountDown is reached through SmartEyesQuestionView itself, not through this page's
+            // question view instance.
+            SmartEyesQuestionView.CountDown.Handle(x => ScoreStars.UpdateScore(x));
+            await Body.Add(ScoreText);
+        }
+
+        public override async Task OnPreRender()
+        {
+            await base.OnPreRender();
+            // The media area keeps 280 of the scroller height for the stars and the 130-high
+            // question area.
+            MediaContainer.Height.BindTo(BodyScrollerWrapper.Height, a => a - 280f);
+
+            await QuestionsWrapper.AddBefore(ScoreStars);
+            QuestionsWrapper.Height(130);
+        }
+
+        protected override bool SupportsPronounciation => false;
+
+        protected override bool UsesImages => true;
+    }
+}

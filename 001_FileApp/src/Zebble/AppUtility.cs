@@ -1,0 +1,27 @@
+using Android.App;
+using Android.Content;
+using Android.Net;
+
+namespace Zebble
+{
+    public static class AppUtility
+    {
+        /// <summary>
+        /// Opens the URI with a system view intent. Any failure, such as no app handling it, shows
+        /// an alert instead of throwing.
+        /// </summary>
+        public static void DoOpen(string URI)
+        {
+            try
+            {
+                var intent = new Intent(Intent.ActionView);
+                intent.SetData(Uri.Parse(URI));
+                UIRuntime.CurrentActivity.StartActivity(intent);
+            }
+            catch
+            {
+                Alert.Show("Application does not exist");
+            }
+        }
+    }
+}

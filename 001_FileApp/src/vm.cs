@@ -1,0 +1,8 @@
+using Zebble.Mvvm;
+
+/// <summary>
+/// Empty view model.
+/// </summary>
+class vm : ViewModel
+{
+}

@@ -1,0 +1,5 @@
+namespace Domain;
+/// <summary>
+/// A card with no word, so Learning is always null.
+/// </summary>
+public class EmptyCard() : Card(learning: null) { }

@@ -1,0 +1,7 @@
+namespace Domain
+{
+    public interface IFriendSeenMessage
+    {
+        string Key { get; set; }
+    }
+}

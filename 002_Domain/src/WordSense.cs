@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Newtonsoft.Json;
+using Olive;
+using SolveRio;
+
+namespace Domain
+{
+    /// <summary>
+    /// One meaning of a Word. JSON uses short keys, so renaming a key stops existing data from
+    /// mapping onto these properties.
+    /// </summary>
+    public class WordSense : IPlayableContent
+    {
+        /// <summary>
+        /// Not serialized, so it is null after deserialization until Link is called. IsPhrase and
+        /// GetAiImageUrl read it.
+        /// </summary>
+        [JsonIgnore] public Word Word;
+
+        [JsonProperty("id")]public string ID {get;set;}
+
+        [JsonProperty("de")] public string Definition { get; set; }
+
+        [JsonProperty("do")]public string Domain {get;set;}
+
+        [JsonProperty("ty")] public string Type { get; set; }
+
+        [JsonProperty("ex")] public string Examples { get; set; }
+
+        [JsonProperty("use")]public string Usage {get;set;}
+
+        [JsonProperty("co")]public string Context {get;set;}
+
+        [JsonProperty("fo")]public string Format {get;set;}
+
+        [JsonProperty("sy")]public string Synonyms {get;set;}
+
+        [JsonProperty("op")]public string Opposite {get;set;}
+
+        [JsonProperty("gr")]public string Grammar {get;set;}
+
+        [JsonProperty("re")]public string Regulation { get; set; }
+
+        /// <summary>
+        /// The word is British
+        /// </summary>
+        /// <value><c>true</c> if british; otherwise, <c>false</c>.</value>
+        [JsonProperty("br")]public bool British { get; set; }
+
+        [JsonProperty("tp")]public string Tips { get; set; }
+
+        /// <summary>
+        /// The word is American
+        /// </summary>
+        /// <value><c>true</c> if american; otherwise, <c>false</c>.</value>
+        [JsonProperty("am")]public bool American { get; set; }
+
+        [JsonProperty("cl")]public string[] Collocations { get; set; }
+
+        public WordSense Link(Word word)
+        {
+            Word = word;
+            return this;
+        }
+
+        public string GetTips()
+        {
+            // Joining and then splitting on commas breaks multi-label fields into single labels.
+            // For example, Context "formal, US" gives "Formal" and "US". Domain is left out for
+            // phrases.
+            var result = new[] { Domain.Unless(IsPhrase()), Regulation, Context, Usage }
+                .Trim()
+                .ToString(", ")
+              .Split(',')
+              .Trim()
+              .Except("Modern", "General", "Neutral")
+              .Select(x => x.CapitaliseFirstLetter())
+              .Distinct()
+              .ToList();
+
+            if (result.Contains("Northern Ireland")) result.Replace("Northern Ireland", "N. Ireland");
+            if (result.Contains("United Kingdom")) result.Replace("United Kingdom", "UK");
+            if (result.Contains("United States of America")) result.Replace("United States of America", "USA");
+            if (result.Contains("United States")) result.Replace("United States", "USA");
+            if (result.Contains("US")) result.Replace("US", "USA");
+            if (IsPhrase()) result.Remove("Idiomatic");
+
+            // When both UK and USA are present, both are removed and neither is shown.
+            if (result.Contains("UK") && result.Contains("USA"))
+            {
+                result.Remove("UK");
+                result.Remove("USA");
+            }
+
+            // Distinct runs again because renaming can merge labels: "US" and "United States" both
+            // become "USA".
+            return result.Distinct().ToString(", ");
+        }
+
+        public ProTip[] GetUsageTips(bool includeCollocations = true)
+        {
+            var result = ProTip.ParseAll(Tips, this);
+
+            if (includeCollocations)
+            {
+                var collocs = Collocations.Trim().Distinct().Take(3).Select(x => "◆ " + x.CapitaliseFirstLetter())
+                    .ToLinesString();
+
+                if (collocs.HasValue())
+                {
+                    var newItem = new ProTip(this) { Title = "Collocations", Description = "It often appears as:", Example = collocs };
+
+                    // Collocations become the third tip when more than two tips exist. With five
+                    // parsed tips, they land at index 2.
+                    if (result.Count > 2) result.Insert(2, newItem);
+                    else result.Add(newItem);
+                }
+            }
+
+            return result.ToArray();
+        }
+
+        /// <summary>
+        /// This is the longest line of Examples, or empty when there is none.
+        /// </summary>
+        public string GetPrimaryExample() => Examples.OrEmpty().ToLines().Trim().WithMax(x => x.Length).OrEmpty();
+
+        public string GetAudioText()
+        {
+            // Gives, for example, "Very large. For example, An enormous house." With no example,
+            // only the definition is read.
+            return Definition + GetPrimaryExample().WithPrefix(". For example, ");
+        }
+
+        public WordSense Normalize()
+        {
+            Definition = Definition.FormatAsParagraph();
+
+            return this;
+        }
+
+        public bool IsPhrase()
+        {
+            // The type alone decides for idioms and phrases. Otherwise a linked Word is needed,
+            // and its text must appear as a whole word in Domain.
+            if (Type.IsAnyOf("idiom", "phrasal verb", "phrase")) return true;
+            if (Word == null) return false;             
+            if (Domain.IsEmpty()) return false;
+
+            return Domain.ContainsWholeWord(Word.Text, false);
+        }
+
+        public string VerifiedImageUrl() => UrlDiscovery.GetImagesVerifiedUrl(ID);
+
+        public string AiImageUrl(bool blurred) => UrlDiscovery.GetImagesAIUrl(ID, blurred);
+
+        public string GetAiImageUrl() => AiImageUrl(PhotoPolice.ShouldBlur(Word));
+    }
+}
