@@ -1,4 +1,7 @@
-class SolveRioButton : SolveRioTextView
+using Domain;
+namespace Zebble;
+
+public class SolveRioButton : SolveRioTextView
 {
 	public SolveRioButton() => this.Width(Length.AutoStrategy.Container).Height(Length.AutoStrategy.Content).Dense(false).Sm().TextAlignment(Alignment.Center);
 
@@ -27,15 +30,17 @@ static class ButtonExtensions
 	   => @this.Set(x => x.Dense = value);
 }
 
-class PrimaryButton : SolveRioButton
+public class PrimaryButton : SolveRioButton
 {
 	public PrimaryButton()
 	{
 		this.BackgroundColor(SolveRioColors.Violet).TextColor(SolveRioColors.White);
 	}
+
+	public PrimaryButton(string text) : this() => Text = text;
 }
 
-class SecondaryButton : SolveRioButton
+public class SecondaryButton : SolveRioButton
 {
 	public SecondaryButton()
 	{

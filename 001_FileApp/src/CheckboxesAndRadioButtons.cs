@@ -1,3 +1,4 @@
+using UI;
 abstract class Mark : Row
 {
 	protected readonly Icon BG = new Icon().Set(x => x.Sm = true);

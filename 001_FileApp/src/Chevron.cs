@@ -1,3 +1,4 @@
+using Domain;
 class Chevron : Icon
 {
 	public bool completed, active;

@@ -1,4 +1,4 @@
-abstract class SeparateBy<TSeparator> : Stack where TSeparator : View, new()
+public abstract class SeparateBy<TSeparator> : Stack where TSeparator : View, new()
 {
 	public SeparateBy() => this.Width(Length.AutoStrategy.Container).Height(Length.AutoStrategy.Content);
 
@@ -18,7 +18,7 @@ class VSeparateBy<TSeparator> : SeparateBy<TSeparator> where TSeparator : View, 
 	public VSeparateBy() => this.Set(x => x.Direction = RepeatDirection.Vertical);
 }
 
-class HSeparateBy<TSeparator> : SeparateBy<TSeparator> where TSeparator : View, new()
+public class HSeparateBy<TSeparator> : SeparateBy<TSeparator> where TSeparator : View, new()
 {
 	public HSeparateBy() => this.Set(x => x.Direction = RepeatDirection.Horizontal);
 }

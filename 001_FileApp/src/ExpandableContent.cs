@@ -1,3 +1,4 @@
+using SolveRio;
 using System.Linq;
 using System.Threading.Tasks;
 using Domain;

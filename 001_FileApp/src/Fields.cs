@@ -1,7 +1,10 @@
+using UI;
 using Domain;
 using Olive;
 using System.Threading.Tasks;
 using Zebble;
+
+namespace Zebble;
 
 class SwitchGroup : Row
 {
@@ -52,6 +55,12 @@ class Toggle : SwitchGroup
             On.Checked = value;
         }
     }
+
+    /// <summary>
+    /// The last value set. Setting it also sets Checked; taps do not change it.
+    /// </summary>
+    public bool Value { get => value; set => Checked = this.value = value; }
+    bool value;
 }
 
 class Switch : SolveRioButton
@@ -99,7 +108,7 @@ class IconSwitch : Icon
     public bool Checked { set => this.BackgroundColor(value ? SolveRioColors.Turquoise : SolveRioColors.Shade2); }
 }
 
-class Gap : Canvas
+public class Gap : Canvas
 {
     public Gap() => this.Size(Length.Auto);
 }
@@ -108,7 +117,7 @@ class Gap : Canvas
 /// Each size setter ignores the assigned value, so assigning false still applies that width. When
 /// several are set, the last one wins. The default width is 15.
 /// </summary>
-class HGap : Gap
+public class HGap : Gap
 {
     public bool Xxxl { set => this.Width(90); }
     public bool Xxl { set => this.Width(45); }
@@ -193,7 +202,7 @@ static class VGapExtensions
 /// The size setters replace the padding on all four sides. For example, Lg gives 22.5 on every edge
 /// instead of the default 15.
 /// </summary>
-class Spacer : Stack
+public class Spacer : Stack
 {
     public bool Xxxl { set => this.Padding(All: 90); }
     public bool Xxl { set => this.Padding(All: 45); }
@@ -276,7 +285,7 @@ class FittedVSpacer : VSpacer
 
 class Filler : Gap { }
 
-class Body : Stack
+public class Body : Stack
 {
     /// <summary>
     /// An absolutely positioned strip whose height comes from VGap, 15 by default.
@@ -336,7 +345,7 @@ class BorderedFrame : Stack
     public BorderedFrame() => this.BackgroundColor(SolveRioColors.Frame).Border(1, color: SolveRioColors.Shade1).BorderRadius(3);
 }
 
-class ContentFrame : Spacer
+public class ContentFrame : Spacer
 {
     public ContentFrame() => this.BackgroundColor(SolveRioColors.Frame).BorderRadius(15).Border(1, color: SolveRioColors.Shade1);
 }
@@ -345,7 +354,7 @@ class ContentFrame : Spacer
 /// Children are laid out left to right and may draw outside the row. SwitchGroup turns clipping
 /// back on so its rounded corners cut the buttons.
 /// </summary>
-class Row : Stack
+public class Row : Stack
 {
     public Row()
     {
@@ -365,7 +374,7 @@ class FittedRow : Row
     }
 }
 
-class Center : Row
+public class Center : Row
 {
     public Center() => HorizontalAlignment = HorizontalAlignment.Center;
 }
@@ -374,7 +383,7 @@ class Center : Row
 /// A full-screen dimmed layer. It starts invisible and ignored so it never blocks touches while
 /// hidden.
 /// </summary>
-class Backstage : Canvas
+public class Backstage : Canvas
 {
     public Backstage()
     {

@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using Zebble;
+using UI;
 
 internal class FittedMiddle : Middle
 {

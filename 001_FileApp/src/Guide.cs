@@ -5,7 +5,6 @@ using Domain;
 using Zebble.Mvvm;
 using VM.Components;
 using VM.Pages;
-using AU;
 using System.Linq;
 using SkiaSharp;
 using Olive;
@@ -15,7 +14,7 @@ using Guide_vm = VM.Components.Guide;
 /// Full-screen overlay that dims the page, cuts a rounded hole over the guide target and places the
 /// mascot bubble above or below it.
 /// </summary>
-internal class Guide : Backstage, ITemplate<Guide_vm>
+public class Guide : Backstage, ITemplate<Guide_vm>
 {
     bool IsActualShowing;
 

@@ -116,6 +116,11 @@ public class Icon : SolveRioImage
 		base.Dispose();
 	}
 
+	/// <summary>
+	/// The path of the named icon in the current theme.
+	/// </summary>
+	public static string Url(string iconName) => DoUrl(DefaultThemeFolder, iconName);
+
 	static string DoUrl(string themeFolder, string iconName)
 	{
 		// An empty name yields null so no path is set for an unset icon or placeholder.

@@ -3,6 +3,8 @@ using System.Threading.Tasks;
 using Domain;
 using Zebble;
 
+namespace Zebble;
+
 /// <summary>
 /// Stack sized to its content, shown faded while disabled.
 /// </summary>

@@ -39,7 +39,7 @@ internal class Lottie : Canvas
     protected static async Task<string> Download(string file)
     {
         // The file name is appended to a fixed base, so File must be a path relative to it.
-        return (await Device.Network.FromCacheOrDownload(("https://cdn.vocab.example/animation/" + file).AsUri(), 2, 30))
+        return (await Device.Network.FromCacheOrDownload((SolveRio.ConfiguredEndpoints.Of("cdn", "https://cdn.vocab.example") + "/animation/" + file).AsUri(), 2, 30))
             .ToString(Encoding.UTF8);
     }
 }

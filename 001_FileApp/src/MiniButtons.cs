@@ -1,3 +1,4 @@
+using Domain;
 class NavBarButton : SolveRioButton
 {
 	/// <summary>

@@ -1,4 +1,5 @@
-class NavBar : Row
+using Domain;
+public class NavBar : Row
 {
     const float CharWidthEstimate = 12.5f;
     public string Title

@@ -1,3 +1,5 @@
+using Domain;
+using UI.Templates;
 abstract class OnboardingPage : NavbarPageEmpty
 {
     const int Margins = 70;

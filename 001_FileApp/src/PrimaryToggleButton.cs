@@ -1,3 +1,4 @@
+using Domain;
 class PrimaryToggleButton : PrimaryButton
 {
 	public bool IsSelected

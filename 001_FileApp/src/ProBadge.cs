@@ -2,6 +2,8 @@ using System.Threading.Tasks;
 using Zebble;
 using Zebble.Billing;
 
+namespace Zebble;
+
 class ProBadge : ImageView
 {
 	public bool Required { get => required; set { required = value; SetIgnored(); } } bool required = true;

@@ -1,3 +1,4 @@
+using Domain;
 class ProgressBar : Canvas
 {
     float ratio;

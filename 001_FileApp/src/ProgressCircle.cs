@@ -1,3 +1,5 @@
+using SkiaSharp;
+using Domain;
 class ProgressCircle : Canvas
 {
     float fillPercentage;
@@ -28,6 +30,7 @@ class ProgressCircle : Canvas
 
     public float FillPercentage
     {
+        get => fillPercentage;
         set
         {
             value = value.LimitWithin(0, 100);

@@ -1,6 +1,8 @@
 using Zebble;
 
-internal class SafeArea : Stack
+namespace Zebble;
+
+public class SafeArea : Stack
 {
     bool noBottomInset, noTopInset;
 

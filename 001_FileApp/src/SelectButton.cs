@@ -1,3 +1,4 @@
+using Domain;
 abstract class SelectButton : Row
 {
 	public readonly ButtonIcon Prefix = new();

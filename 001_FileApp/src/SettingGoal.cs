@@ -1,3 +1,7 @@
+using UI.Pages;
+using UI.Modules;
+using UI.Templates;
+using Domain;
 class SettingGoal : NavbarPageEmpty
 {
     public class LittleLottie : Lottie

@@ -1,6 +1,5 @@
 using Zebble;
 using Zebble.Plugin;
-using Zebble.Plugin.Carousel;
 using Olive;
 using Domain;
 using System.Threading.Tasks;

@@ -28,7 +28,7 @@ class SolveRioWaiting
             // Backstage and indicator are added to Root once, on first show, and reused
             // afterwards.
             if (Indicator.Parent == null)
-                await Root.AddRange(new View[] { Backstage, Indicator });
+                await View.Root.AddRange(new View[] { Backstage, Indicator });
 
             await UIWorkBatch.Run(async () =>
             {

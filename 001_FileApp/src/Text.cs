@@ -1,13 +1,16 @@
+using Domain;
 using Zebble;
 using System;
 using System.Threading.Tasks;
+
+namespace Zebble;
 
 class InstructionText : Light
 {
     public InstructionText() => this.TextColor(Domain.SolveRioColors.Grape.OrIfDark(Domain.SolveRioColors.Eggplant3)).Lg();
 }
 
-class Bold : SolveRioTextView
+public class Bold : SolveRioTextView
 {
     public Bold(string text = null) => this.Bold().Text(text).On(x => x.LongPressed, OnLongPressed);
 

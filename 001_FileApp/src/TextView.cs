@@ -141,7 +141,7 @@ static class SolveRioTextViewExtensions
     public static T Xxs<T>(this T @this) where T : SolveRioTextView => @this.Set(x => x.Xxs = true);
 }
 
-class Regular : SolveRioTextView
+public class Regular : SolveRioTextView
 {
     public Regular() => this.Regular();
 }
@@ -164,7 +164,7 @@ class ListTitle : Regular
     public ListTitle() => this.Sm().Wrap();
 }
 
-class Title : Bold
+public class Title : Bold
 {
     public Title() => this.Xl().TextAlignment(Alignment.Center);
 }

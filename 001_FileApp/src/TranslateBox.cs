@@ -1,3 +1,4 @@
+using Domain;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;

@@ -1,3 +1,5 @@
+using UI.Pages;
+using Domain;
 class UiLangSelection : OnboardingPage
 {
     public RadioButton EnglishCanvas = new();
@@ -75,7 +77,7 @@ class UiLangSelection : OnboardingPage
             return Nav.Forward<LearningGoal>();
         }
         else
-            return Challenge.Launch();
+            return VM.Pages.Challenge.Launch();
     }
 
     public override async Task OnInitializing()
@@ -171,7 +173,7 @@ class UiLangSelection : OnboardingPage
         else if ((IsFromOnboarding && !SkipGoalPage))
             await Nav.Forward<LearningGoal>();
         else
-            await Challenge.Launch();
+            await VM.Pages.Challenge.Launch();
     }
 
     /// <summary>

@@ -1,3 +1,7 @@
+using Domain.Services;
+using Domain;
+using UI.Modules;
+using System.IO;
 class VideoWordBackground : WordBackground
 {
     /// <summary>

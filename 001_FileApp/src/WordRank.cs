@@ -1,3 +1,4 @@
+using Domain;
 class WordRank : Floating
 {
     Bindable<string> ItemType => Item.Get(x => x?.Type.ToString().ToLower());

@@ -3,9 +3,9 @@ using Olive;
 
 namespace Domain;
 
-public class BaseGift(DateTime activationDate)
+public class BaseGift(DateTime achievedAt)
 {
-    public DateTime ActivationDate { get; private set; } = activationDate;
+    public DateTime ActivationDate { get; private set; } = achievedAt;
     public static Action GiftClaimed;
 
     /// <summary>
@@ -34,14 +34,14 @@ public class BaseGift(DateTime activationDate)
     public bool AlreadyClaimed() => ActivationDate != default;
 }
 
-class UnlimitedHeartsGift(DateTime activationDate) : BaseGift(activationDate)
+class UnlimitedHeartsGift(DateTime achievedAt) : BaseGift(achievedAt)
 {
     public override int Duration => 30;
 
     public override void Claim()
     {
         // Hearts are earned before the base claim, so GiftClaimed listeners see them.
-        HeartTransaction.Earn(HeartTransaction.Milestone, isAchievement: true, $"{ShortGuid.NewGuid()}");
+        HeartTransaction.Earn(HeartTransaction.Milestone, notify: true, $"{ShortGuid.NewGuid()}");
         base.Claim();
     }
 
@@ -60,7 +60,7 @@ class ExamsGift(DateTime activationDate) : BaseGift(activationDate)
     public override RestrictedSection[] AccessibleSections => [RestrictedSection.Exams];
 }
 
-class CertificateGift(DateTime activationDate) : BaseGift(activationDate)
+class CertificateGift(DateTime achievedAt) : BaseGift(achievedAt)
 {
 }
 

@@ -10,6 +10,11 @@ namespace Domain
         protected readonly ConcurrentQueue<Card> Remaining = new ConcurrentQueue<Card>();
         protected Card Current, Next, ShowingCard;
 
+        /// <summary>
+        /// The AI chat challenges the review badge adds to the due learnings.
+        /// </summary>
+        public static int AiLearningCount = 0;
+
         public virtual bool IsEmpty() => false;
 
         protected Cards() { }

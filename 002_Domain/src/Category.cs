@@ -47,6 +47,8 @@ namespace Domain
 
         [JsonIgnore]
         public ConcurrentList<Subject> LikedStuff { get; set; } = new ConcurrentList<Subject>();
+
+        public List<WordList> GetLikedWordLists() => LikedStuff.Select(x => (WordList)x.WordsSense).ToList();
         
         public bool IsFullyLoaded()
         {

@@ -57,5 +57,11 @@ namespace Domain
             .ExceptNull().ToArray();
 
         internal static bool Includes(Word word) => Hash.Contains(word.Text.ToLower());
+
+        /// <summary>
+        /// Counts per band of 1000 ranks: rank 1500 rounds up to 2000, which falls in band 2. Bands
+        /// with no common words return 0.
+        /// </summary>
+        internal static int InRange(int range) => Words.Count(v => v.Rank.RoundUpToNearest(1000) / 1000 == range);
     }
 }

@@ -22,7 +22,7 @@ namespace Domain
             // the same url and share a cache entry.
             var code = EncryptionHelper.Encrypt(tip.Example, true).ToBase64String();
 
-            var url = "https://images.example/tips?for=" + code.UrlEncode();
+            var url = SolveRio.ConfiguredEndpoints.Of("images", "https://images.example") + "/tips?for=" + code.UrlEncode();
             // Checked before the download because downloading fills the cache, and the result
             // tells whether the image already existed.
             var cached = url.AsUri().InCache().Exists();

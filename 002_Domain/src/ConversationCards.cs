@@ -1,5 +1,5 @@
 using Olive;
-using Scenarios;
+using static Domain.Scenarios;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

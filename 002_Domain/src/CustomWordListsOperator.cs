@@ -106,7 +106,7 @@ namespace Domain
                 Details = new SubjectDetail(),
                 ParentCategory = parent ?? Personalization.GetCategory(CategoryType.Custom),
                 CustomWordListId = list.ID,
-                IconName = list?.Name?.StartsWith("Favo") == true ? "heartFilled" : list.WordsSense.Values.OrEmpty().WithMin(x => x?.Rank)?.AiImageUrl(absolute: false)
+                IconName = list?.Name?.StartsWith("Favo") == true ? "heartFilled" : list.WordsSense.Values.OrEmpty().WithMin(x => x?.Rank)?.GetAiImageUrl()
             };
         }
 

@@ -44,6 +44,13 @@ namespace Domain
 
         public int Day(DateTime day) => (int)day.Subtract(BigBang).TotalDays;
 
+        static int TargetPointsPerDay => (GoalSetting.Current.Time) * 60;
+
+        /// <summary>
+        /// Percent of the daily goal. For example, a 20-minute goal with 600 seconds gives 50.
+        /// </summary>
+        public int ProgressToday => 100 * Today / TargetPointsPerDay;
+
         public int Today
         {
             // Reading today stores a zero entry for today if none exists.

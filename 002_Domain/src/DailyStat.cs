@@ -30,6 +30,15 @@ namespace Domain
         public static DailyStat Of(DateTime date) => new DailyStat(date);
 
         /// <summary>
+        /// Removes the stats of every day: they all sit in the flag folder's DailyStat subfolder.
+        /// </summary>
+        public static void DeleteAll()
+        {
+            var folder = new System.IO.DirectoryInfo(System.IO.Path.Combine(StorageManager.Flag.FullName, Suffix));
+            if (folder.Exists) folder.Delete(recursive: true);
+        }
+
+        /// <summary>
         /// For example, 5 March 2024 gives "2024-03-05".
         /// </summary>
         static string FileName(DateTime date) => date.ToString("yyyy-MM-dd");

@@ -61,9 +61,9 @@ namespace Domain
         /// Direct MP4 download link, as opposed to the embeddable page link built by
         /// WebFrameCloudflare.
         /// </summary>
-        static string CloudflareDownloadLink(string id) => "https://customer-" + CloudflareAccount + ".cloudflarestream.com/" + id + "/downloads/default.mp4";
+        static string CloudflareDownloadLink(string id) => SolveRio.ConfiguredEndpoints.Of("video", "https://customer-" + CloudflareAccount + ".cloudflarestream.com") + "/" + id + "/downloads/default.mp4";
         protected static Uri Cloudflare(string id) => (WebFrameCloudflare(id) ?? "").AsUri();
-        protected static string WebFrameCloudflare(string id) => "https://customer-" + CloudflareAccount + ".cloudflarestream.com/" + id;
+        protected static string WebFrameCloudflare(string id) => SolveRio.ConfiguredEndpoints.Of("video", "https://customer-" + CloudflareAccount + ".cloudflarestream.com") + "/" + id;
 
         /// <summary>
         /// Unknown language codes get the English video.

@@ -47,5 +47,30 @@ namespace Domain
                 UrlHash = split[3]
             };
         }
+
+        internal static async Task Create(FreeDeal deal, string url)
+        {
+            // Starts the new period when the latest existing one expires, or now if that is later.
+            // This way periods stack instead of overlapping. For example, a claim made while 3
+            // days remain starts in 3 days.
+            var periodStart = User.Current.GetFreeDeals().MaxOrDefault(x => x.Expiry).Max(DateTime.UtcNow);
+
+            var agreement = new FreeProAgreement
+            {
+                DealId = deal.Id,
+                From = periodStart,
+                Days = deal.DaysFree,
+                Url = url,
+                UrlHash = url.ToIOSafeHash()
+            };
+
+            // Appends the new agreement to the "|"-separated list of earlier ones.
+            User.Current.FreeDeals = User.Current.FreeDeals.WithSuffix("|") + agreement?.ToString();
+
+            // Queues the message before saving the user file. If the queue send throws, the save
+            // is skipped.
+            await AmazonSqs.Send(new FreeDealQueueMessage(agreement));
+            await UserFile.Save();
+        }
     }
 }

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 
 namespace Domain
 {
@@ -16,6 +17,24 @@ namespace Domain
         public static FileInfo InCache(this Uri url) => UserSession.Cache.GetFile(url.ToString().ToSafeFileName());
 
         public static T FromJson<T>(this FileInfo file) => file.ReadAllText().DeserializeJson<T>();
+
+        public static async Task Report(this Exception ex)
+        {
+            // Download failures only show a toast and are not logged; other errors are logged with
+            // no toast.
+            if (ex.IsNetworkRelated() || ex.ToString().Contains("Failed to download"))
+            {
+                try { Zebble.Mvvm.DialogViewModel.Current.Toast("A download operation failed. Do you have reliable network access?"); } catch { }
+            }
+            else Log.For(typeof(GeneralExtensions)).Error(ex);
+        }
+
+        /// <summary>
+        /// Only adults get dirty or adult words in the results.
+        /// </summary>
+        public static Word[] SafeSearch(this string value) => Words.Search(value, UserSession.Current.IsAdult);
+
+        public static Word[] SafeSearchInTranslation(this string value) => Translation.Search(value, UserSession.Current.IsAdult);
 
         public static bool ISGoogleAccountRelated(this Exception ex)
         {

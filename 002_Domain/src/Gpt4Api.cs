@@ -23,7 +23,7 @@ public class Gpt4Api : IChatApi
     /// <returns>The response from the API as a string</returns>
     public Task<string> GetResponse(Message[] messages, Guid version)
     {
-        var uri = "https://auth.learner-chat.example/api/chat/chat";
+        var uri = SolveRio.ConfiguredEndpoints.Of("chat", "https://auth.learner-chat.example") + "/api/chat/chat";
         // Messages travel JSON-encoded in the query string, so long chats make long URLs; the user
         // id and ticket go with every call.
         var url = uri + "?model=gpt-4o&userId=" + user.UserId + "&ticket=" + user.Ticket + "&messages=" + JsonConvert.SerializeObject(messages).UrlEncode();

@@ -69,11 +69,19 @@ public class HeartTransaction
         DescriptionFormatter = (_, total) => $"You have met a milestone, {"heart".ToCountString(total)} rewarded for it."
     };
 
+    public static readonly Type Share = new Type
+    {
+        Method = nameof(Share),
+        Key = nameof(Share) + "_{0}",
+        Amount = 1,
+        DescriptionFormatter = (_, _) => $"You have shared a story on Instagram, a heart rewarded for it."
+    };
+
     /// <summary>
     /// Keyed by Method; stored records whose method is missing here will throw wherever ItemType is
     /// read.
     /// </summary>
-    static readonly Dictionary<string, Type> Types = new[] { DailyFree, Friend, Ad, Discover, Milestone }.ToDictionary(x => x.Method, x => x);
+    static readonly Dictionary<string, Type> Types = new[] { DailyFree, Friend, Ad, Discover, Milestone, Share }.ToDictionary(x => x.Method, x => x);
 
     public static event Action HeartsChanged;
     public static event Action<(int totalAvailable, string reason)> HeartsRefilled;

@@ -6,6 +6,8 @@ namespace Domain
 {
     public static class Knowledge
     {
+        public static readonly AsyncEvent Changed = new AsyncEvent();
+
         /// <summary>
         /// A new provider is built on each access, so every call reads whichever user
         /// UserSession.Current holds at that moment.

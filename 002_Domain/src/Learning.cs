@@ -36,6 +36,14 @@ namespace Domain
 
         public WordType Type() => Word.Type;
 
+        public Learning() { }
+
+        protected Learning(Word word)
+        {
+            WordId = word.ID;
+            Word = word;
+        }
+
         public static Learning CreateNew(Word word) => new Learning { WordId = word.ID, Word = word };
 
         public DateTime DateFirstExposed() => BigBang.AddDays(DayFirstExposed);
@@ -218,6 +226,27 @@ namespace Domain
         }
 
         public bool EverLearnt() => RememberCount > 0;
+
+        public bool IsEverLearnt() => RememberCount > 0 || LookUpCount > 2;
+
+        public string VisualizeProgress()
+        {
+            if (!IsEverLearnt())
+                return $@"<font class=""progress-back"" color=""{SolverioColors.Red}"">NEW!</font>";
+
+            var total = Delays.Length - 1;
+            int owned = RememberCount;
+            // Any look-up shows at least one filled block, and the bar never goes past the last
+            // delay.
+            owned = owned.LimitMin(LookUpCount > 0 ? 1 : 0).LimitMax(total);
+            if (UserSession.Knowledge.CertainlyIncludes(Word)) owned = total;
+            var front = Enumerable.Range(0, owned).Select(x => "▀ ").ToString("");
+            var back = Enumerable.Range(0, total - owned).Select(x => "▀ ").ToString("");
+
+            var backColor = UI.UIContext.IsDark() ? SolverioColors.DarkC : "#e0e0e0";
+
+            return front + $@"<font class=""progress-back"" color=""{backColor}"">{back}</font>";
+        }
 
         public bool NeverLearnt() => RememberCount == 0;
 

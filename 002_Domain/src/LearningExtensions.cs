@@ -78,7 +78,7 @@ namespace Domain
             if (learning == null) return string.Empty;
 
             // An explicit knowledge mark outranks any review history.
-            if (UserSession.Knowledge.Of(learning.Word) == WordKnowledge.AlreadyMarked)
+            if (UserSession.Knowledge.Of(learning.Word) == WordKnowledge.Knew)
                 return "Already knew";
 
             if (UserSession.Knowledge.Of(learning.Word) == WordKnowledge.ToLearn && learning.NeverLearnt())

@@ -42,8 +42,8 @@ public class Milestone(int id, string target, string reward, string description,
 
 class GoalMilestone : Milestone
 {
-    public GoalMilestone(int id, string target, string reward, string description, bool achieved, BaseGift gift = null, string imageSource = null)
-        : base(id, target, reward, description, achieved, gift, imageSource)
+    public GoalMilestone(int value, string title, string subtitle, string description, bool achieved, BaseGift gift = null, string imageMarkup = null)
+        : base(value, title, subtitle, description, achieved, gift, imageMarkup)
     {
         User.GoalChanged += GoalChanged;
         // Checked at once against the current goal, not only on later changes.
@@ -75,10 +75,10 @@ class UncoverMilestone : Milestone
 {
     public readonly int UncoverLimit;
 
-    public UncoverMilestone(int id, string target, string reward, string description, bool achieved, int uncoverLimit, BaseGift gift = null, string imageSource = "")
-        : base(id, target, reward, description, achieved, gift, imageSource)
+    public UncoverMilestone(int value, string title, string subtitle, string description, bool achieved, int wordsCount, BaseGift gift = null, string imageMarkup = "")
+        : base(value, title, subtitle, description, achieved, gift, imageMarkup)
     {
-        UncoverLimit = uncoverLimit;
+        UncoverLimit = wordsCount;
         Progress.ProgressChanged += UncoverCountChanged;
         UncoverCountChanged();
     }

@@ -10,7 +10,7 @@ namespace Domain;
 public abstract class OpenAITranscriptionsApi : OpenAIApi
 {
     string Model;
-    const string RequestUri = "https://api.openai.com/v1/audio/transcriptions";
+    static readonly string RequestUri = SolveRio.ConfiguredEndpoints.Of("openai", "https://api.openai.com") + "/v1/audio/transcriptions";
 
     protected OpenAITranscriptionsApi(string ApiKey, string Model) : base(ApiKey)
     {

@@ -25,7 +25,7 @@ namespace Domain
             /// <summary>
             /// The name is lowercased in the image path, so image files must be named in lowercase.
             /// </summary>
-            public string ImageUrl() => "https://cdn.example/scenarios/people/" + Name.ToLower() + ".webp";
+            public string ImageUrl() => SolveRio.ConfiguredEndpoints.Of("cdn", "https://cdn.example") + "/scenarios/people/" + Name.ToLower() + ".webp";
 
             /// <summary>
             /// Names with no entry get an empty string, and some entries are empty strings too, so

@@ -200,7 +200,7 @@ namespace Domain
 
             [JsonIgnore] public string FullReference => Category.Reference + Reference;
 
-            public string ImageUrl() => "https://cdn.example/scenarios/" + FullReference + ".webp";
+            public string ImageUrl() => SolveRio.ConfiguredEndpoints.Of("cdn", "https://cdn.example") + "/scenarios/" + FullReference + ".webp";
 
             public string GenerateQnAsPrompt()
             {
@@ -240,7 +240,7 @@ namespace Domain
             /// </summary>
             [JsonIgnore] public string Ref => hash ??= Question.ToIOSafeHash();
 
-            public string VideoUrl() => "https://cdn.example/scenarios/video/" + Ref + ".mp4";
+            public string VideoUrl() => SolveRio.ConfiguredEndpoints.Of("cdn", "https://cdn.example") + "/scenarios/video/" + Ref + ".mp4";
             
             /// <summary>
             /// Built on first access and then cached, so the speakers stay the same for the life of

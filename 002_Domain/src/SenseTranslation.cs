@@ -31,7 +31,7 @@ public class SenseTranslation
             return;
         }
 
-        var url = $"https://cdn.example/translations/v6/{langCode}.json.gz";
+        var url = $"{SolveRio.ConfiguredEndpoints.Of("cdn", "https://cdn.example")}/translations/v6/{langCode}.json.gz";
         try
         {
             Translations = JsonConvert.DeserializeObject<Dictionary<string, string>>(

@@ -179,11 +179,38 @@ namespace Domain
             else WordsSense.LoadWords(Details.GetWords().Take(IsPublic ? 1500 : int.MaxValue));
         }
 
+        [JsonIgnore]
+        public string LocalImage { get; set; }
+
+        [JsonIgnore]
+        public byte[] ImageData { get; private set; }
+
         public string GetImage()
         {
+            if (LocalImage.HasValue())
+                return LocalImage;
             if (IsPerson()) return UrlDiscovery.GetAuthorImageUrl(Name.ToNameUrlKey());
             if (IsPseudo) return "Images/art/5-min.png";
             return UrlDiscovery.GetPersonalizationImageUrl(Id);
+        }
+
+        public async Task LoadImageData()
+        {
+            // Downloads at most once. Failures are swallowed and leave ImageData null, so a later
+            // call retries.
+            if (ImageData is not null) return;
+
+            var url = GetImage();
+
+            try
+            {
+                var data = await Device.Network.FromCacheOrDownload(url.AsUri(), expiryDays: 2, timeoutSeconds: 30).ConfigureAwait(false);
+                ImageData = data;
+            }
+            catch (System.Exception)
+            {
+
+            }
         }
 
         public string GetIconNameOrImage()

@@ -36,4 +36,9 @@ public class Today
         if (Actions.LacksKey(key))
             Actions[key] = WordActionToday.LookedUp;
     }
+
+    /// <summary>
+    /// True when the word was looked up today and not decided on after.
+    /// </summary>
+    public static bool DidLookUp(Word word) => Actions.GetOrDefault(DateTime.Today.ToString() + "|" + word?.Text) == WordActionToday.LookedUp;
 }

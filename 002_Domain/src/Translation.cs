@@ -33,6 +33,11 @@ public class Translation
             .ToArray();
     }
 
+    /// <summary>
+    /// The translations stored for a word text, looked up lower-cased; none gives an empty list.
+    /// </summary>
+    public static WordTranslations For(string text) => WordTranslations.Parse(Translations.GetOrDefault(text.ToLowerOrEmpty()));
+
     static void UpdateTranslations(int wordId, string meaning, string[] senseIds)
     {
         var word = Words.ById(wordId);

@@ -30,6 +30,7 @@ namespace Domain
         }
 
         public readonly LearningCollection Learnings;
+        public SelectedImages ImageSelections;
         public Dictionary<string, ABTest> ABTests;
 
         public Action NativeLanguageChanged;
@@ -47,6 +48,18 @@ namespace Domain
         public readonly DailyPoints DailyChatMessages;
 
         public readonly DailyPoints Points;
+
+        /// <summary>
+        /// The loaded user, as UserSession.Current gives it.
+        /// </summary>
+        public static User Current => UserSession.Current;
+
+        public static bool IsRegistered()
+        {
+            var current = Current;
+            if (current == null) return false;
+            return current.Email.HasValue();
+        }
 
         /// <summary>
         /// Known and unknown ids arrive as pipe-separated text from UserFile.
@@ -73,6 +86,46 @@ namespace Domain
             // Runs in the constructor, so it reads the accent from base settings already copied
             // from info.
             CustomSenseLists = CustomWordList.ParseAll(info.CustomWordLists, info.CustomSenseLists, GetAccent());
+        }
+
+        internal WordKnowledge KnowledgeOf(string wordText)
+        {
+            wordText = wordText.ToLower();
+            var word = Words.FindByText(wordText);
+            if (word == null) return WordKnowledge.NotFound;
+            return Knowledge.Of(word);
+        }
+
+        /// <summary>
+        /// Removes the word from every list so it is neither offered for learning nor counted as
+        /// known, then persists the change.
+        /// </summary>
+        public void DoNotWantIt(Word word)
+        {
+            Unknown.Remove(word);
+            Known.Remove(word);
+            Learnings.Remove(word.ID);
+            UserFile.SaveInBackground();
+        }
+
+        public bool IncludeExamples(ContentType type) => IncludeExamples(type.ToString());
+
+        public bool IncludeExamples(string type)
+        {
+            // An empty setting is replaced with every example type, so a blank value means all
+            // types are enabled.
+            if (ExampleTypes.LacksValue()) ExampleTypes = "Video,Music,Quote,News";
+            return ExampleTypes.Contains(type);
+        }
+
+        public TranslationLocation GetTranslationLocation() => TranslationLocation.TryParseAs<TranslationLocation>() ?? Domain.TranslationLocation.PerEnglishDefinition;
+
+        public Task AddPurchasedSubscription(string purchaseToken)
+        {
+            // Blank tokens and duplicates are dropped, so adding the same token twice keeps one
+            // copy.
+            SubscriptionTokens = SubscriptionTokens.OrEmpty().Concat(purchaseToken).Trim().Distinct().ToArray();
+            return UserFile.Save();
         }
 
         public bool IsBeginner() => LanguageLevel == LanguageLevels.Elementary || LanguageLevel == LanguageLevels.Beginner;

@@ -78,7 +78,7 @@ namespace Domain
                 // The text is gzipped and Base64-encoded before going into the query, and the
                 // reply is decoded the same way and then HTML-decoded. Any failure gives null,
                 // which Translate turns into a visible "Translation failed" message.
-                var url = $"https://translate.example?to={language.ShortCode}&from=" + english.ToGZippedBase64().UrlEncode();
+                var url = $"{SolveRio.ConfiguredEndpoints.Of("translate-text", "https://translate.example")}?to={language.ShortCode}&from=" + english.ToGZippedBase64().UrlEncode();
                 return WebUtility.HtmlDecode((await UserSession.FromCacheOrDownload(url.AsUri())).ToString(System.Text.Encoding.UTF8).FromGZippedBase64());
             }
             catch { return null; }

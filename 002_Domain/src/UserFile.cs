@@ -1,4 +1,4 @@
-using Domain.Scenarios;
+using static Domain.Scenarios;
 using Newtonsoft.Json;
 using Olive;
 using System.Linq;
@@ -23,6 +23,7 @@ namespace Domain
         public string CustomWordLists;
         public string CustomSenseLists;
         public string ABTests;
+        public string ImageSelections;
 
         /// <summary>
         /// Parameterless constructor for JSON deserialization.
@@ -57,6 +58,7 @@ namespace Domain
                     .OrEmpty().Select(x => x.ToString())
                     .ToLinesString();
                 ABTests = user.ABTests.Values.Select(x => $"{x.ID}:{x.Option}").ToString("|");
+                ImageSelections = user.ImageSelections?.ToString();
             }
         }
 
@@ -69,6 +71,7 @@ namespace Domain
                 NativeLanguage = Language.FindByShortCode(NativeLanguageCode),
                 Subjects = SubjectStatusCollection.FromString(Subjects),
                 ScenariosKnowledge = Domain.Scenarios.Knowledge.Parse(Scenarios),
+                ImageSelections = SelectedImages.Parse(ImageSelections),
             };
         }
 
@@ -105,5 +108,20 @@ namespace Domain
         {
             return JsonConvert.SerializeObject(this).ToBytes(Encoding.UTF8).GZip();
         }
+
+        static DateTime ScheduledBackgroundSave;
+
+        public static void SaveInBackground()
+        {
+            // Calls within three seconds of a scheduled save are dropped, so a burst of answers
+            // produces a single save of the latest state.
+            if (ScheduledBackgroundSave > DateTime.UtcNow) return;
+            ScheduledBackgroundSave = DateTime.UtcNow.AddSeconds(3);
+
+            Task.Factory.StartNew(() => Task.Delay(3.Seconds()).ContinueWith(x => Save()), TaskCreationOptions.LongRunning)
+                .RunInParallel();
+        }
+
+        public static Task Save() => UserFileStore.Save();
     }
 }

@@ -39,6 +39,12 @@ namespace Domain
         public string Ticket { get; set; }
         public string DismissedNotifications { get; set; }
 
+        public string GameResults;
+        public string AgeType;
+        public string ExampleTypes;
+        public bool CompletedIntro, CompletedAssessment, LargeText, EverSubscribed;
+        public bool Junior;
+
         public bool TranslateUI
         {
             get => translateUI;
@@ -235,6 +241,14 @@ namespace Domain
             ShowFirstLessonPopUp = user.ShowFirstLessonPopUp;
             FirebaseAnalyticsConsentShown = user.FirebaseAnalyticsConsentShown;
             IsHybrid = user.IsHybrid;
+            AgeType = user.AgeType;
+            CompletedIntro = user.CompletedIntro;
+            ExampleTypes = user.ExampleTypes;
+            CompletedAssessment = user.CompletedAssessment;
+            LargeText = user.LargeText;
+            EverSubscribed = user.EverSubscribed;
+            Junior = user.Junior;
+            GameResults = user.GameResults;
 
             // A DateTime can't be below MinValue, so this test is never true; the next line is
             // what enforces the lower bound.

@@ -89,7 +89,7 @@ public class VocabSizeAssessment
 				.ToArray();
 		}
 
-		public string ImageUrl() => $"https://images.sample-cdn.example/senses/assessment/{Range}{ImageIdentifier}.webp";
+		public string ImageUrl() => $"{SolveRio.ConfiguredEndpoints.Of("images", "https://images.sample-cdn.example")}/senses/assessment/{Range}{ImageIdentifier}.webp";
 
 		/// <summary>
 		/// True once more than half of the words are lacked. For 4 words, 3 lacked gives 75 and

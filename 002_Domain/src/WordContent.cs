@@ -54,6 +54,16 @@ public class WordContent
         return result;
     }
 
+    /// <summary>
+    /// Ties content read from a word bundle to its word, as For does for downloaded content.
+    /// </summary>
+    public void Load(Word word)
+    {
+        Word = word;
+        Senses.Do(x => x.Word = word);
+        LoadActualComparisons();
+    }
+
     Comparison[] LoadActualComparisons()
     {
         var result = new List<Comparison>();
@@ -79,7 +89,7 @@ public class WordContent
         if (Cache.TryGetValue(word.ID, out var result))
             return result;
 
-        var url = $"https://content-cdn.example/v2024-1-18/{word.ID}.gz";
+        var url = $"{SolveRio.ConfiguredEndpoints.Of("content", "https://content-cdn.example")}/v2024-1-18/{word.ID}.gz";
         try
         {
             result = (await UserSession.FromCacheOrDownload(url.AsUri()))

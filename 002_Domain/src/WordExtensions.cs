@@ -31,6 +31,28 @@ public static class WordExtensions
 
 	public static string RememberText(this Word word) => word.ToString();
 
+	public static string FindForm(this Word word, string sentence)
+	{
+		var forms = word.AllForms.OrderByDescending(x => x == word.Text).SelectMany(x => new[] { x, x.ToProperCase() })
+			.ToList();
+		forms.Add(word.AsIng()); forms.Add(word.AsIng().ToProperCase());
+		forms.Add(word.AsEd()); forms.Add(word.AsEd().ToProperCase());
+
+		// Order matters: the base text comes first, then other forms, each followed by its
+		// capitalised variant, and the first whole-word match wins.
+		return forms.FirstOrDefault(f => sentence.ContainsWholeWord(f, true));
+	}
+
+	/// <summary>
+	/// A trailing "e" is dropped, so "make" gives "making"; other words just get "ing"
+	/// appended.
+	/// </summary>
+	public static string AsIng(this Word word) => word.Text.EndsWith("e") ? word.Text.TrimEnd(1) + "ing" : word.Text + "ing";
+	/// <summary>
+	/// A trailing "e" takes only "d", so "bake" gives "baked" and "walk" gives "walked".
+	/// </summary>
+	public static string AsEd(this Word word) => word.Text.EndsWith("e") ? word.Text + "d" : word.Text + "ed";
+
 	public static string[] Translations(this Word word, WordSense sense) => Translations(word, sense.ID);
 
 	public static string PrimaryTranslationAndDefinition(this Word word)
@@ -145,6 +167,15 @@ public static class WordExtensions
 	}
 
 	public static string RankText(this int rank) => $"#{rank:N0}";
+
+	public static Zebble.Color KnowledgeColor(this Word word)
+	{
+		if (UserSession.Knowledge.Includes(word)) return SolveRioColors.Turquoise;
+
+		if (UserSession.Knowledge.Lacks(word)) return SolveRioColors.Violet;
+
+		return SolveRioColors.TintedFrame;
+	}
 
 	public static async Task<ProTip[]> GetAllUsageTips(this WordSense sense)
 	{

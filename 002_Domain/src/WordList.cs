@@ -14,11 +14,14 @@ namespace Domain
         public string IconName { get; set; }
         Word[] words;
 
-        public WordList(string name, Word[] words, string iconName = null)
+        public string Description { get; set; }
+
+        public WordList(string name, Word[] words, string iconName = null, string description = null)
         {
             Name = name;
             Words = words;
             IconName = iconName;
+            Description = description;
         }
 
         public Word[] Words
@@ -33,6 +36,16 @@ namespace Domain
 
         public virtual IEnumerable<Word> Unknown() => Words.Where(UserSession.Knowledge.Lacks);
         public virtual IEnumerable<Word> Known() => Words.Where(UserSession.Knowledge.Includes);
+
+        public string CountUnknown() => Unknown().Count().ToString();
+        public string CountKnown() => Known().Count().ToString();
+        public string CountUncertain() => Uncertain().Count().ToString();
+        public (string, string) UnknownInfo() => (Unknown().Count().ToString(), "learn");
+        public (string, string) KnownInfo() => (Known().Count().ToString(), "knew");
+        /// <summary>
+        /// A zero count gives two empty strings.
+        /// </summary>
+        public (string, string) UncertainInfo() => (CountUncertain().Unless("0"), CountUncertain().Unless("0").IsEmpty() ? "" : "uncover");
         public virtual IEnumerable<Word> Uncertain() => Words.Where(UserSession.Knowledge.IsUncertain);
         /// <summary>
         /// Each share is a percentage rounded to 0 decimals.

@@ -157,5 +157,70 @@ namespace Domain
         public string AiImageUrl(bool blurred) => UrlDiscovery.GetImagesAIUrl(ID, blurred);
 
         public string GetAiImageUrl() => AiImageUrl(PhotoPolice.ShouldBlur(Word));
+
+        public string[] GetExamples() => Examples.OrEmpty().ToLines().Trim().ToArray();
+
+        public string GetExample() => Examples.OrEmpty().ToLines().Trim().PickRandom();
+
+        string GetUsageContext()
+        {
+            var context = Context.ToLowerOrEmpty();
+            if (IsPhrase()) return context;
+            // For non-phrases, domain and context are joined with " - " after empty parts are
+            // dropped, e.g. "law - formal".
+            return new[] { Domain.ToLowerOrEmpty(), context }.Trim().ToString(" - ");
+        }
+
+        public string GetPhrase()
+        {
+            if (!IsPhrase()) return null;
+            // For idioms and phrasal verbs the Domain field holds the phrase text.
+            return Domain.CapitaliseFirstLetter();
+        }
+
+        internal string GetUsageType() => $"{Type.ToLowerOrEmpty()}{GetUsageContext().WithWrappers(" (", ")")}";
+
+        /// <summary>
+        /// Speech text joins the definition with the examples, prefixing "For example" only when
+        /// examples exist, then drops blank lines; each line has "/" spoken as "or" and gets a
+        /// closing period when it ends in a letter or digit.
+        /// </summary>
+        public virtual string GetPronounceText() => $"{Definition}.\n{Examples.WithPrefix("For example\n")}".ToLines().Trim()
+                   .Select(line =>
+                   {
+                       line = line.Replace("/", " or ");
+                       if (line.Last().IsLetterOrDigit()) line += ".";
+
+                       return line.RemoveHtmlTags();
+                   }).ToLinesString();
+
+        protected virtual string InjectTranslation(string template)
+        {
+            var translationLinkText = GetTranslationLinkText();
+
+            // When translation is not needed, the text is empty and the section gets the "hidden"
+            // class; a missing translation ends with "?" and so is not marked "translated".
+            return template.Replace("#TRANSLATION#", translationLinkText.OnlyWhen(NeedsTranslation))
+                           .Replace("#TRANSLATION-CLASS#", NeedsTranslation ? "translated".Unless(translationLinkText.EndsWith("?")) : "hidden");
+        }
+
+        public string GetTranslationLinkText()
+        {
+            var result = GetTranslation();
+
+            var nativeLang = User.Current.NativeLanguage?.ToString().TrimFrom("(");
+
+            // With no translation, the link text is the native language name up to its first "("
+            // followed by "?".
+            return result.Or(nativeLang + "?");
+        }
+
+        public string GetTranslation() => Translation.For(Word.Text)?.For(this).ToString(", ");
+
+        /// <summary>
+        /// The condition is also true when no native language is set, since the null short code
+        /// differs from "en".
+        /// </summary>
+        protected bool NeedsTranslation { get => User.Current.SeeTranslations && User.Current.NativeLanguage?.ShortCode != "en"; }
     }
 }

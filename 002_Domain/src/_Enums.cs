@@ -76,6 +76,6 @@ namespace Domain
     /// </summary>
     public enum WordType { Word = 1, Phrase = 2 }
 
-    public enum WordKnowledge { Knew, ToLearn, Uncertain }
+    public enum WordKnowledge { Knew, ToLearn, Uncertain, ProbablyKnew, NotFound }
 
 }

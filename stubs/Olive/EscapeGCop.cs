@@ -1,5 +1,6 @@
 // Stand-in for Olive's EscapeGCop attribute, which marks code that a code-style checker skips.
-// The files spell it in two namespaces (Olive and System); both hold it.
+// The files spell it in two namespaces (Olive and System); both hold it. The app's project file
+// aliases the plain name to the Olive one, so [EscapeGCop] is not ambiguous where both are imported.
 namespace Olive
 {
     [System.AttributeUsage(System.AttributeTargets.All, AllowMultiple = true)]

@@ -11,7 +11,7 @@ namespace Android
     using Olive;
     using SolveRio.Abstractions;
 
-    [Activity(Label = "SolveRio", MainLauncher = true, NoHistory = true, Theme = "@style/Theme.SolveRio.Splash", Exported = true)]
+    [Activity(Label = "SolveRio", NoHistory = true, Theme = "@style/Theme.SolveRio.Splash", Exported = true)]
     class SplashScreen : Activity
     {
         /// <summary>

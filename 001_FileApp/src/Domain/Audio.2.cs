@@ -114,7 +114,7 @@ namespace Domain
         {
             if (word == null) return null;
 
-            var url = word.GetPronunciationUrl(UserSession.Current.GetAccent(), Session.GetGender());
+            var url = word.GetPronunciationUrl(UserSession.Current.GetAccent(), UserSession.GetGender());
 
             return await Download(url);
         }

@@ -19,11 +19,6 @@ namespace Domain
         public virtual string PageTitle => "Review";
     }
 
-    class StartReviewsCard : Card
-    {
-        public override string PageTitle => "Review";
-    }
-
     class EmptyCard : Card { }
 
     class CompletedReviewsCard : Card
@@ -35,6 +30,4 @@ namespace Domain
     {
         public override string PageTitle => "Well done";
     }
-
-    class SpecialOffer : Card { }
 }

@@ -61,7 +61,7 @@ namespace Domain
             return this;
         }
 
-        public int PickRange() => User.PickIDealDiscoveryRange(Ranges, Type);
+        public int PickRange() => User.PickIdealRangeIndex(Ranges, Type);
 
         public void SetActive(Word word)
         {
@@ -80,11 +80,11 @@ namespace Domain
 
         void SetSelectedRanges(int rangeIndex)
         {
-            if (User.SelectedRange == rangeIndex) return;
+            if (User.SelectedRangeIndex == rangeIndex) return;
             // The selected range is saved only for full word lists, so subject or phrase scopes do
             // not overwrite the user's main position.
             if (Words.Length < Domain.Words.AllWords().Length) return;
-            UserSession.Current.SelectedRange = rangeIndex;
+            UserSession.Current.SelectedRangeIndex = rangeIndex;
         }
 
         public bool IsFirstRangeShowing() => CurrentRange.Index == Ranges.FirstOrDefault().Index;

@@ -1,15 +1,5 @@
 namespace Domain
 {
-    /// <summary>
-    /// Kind of media an advert may show, with Any allowing both.
-    /// </summary>
-    enum AdNature
-    {
-        Any = 0,
-        Photo = 1,
-        Video = 2
-    }
-
     enum AdType
     {
         Unrewarded = 0,

@@ -93,7 +93,7 @@ namespace Domain
 
             try
             {
-                var verifierUrl = "https://subs.vocabapp.example/free/validate?userId=" + User.Current.UserId + "&url=" + url.UrlEncode();
+                var verifierUrl = SolveRio.ConfiguredEndpoints.Of("subs", "https://subs.vocabapp.example") + "/free/validate?userId=" + User.Current.UserId + "&url=" + url.UrlEncode();
                 var result = await Verifier.GetStringAsync(verifierUrl);
                 if (result == "OK") return true;
 

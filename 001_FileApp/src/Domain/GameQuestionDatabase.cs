@@ -40,7 +40,7 @@ namespace Domain
             foreach (var item in learningPool.Except(activelyLearning).Randomize())
                 yield return item.Word;
 
-            foreach (var word in User.Current.Unknown.Words)
+            foreach (var word in User.Current.Unknown.Words())
                 yield return word;
 
             var available = Words.InRange(WordRangeKnowledge.Ideal.RangeFrom, WordRangeKnowledge.Ideal.RangeTo);

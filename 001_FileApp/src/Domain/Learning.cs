@@ -8,19 +8,6 @@ using Zebble.Device;
 
 namespace Domain
 {
-	public class AdvertisementSlide : Learning
-	{
-		public AdvertisementSlide() : base(Words.FindByText("Advertisement")) { }
-
-		public bool IsAdShown { get; set; }
-	}
-
-
-	public class FinishedtPsudoSlide : Learning
-	{
-		public FinishedtPsudoSlide() : base(Words.FindByText("Complete")) { }
-	}
-
 	public class Learning
 	{
 		/// <summary>

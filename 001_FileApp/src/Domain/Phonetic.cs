@@ -87,7 +87,7 @@ namespace Domain
             if (!SupporsNativePronouncian) return Standard;
             // For "us" it falls back from American to Standard to British. Any other accent falls
             // back from British to Standard.
-            if (Pronouncer.Accent == "us") return American.Or(Standard).Or(British);
+            if (UserSession.Current.GetAccent() == "us") return American.Or(Standard).Or(British);
             else return British.Or(Standard);
         }
     }

@@ -9,5 +9,5 @@ internal class PickPhotoChallengeCard : ChallengeCard
     /// <summary>
     /// The correct choice holds the word's image URL rather than text.
     /// </summary>
-    protected override async Task<string> GetAnswer(Word word) => Services.WordImages.GetImageUrl(word);
+    public override string GetAnswer(Word word) => Services.WordImages.GetImageUrl(word);
 }

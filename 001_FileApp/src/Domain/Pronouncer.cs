@@ -75,7 +75,7 @@ namespace Domain
         public static void Ding(DingSound sound)
         {
             if (UserSession.Current.PlaySound != "off" && UserSession.Current.AutoPronounce)
-                Audio.DefaultPlayer.Play($"Sounds/{sound}.wav", OnError.Toast).RunInParallel();
+                Device.Audio.DefaultPlayer.Play($"Sounds/{sound}.wav", OnError.Toast).RunInParallel();
         }
 
         public static async Task<bool> TryPlayMp3(FileInfo file, Guid command)
@@ -91,16 +91,16 @@ namespace Domain
                 // up on the shared player across calls.
                 async Task rel()
                 {
-                    try { Audio.DefaultPlayer.Completed.RemoveHandler(rel); }
+                    try { Device.Audio.DefaultPlayer.Completed.RemoveHandler(rel); }
                     catch (Exception ex) { await ex.Report(); }
 
                     result.TrySetResult(true);
                     await Task.CompletedTask;
                 }
 
-                Audio.DefaultPlayer.Completed.Handle(rel);
+                Device.Audio.DefaultPlayer.Completed.Handle(rel);
                 LastPlayed = LocalTime.UtcNow;
-                await Audio.DefaultPlayer.Play(file.FullName);
+                await Device.Audio.DefaultPlayer.Play(file.FullName);
                 // The task resolves only when the player raises Completed, not when Play returns.
                 return await result.Task;
             }
@@ -155,7 +155,7 @@ namespace Domain
         public static async Task<FileInfo> Download(Word word)
         {
             if (word is null) return null;
-            return await Download(word.GetPronunciationUrl(UserSession.Current.GetAccent(), Session.GetGender()));
+            return await Download(word.GetPronunciationUrl(UserSession.Current.GetAccent(), UserSession.GetGender()));
         }
 
         public static async Task<FileInfo> Download(string url)
@@ -191,7 +191,7 @@ namespace Domain
             try
             {
                 Speech.Stop();
-                await Audio.DefaultPlayer.Stop();
+                await Device.Audio.DefaultPlayer.Stop();
             }
             catch { }
         }

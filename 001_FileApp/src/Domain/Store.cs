@@ -9,7 +9,7 @@ namespace Domain
 {
     public class Store
     {
-        internal const string BaseUrl = "https://billing-api.example/";
+        internal static readonly string BaseUrl = SolveRio.ConfiguredEndpoints.Of("billing", "https://billing-api.example") + "/";
 
         public static readonly AsyncEvent Restored = new AsyncEvent();
         public static readonly DateTime BigBang = new DateTime(2019, 11, 1, 1, 1, 1, DateTimeKind.Utc);

@@ -17,17 +17,4 @@ namespace Domain
         public override System.Collections.Generic.IEnumerable<Word> Unknown() => base.Unknown().Where(UserSession.Current.Unknown.Contains);
         public override System.Collections.Generic.IEnumerable<Word> Uncertain() => Words.Where(x => UserSession.Current.Known.Lacks(x) && UserSession.Current.Unknown.Lacks(x));
     }
-
-    public class SubjectWords : WordList
-    {
-        /// <summary>
-        /// Name and image are captured here; the words start empty until LoadWords runs.
-        /// </summary>
-        public SubjectWords(Subject subject) : base(subject.ToString(), null, subject.GetImage(), subject.Info)
-        {
-            Reference = subject;
-        }
-
-        public Subject Subject => (Subject)Reference;
-    }
 }

@@ -46,7 +46,7 @@ namespace Domain
 
             if (user == null) return;
 
-            var result = await BaseApi.Post<Subscription[]>("https://billing.example/refresh", new
+            var result = await BaseApi.Post<Subscription[]>(SolveRio.ConfiguredEndpoints.Of("billing", "https://billing.example") + "/refresh", new
             {
                 subscriptionTokens = user.SubscriptionTokens,
                 userId = user.UserId,

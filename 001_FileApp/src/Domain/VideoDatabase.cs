@@ -26,7 +26,7 @@ namespace Domain
             var serialized = await BaseApi.Get<VideoWords.Serialized>(url: url);
 
             // A failed fetch returns a list that carries the message instead of null.
-            if (serialized == null) return new WordList("Failed. Try Again.");
+            if (serialized == null) return new WordList("Failed. Try Again.", null);
 
             return new VideoWords(serialized);
         }

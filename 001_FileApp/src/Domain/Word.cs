@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using Zebble;
+using SolveRio;
 
 namespace Domain
 {
@@ -22,7 +23,25 @@ namespace Domain
         WordImages Images;
         public int ID, Rank;
         public string Text, PrimaryMeaning, OtherForms;
-        public Phonetic Phonetic => Domain.Phonetic.GetPhonetic(this);
+
+        /// <summary>
+        /// The ID of the sense that PrimaryMeaning comes from.
+        /// </summary>
+        public string PrimarySenseId;
+
+        /// <summary>
+        /// A single word or a phrase (idiom, phrasal verb).
+        /// </summary>
+        public WordType Type = WordType.Word;
+
+        /// <summary>
+        /// The casing that ToString and EnsureCasing apply: "lower", "UPPER", or anything else for
+        /// proper case. It follows the current user's setting.
+        /// </summary>
+        public static string DesiredCasing;
+
+        public string BritishPhonetic => Domain.Phonetic.GetPhonetic(this).British;
+        public string AmericanPhonetic => Domain.Phonetic.GetPhonetic(this).American;
 
         public string[] AllForms
         {
@@ -34,6 +53,20 @@ namespace Domain
         }
 
         public string Key => Text.ToLower().Split(' ').ToString("-");
+
+        public string[] GetAllForms() => AllForms;
+
+        public bool IsDirty => TaggedWords.IsDirty(Text, Type);
+
+        public bool IsClean() => !IsDirtyOrAdult();
+
+        public string GetPronunciationUrl(string accent, string gender) => UrlDiscovery.GetWordPronunciationUrl(accent, gender, ID);
+
+        public string GetAiImageUrl() => UrlDiscovery.GetImagesAIUrl(PrimarySenseId, PhotoPolice.ShouldBlur(this));
+
+        public string VerifiedImageUrl() => UrlDiscovery.GetImagesVerifiedUrl(PrimarySenseId);
+
+        public Task<string> GetTipImageUrl(string example) => Task.FromResult(UrlDiscovery.GetTipImageUrl(example, PhotoPolice.ShouldBlur(this)));
 
         /// <summary>
         /// Identity is by ID only; two words with different text but equal IDs compare equal.
@@ -55,15 +88,15 @@ namespace Domain
         }
         
         static string[] TopPopular = { "FRIENDS", "THE BIG BANG THEORY", "HOW I MET YOUR MOTHER" };
-        public async Task<Video[]> Videos()
+        public async Task<Youtube[]> Videos()
         {
             if (!User.Current.IncludeExamples(ContentType.Video))
-                return new Video[0];
+                return new Youtube[0];
 
             if (Content == null) await LoadContent();
             // Clips whose upper-cased title is one of TopPopular sort first; the descending sort
             // puts true before false.
-            return Content?.Clips?.OrderByDescending(x => x.TitleName.ToUpper().IsAnyOf(TopPopular)).ToArray() ?? new Video[0];
+            return Content?.GetVideos().OrderByDescending(x => x.TitleName.ToUpper().IsAnyOf(TopPopular)).ToArray() ?? new Youtube[0];
         }
 
         public async Task<Song[]> Songs()
@@ -127,7 +160,7 @@ namespace Domain
                 return new Quote[0];
 
             if (Content == null) await LoadContent();
-            return Content?.Quotes ?? new Quote[0];
+            return Content?.GetQuotes() ?? new Quote[0];
         }
 
         public virtual async Task<News[]> News()
@@ -149,7 +182,7 @@ namespace Domain
             // If Load throws, this flag stays true and every later caller waits forever.
             IsLoadingContent = true;
 
-            Content = await new WordContentLoader(this).Load();
+            Content = await WordContent.For(this);
 
             IsLoadingContent = false;
         }
@@ -233,7 +266,7 @@ namespace Domain
             var inOfflineMood = await UI.UIContext.IsOffline();
             // Videos need the network, so offline they are dropped and a retry banner is put
             // first.
-            if (inOfflineMood) content = content.Except(x => x is Video).ToArray();
+            if (inOfflineMood) content = content.Except(x => x is Youtube).ToArray();
 
             var output = content.Select(x => x.RenderHtml()).ToList();
 
@@ -250,13 +283,22 @@ namespace Domain
             if (file.Exists()) file.Delete();
         }
 
+        /// <summary>
+        /// A favoured rank of 0 means none, so the word's own rank is shown, e.g. "#1,532".
+        /// </summary>
+        public string DefaultRankText()
+        {
+            var favouredRank = Words.GetFavouredRank(this);
+            return (favouredRank == 0 ? Rank : favouredRank).RankText();
+        }
+
         public string GetContentUrl() => $"http://words.example/?{Text.UrlEncode()}";
 
-        public string GetPhoneticRank() => $"{Phonetic.ToString().WithWrappers("/")} {$"#{Rank}"}";
+        public string GetPhoneticRank() => $"{Domain.Phonetic.GetPhonetic(this).ToString().WithWrappers("/")} {$"#{Rank}"}";
 
         public string ImageUrl => "https://images.example/legacy/" + Text + ".jpg";
 
-        public bool IsDirtyOrAdult() => (isDirtyOrAdult ??= Words.Offensive.Contains(Text) || Words.AdultOnly.Contains(Text)).Value;
+        public bool IsDirtyOrAdult() => (isDirtyOrAdult ??= Words.Offensive.Contains(Text) || Words.AdultOnly.Contains(Text));
 
         public async Task<string[]> Similars()
         {
@@ -269,14 +311,16 @@ namespace Domain
 
         public UserWordChoice? Status { get; private set; }
 
+        public override string ToString() => EnsureCasing(Text);
+
         /// <summary>
-        /// Null user or an unknown casing falls back to proper case.
+        /// No desired casing, or an unknown one, falls back to proper case.
         /// </summary>
-        public override string ToString() => User.Current?.Casing switch
+        public static string EnsureCasing(string text) => DesiredCasing switch
         {
-            "lower" => Text.ToLower(),
-            "UPPER" => Text.ToUpper(),
-            _ => Text.ToProperCase()
+            "lower" => text.ToLower(),
+            "UPPER" => text.ToUpper(),
+            _ => text.ToProperCase()
         };
     }
 }

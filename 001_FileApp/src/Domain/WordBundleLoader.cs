@@ -16,7 +16,7 @@ namespace Domain
     public class WordBundleLoader
     {
         private static List<int> Downloading = new();
-        private static string BaseUrl = "https://content-cdn.example/definitions/v20";
+        private static string BaseUrl = SolveRio.ConfiguredEndpoints.Of("content", "https://content-cdn.example") + "/definitions/v20";
         private static bool IsBusyDownloading;
 
         protected System.IO.FileInfo File;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
@@ -180,7 +181,10 @@ namespace Domain
         }
 
         public int Count() => All.Count;
-        public Word[] Words => All.Values.OrderBy(v => v.Rank).ToArray();
+        /// <summary>
+        /// In rank order; a filter, when given, keeps only the words it accepts.
+        /// </summary>
+        public Word[] Words(Func<Word, bool> filter = null) => All.Values.Where(v => filter == null || filter(v)).OrderBy(v => v.Rank).ToArray();
 
         public int[] Ids => All.Keys.ToArray();
 

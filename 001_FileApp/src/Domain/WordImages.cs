@@ -120,7 +120,7 @@ namespace Domain
             if (sense == null) return null;
 
             // Only words ranked above 500 are kept, at most 6, highest rank first.
-            var contentWords = GeneralExtensions.ExtractWords(sense.Definition + " " + sense.Examples).Select(Words.FindByText).ExceptNull()
+            var contentWords = WordHelper.ExtractWords(sense.Definition + " " + sense.Examples).Select(Words.FindByText).ExceptNull()
                 .Where(v => v.Rank > 500)
                 .OrderByDescending(x => x.Rank)
                 .Select(v => v.Text)

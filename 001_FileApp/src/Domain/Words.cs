@@ -18,7 +18,21 @@ namespace Domain
         public static Word[] All;
         static Dictionary<int, Word> ByIds;
         public static Dictionary<string, Word> SearchIndex;
-        public static Dictionary<string, Word> ByText;
+        static Dictionary<string, Word> TextIndex;
+
+        /// <summary>
+        /// Stripped from text read from JSON, where it may sit invisibly at the start.
+        /// </summary>
+        public const string ZeroWidthSpace = "\u200B";
+
+        static int[] FavouredIds = new int[0];
+        static Dictionary<int, int> FavouredRanks = new Dictionary<int, int>();
+
+        /// <summary>
+        /// The words of the learner's liked professions, most important first; empty until
+        /// UpdatedFavoured and InitializeStructures have run.
+        /// </summary>
+        public static Word[] Favoured = new Word[0];
 
         /// <summary>
         /// Bounds are exclusive here, unlike InRange, which includes both ends.
@@ -36,7 +50,42 @@ namespace Domain
             return filtered.PickRandomUpTo(toPick).ToArray();
         }
 
+        internal static Word[] PickRandom(int toPick) => PickRandom(toPick, Tuple.Create(0, int.MaxValue));
+
+        internal static Word PickRandom() => PickRandom(1).FirstOrDefault();
+
         internal static int Total => All.Length;
+
+        /// <summary>
+        /// Single words only; phrases are in Phrases().
+        /// </summary>
+        public static Word[] AllWords() => All.Where(x => x.Type == WordType.Word).ToArray();
+
+        public static Word[] Phrases() => All.Where(x => x.Type == WordType.Phrase).ToArray();
+
+        /// <summary>
+        /// The 1500 most common words plus the words of the liked vocabulary subjects, as
+        /// Personalization.CountRelevantWords counts them.
+        /// </summary>
+        public static Word[] RelevantWords() => AllWords().Where(x => x.Rank <= 1500)
+            .Concat(Personalization.GetLikedVocabularySubjects().SelectMany(v => v.GetWords())).Distinct().ToArray();
+
+        /// <summary>
+        /// Takes the ids of the favoured words, most important first. InitializeStructures applies
+        /// them.
+        /// </summary>
+        public static void UpdatedFavoured(int[] ids) => FavouredIds = ids ?? new int[0];
+
+        public static void InitializeStructures()
+        {
+            Favoured = FavouredIds.Select(ById).ExceptNull().ToArray();
+            FavouredRanks = Favoured.Select((w, i) => new { w.ID, Rank = i + 1 }).ToDictionary(x => x.ID, x => x.Rank);
+        }
+
+        /// <summary>
+        /// The word's position among the favoured words, from 1; 0 when it is not favoured.
+        /// </summary>
+        public static int GetFavouredRank(Word word) => word == null ? 0 : FavouredRanks.GetOrDefault(word.ID);
 
         /// <summary>
         /// Completed once DoInitialize finishes; InRange awaits it, but All, Search and the lookups
@@ -44,8 +93,8 @@ namespace Domain
         /// </summary>
         readonly static TaskCompletionSource<bool> Init = new TaskCompletionSource<bool>();
 
-        public static HashSet<string> Offensive = Load("Dirty.txt");
-        public static HashSet<string> AdultOnly = Load("Adult.txt");
+        public static HashSet<string> Offensive = TaggedWords.GetWords(TaggedWords.Nature.Dirty);
+        public static HashSet<string> AdultOnly = TaggedWords.GetWords(TaggedWords.Nature.Adult);
 
         static string LoadFile(string file)
         {
@@ -54,8 +103,27 @@ namespace Domain
 
         static HashSet<string> Load(string file) => new HashSet<string>(LoadFile(file).Split(',').Trim());
 
-        public static Task Initialization => Init.Task;
-        public static void StartInitializing() => Thread.Pool.RunActionOnNewThread(DoInitialize);
+        static int Started;
+
+        /// <summary>
+        /// Awaiting it starts the loading when nothing has started it yet.
+        /// </summary>
+        public static Task Initialization
+        {
+            get
+            {
+                StartInitializing();
+                return Init.Task;
+            }
+        }
+
+        /// <summary>
+        /// Only the first call starts the loading; later calls share it.
+        /// </summary>
+        public static void StartInitializing()
+        {
+            if (System.Threading.Interlocked.Exchange(ref Started, 1) == 0) Thread.Pool.RunActionOnNewThread(DoInitialize);
+        }
 
         static Word Deserialize(string[] parts)
         {
@@ -65,7 +133,11 @@ namespace Domain
                 Rank = parts[1].ToInt(),
                 Text = parts[2],
                 OtherForms = parts[3],
-                PrimaryMeaning = parts[4].Replace("\\n", "\n")
+                PrimaryMeaning = parts[4].Replace("\\n", "\n"),
+                // The optional sixth and seventh parts: the primary sense id and "Phrase" for a
+                // phrase.
+                PrimarySenseId = parts.Length > 5 ? parts[5] : null,
+                Type = parts.Length > 6 && parts[6] == "Phrase" ? WordType.Phrase : WordType.Word
             };
         }
 
@@ -86,7 +158,7 @@ namespace Domain
             // Sized for main texts plus every other form to avoid rehashing.
             SearchIndex = new Dictionary<string, Word>(All.Length + additionalKeyWords.Length);
             ByIds = new Dictionary<int, Word>(All.Length);
-            ByText = new Dictionary<string, Word>(All.Length);
+            TextIndex = new Dictionary<string, Word>(All.Length);
 
             foreach (var word in All)
             {
@@ -94,7 +166,7 @@ namespace Domain
                 // Initialization never completed.
                 ByIds.Add(word.ID, word);
                 SearchIndex.Add(word.Text, word);
-                ByText.Add(word.Text.ToLower(), word);
+                TextIndex.Add(word.Text.ToLower(), word);
             }
 
             // TryAdd gives main texts priority: another form equal to an existing key is ignored.
@@ -116,13 +188,14 @@ namespace Domain
             return ByRange.GetOrAdd(key, k => All.Where(w => w.Rank >= from && w.Rank <= to).ToArray());
         }
 
-        public static Word[] Search(string word)
+        public static Word[] Search(string word, bool includeDirtyOrAdult = true)
         {
             // Results are shortest key first, so closer matches lead; a word matched by several
             // keys appears once, and at most 50 are returned.
             return SearchIndex.Where(x => x.Key.StartsWith(word, false))
                 .OrderBy(w => w.Key.Length)
                 .Select(v => v.Value)
+                .Where(w => includeDirtyOrAdult || w.IsClean())
                 .Distinct()
                 .Take(50)
                 .ToArray();
@@ -130,7 +203,7 @@ namespace Domain
 
         public static Word FindByText(string word)
         {
-            if (ByText.TryGetValue(word.ToLowerOrEmpty(), out var output))
+            if (TextIndex.TryGetValue(word.ToLowerOrEmpty(), out var output))
                 return output;
 
             return null;
@@ -143,9 +216,13 @@ namespace Domain
         {
             word = word.ToLowerOrEmpty();
 
-            if (ByText.TryGetValue(word, out var output)) return output;
+            if (TextIndex.TryGetValue(word, out var output)) return output;
             if (SearchIndex.TryGetValue(word, out output)) return output;
             return null;
         }
+
+        public static Word ByText(string word) => FindByText(word);
+
+        public static Word ByAnyForm(string word) => FindByAnyForm(word);
     }
 }

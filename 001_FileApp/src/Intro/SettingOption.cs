@@ -7,7 +7,7 @@ namespace Intro
     /// Plain data holder for one selectable setting; Id and Data are untyped and interpreted by the
     /// caller.
     /// </summary>
-    class SettingOption
+    public class SettingOption
     {
         public SettingOption(string title) => Title = title;
 

@@ -44,5 +44,11 @@ namespace System
             }
             return result;
         }
+
+        public static int FastToInt(this string number) => ToInt(number);
+
+        public static short FastToShort(this string number) => ToShort(number);
+
+        public static int? FastToIntOrNull(this string number) => ToIntOrNull(number);
     }
 }

@@ -9,7 +9,7 @@ namespace UI;
 /// Base page that adds the safe area and body, then the context menu and guide on top, and raises
 /// entered and left callbacks for this page.
 /// </summary>
-abstract class BasePage : Page
+public abstract class BasePage : Page
 {
 	readonly NavigatingEventRaiser NavigatingRaiser;
 	readonly LeaveEventRaiser LeaveRaiser;

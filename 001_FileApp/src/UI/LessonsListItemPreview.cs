@@ -2,7 +2,7 @@ using SolveRio;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Domain.Scenarios;
+using static Domain.Scenarios;
 using Olive;
 using Zebble;
 using Zebble.Billing;

@@ -1,13 +1,13 @@
+using Zebble.Mvvm;
 namespace UI
 {
     using System.Threading.Tasks;
-    using VM.PageComponents;
 
     /// <summary>
     /// Page template with a navigation bar above the body and an optional back icon on its left
     /// side.
     /// </summary>
-    internal abstract class NavBarPage : BasePage
+    public abstract class NavBarPage : BasePage
     {
         public readonly NavBar NavBar = new();
 

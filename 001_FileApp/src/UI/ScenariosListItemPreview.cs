@@ -1,3 +1,4 @@
+using SolveRio;
 using Domain;
 using System;
 using System.Collections.Generic;

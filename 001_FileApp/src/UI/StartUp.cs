@@ -6,7 +6,10 @@ using System.Threading.Tasks;
 using Domain;
 using Olive;
 using Zebble;
+using Zebble.Billing;
 using Zebble.Device;
+using Notifications = Domain.Notifications;
+using Mvvm = Zebble.Mvvm;
 
 namespace UI;
 
@@ -38,9 +41,9 @@ class StartUp : Zebble.StartUp
 		UserSession.RescheduleRemindres = () => Reminders.Reschedule();
 		UserSession.IsOnNoBlurPage = () =>
 		{
-			if (Mvvm.ViewModel.ActiveScreen is VM.Pages.Discover) return true;
-			if (Mvvm.ViewModel.ActiveScreen is VM.Pages.WordsList) return true;
-			if (Mvvm.ViewModel.ActiveScreen is VM.Pages.DiscoverSelect) return true;
+			if (Zebble.Mvvm.ViewModel.ActiveScreen is VM.Pages.Discover) return true;
+			if (Zebble.Mvvm.ViewModel.ActiveScreen is VM.Pages.WordsList) return true;
+			if (Zebble.Mvvm.ViewModel.ActiveScreen is VM.Pages.DiscoverSelect) return true;
 			return false;
 		};
 
@@ -60,11 +63,7 @@ class StartUp : Zebble.StartUp
 
 		ConfigureServices();
 
-		Mvvm.Templates.Register(System.Reflection.Assembly.GetExecutingAssembly());
-
-		// The loading screen is never launched on the web platform.
-		if (Device.OS.Platform != DevicePlatform.Web)
-			await VM.Pages.Loading.Launch();
+		Zebble.Mvvm.Templates.Register(System.Reflection.Assembly.GetExecutingAssembly());
 	}
 
 	/// <summary>
@@ -149,8 +148,8 @@ class StartUp : Zebble.StartUp
 
 		try
 		{
-			BillingContext.PriceUpdated.Handle(() => PriceChangeObserver.Succeeded());
-			BillingContext.PriceUpdateFailed.Handle(() => PriceChangeObserver.Failed());
+			BillingContext.PriceUpdated.Handle(() => PriceChangeObserver.Succeeded(fallback: false));
+			BillingContext.PriceUpdateFailed.Handle(() => PriceChangeObserver.Failed(fallback: false));
 			// A failed price update also runs the fallback price updater after the observer is
 			// told.
 			BillingContext.PriceUpdateFailed.Handle(FallbackPriceUpdater.Update);

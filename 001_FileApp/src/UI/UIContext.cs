@@ -9,7 +9,7 @@ using static Zebble.Mvvm.ViewModel;
 
 namespace UI
 {
-    class UIContext
+    partial class UIContext
     {
         static DateTime BackButtonPressedOnHome;
 

@@ -1,3 +1,4 @@
+using SolveRio;
 using System;
 using System.Linq;
 using Olive;

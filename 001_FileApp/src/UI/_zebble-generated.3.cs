@@ -13,7 +13,7 @@ namespace UI
 		[Zebble.CacheView]
 		[EscapeGCop("Auto-generated")]
 		[Zebble.Services.Css.SourceCode("Views/Onboarding/IntroPage.zbl")]
-		internal partial class IntroPage : UI.Templates.NoTabs
+		public partial class IntroPage : UI.Templates.NoTabs
 		{
 			/// <summary>
 			/// Builds the intro layout; the abstract GetTitle, GetDescription and ImageUrl are read

@@ -1,3 +1,5 @@
+using Domain;
+using SolveRio;
 using System;
 using System.Threading.Tasks;
 using Olive;
@@ -8,7 +10,7 @@ namespace UI
     [CacheView]
     [EscapeGCop("Auto-generated")]
     [Zebble.Services.Css.SourceCode("Components/Layout/ContextMenu.zbl")]
-    internal class ContextMenu : Backstage, ITemplate<VM.Components.ContextMenu>, ITemplate
+    public class ContextMenu : Backstage, ITemplate<VM.Components.ContextMenu>, ITemplate
     {
         public VM.Components.ContextMenu Model = Zebble.Mvvm.ViewModel.The<VM.Components.ContextMenu>();
         public Zebble.Stack Animatable = new Zebble.Stack();

@@ -71,7 +71,7 @@ namespace VM
             if (User.TranslationReminderShown) return false;
             if (User.TranslateUI) return false;
 
-            await SelectUILanguage.Launch();
+            await SelectUILanguage.Launch(canGoBack: false);
             return true;
         }
 
@@ -89,7 +89,7 @@ namespace VM
             // Same once-a-day limit as Membership, plus a permanent opt-out.
             if (User.LastReminderTimesVisitOnLaunch.IsTodayOrFuture()) return false;
 
-            await ReminderTimes.Launch(@override: false, isForAutoVisit: true);
+            await ReminderTimes.Launch(forward: false, isFromStartUp: true);
             return true;
         }
 

@@ -15,7 +15,7 @@ namespace Zebble
             try
             {
                 var intent = new Intent(Intent.ActionView);
-                intent.SetData(Uri.Parse(URI));
+                intent.SetData(Android.Net.Uri.Parse(URI));
                 UIRuntime.CurrentActivity.StartActivity(intent);
             }
             catch

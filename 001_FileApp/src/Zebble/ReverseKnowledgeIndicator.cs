@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 
 namespace Zebble
 {
-    public class ReverseKnowledgeIndicator : global::Row
+    public class ReverseKnowledgeIndicator : Row
     {
         Canvas KnownBar, UnknownBar, UncoverBar;
 

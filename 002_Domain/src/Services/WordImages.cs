@@ -44,6 +44,11 @@ namespace Domain.Services
             return sense.VerifiedImageUrl();
         }
 
+        /// <summary>
+        /// The verified image of the word's primary sense when there is one, else its AI image.
+        /// </summary>
+        public static string GetImageUrl(Word word) => GetVerifiedImageUrl(word).Or(word.GetAiImageUrl());
+
         static bool HasVerifiedImage(string senseId)
         {
             if (senseId.IsEmpty()) return false;

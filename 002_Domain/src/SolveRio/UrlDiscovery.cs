@@ -1,7 +1,7 @@
 using System;
 using Olive;
-using SolveRio.Domain;
-using static SolveRio.Domain.Word;
+using Domain;
+using static Domain.Word;
 
 namespace SolveRio
 {
@@ -12,10 +12,9 @@ namespace SolveRio
     public class UrlDiscovery
     {
         /// <summary>
-        /// Fixed to the live endpoints; the staging and local sets are only used if this line is
-        /// changed.
+        /// The live endpoints, unless the setting "Endpoints.BaseUrl" names the server to use instead.
         /// </summary>
-        static readonly IEndpoints Endpoints = new LiveEndpoints();
+        static readonly IEndpoints Endpoints = ConfiguredEndpoints.IsSet ? new ConfiguredEndpoints() : new LiveEndpoints();
 
         public static string GetQueueUrl(string queueName) => $"{Endpoints.QueueBaseUrl}/{queueName}";
 
@@ -94,6 +93,7 @@ namespace SolveRio
         public static string Personalization(int schemaVersion, string dataVersion, string target) => $"{Endpoints.PrimaryCdnBucketUrl}/subjects/schema{schemaVersion}/{dataVersion}/{target}";
 
         public static string GetPersonalizationImageUrl(int id) => $"{Endpoints.PrimaryCdnBucketUrl}/subjects/PersonalizationPictures/{id}.jpg";
+        public static string GetAllWordsImage() => $"{Endpoints.PrimaryCdnBucketUrl}/subjects/PersonalizationPictures/all.jpg";
 
         /// <summary>
         /// Only "lexi" gets "?v12" rather than "?v1", so its cached image is fetched again
@@ -134,6 +134,10 @@ namespace SolveRio
             PronunciationService service = PronunciationService.Other) => service == PronunciationService.ElevenLabs ?
             $"{Endpoints.ImageBaseUrl}/ElevenLabs/words/all/{accent}/{gender}/{id}.mp3?v=1003" :
             $"{Endpoints.SpeechBaseUrl}/words/all/{accent}/{gender}/{id}.mp3";
+        /// <summary>
+        /// The folder of the word pronunciations of an accent and gender, which also holds their zip bundle.
+        /// </summary>
+        public static string GetAudioBundleUrl(string accent, string gender) => $"{Endpoints.SpeechBaseUrl}/words/all/{accent}/{gender}";
         public static string GetGenericPronunciationUrl(string key, string accent, string id) => $"{Endpoints.SpeechBaseUrl}/{key}/{accent}/{id}.mp3";
 
         public static string GetTranslationUrl(string shortCode) => $"{Endpoints.PrimaryCdnBucketUrl}/translations/v5/{shortCode}.json.gz";

@@ -207,7 +207,7 @@ namespace System
             return true;
         }
 
-        internal static HashSet<T> ToHashSet<T>(this IEnumerable<T> @this) => new HashSet<T>(@this);
+        internal static HashSet<T> ToHashSet<T>(IEnumerable<T> @this) => new HashSet<T>(@this);
 
         public static string[] Split(this string input, string by) => input.Split(new[] { by }, StringSplitOptions.RemoveEmptyEntries);
 
@@ -224,7 +224,7 @@ namespace System
         /// <summary>
         /// Reverses the whole sequence twice, so the source is fully buffered.
         /// </summary>
-        internal static IEnumerable<TSource> TakeLast<TSource>(this IEnumerable<TSource> source, int count) => source.Reverse().Take(count).Reverse();
+        internal static IEnumerable<TSource> TakeLast<TSource>(IEnumerable<TSource> source, int count) => source.Reverse().Take(count).Reverse();
 
         /// <summary>
         /// Allows you to manipulate an object then return it. 

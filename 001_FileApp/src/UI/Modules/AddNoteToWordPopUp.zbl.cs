@@ -7,7 +7,6 @@ using Zebble.Mvvm;
 using Zebble.Device;
 using System.Dynamic;
 using Olive.Entities;
-using Zebble.Animation;
 using Plugin.StoreReview;
 using Zebble.AppBoot;
 using Zebble.Services;

@@ -1,3 +1,4 @@
+using SolveRio;
 using System.Threading.Tasks;
 using Zebble;
 

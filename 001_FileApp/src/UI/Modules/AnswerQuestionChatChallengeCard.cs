@@ -1,3 +1,4 @@
+using Domain;
 using System.Threading.Tasks;
 using Zebble;
 

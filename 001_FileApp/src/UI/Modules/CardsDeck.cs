@@ -87,7 +87,7 @@ public abstract class CardsDeck<TCards> : Canvas where TCards : Cards
 
         // Post-increment: the pitch fires only on the dismissal that moves today's count from 10
         // to 11.
-        if (DailyCounter.ChallengeCards.Today++ == 10 && Chat.BuyProConversation.CanPitch()) await SellChatPage.Launch();
+        if (DailyCounter.ChallengeCards.Today++ == 10 && Domain.Chat.BuyProConversation.CanPitch()) await SellChatPage.Launch();
     }
 
     public async Task OnNavigationStarted(bool forceReload = false)

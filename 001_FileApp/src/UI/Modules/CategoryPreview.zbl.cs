@@ -88,7 +88,7 @@ namespace UI.Modules
 			// subject called "Add" or "More..." would open the picker too.
 			if (subject.Name.IsAnyOf("Add", "More...")) return OnMoreTapped();
 
-			return NavigationServices.Launch(subject);
+			return SubjectExtensions.Launch(subject);
 		}
 
 		protected virtual Task OnMoreTapped() => UI.Pages.PickFavoritesPage.Launch(Category.Type);

@@ -1,4 +1,4 @@
-using Domain.DailyPoints;
+using static Domain.DailyPoints;
 using Olive;
 using System;
 using System.Linq;

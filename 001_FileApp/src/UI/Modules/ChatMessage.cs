@@ -1,3 +1,4 @@
+using SolveRio;
 using System.Text.RegularExpressions;
 using Domain;
 using VM.Pages;

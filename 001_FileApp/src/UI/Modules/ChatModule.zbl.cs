@@ -1,11 +1,11 @@
+using SolveRio;
 using Domain;
 using Domain.Chat;
 using System;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
-using UI.Views.Chat;
-using VM.Components.Guide;
+using static VM.Components.Guide;
 using VM.Pages;
 using Zebble;
 using Zebble.Billing;
@@ -175,7 +175,7 @@ abstract class ChatModule<TConversation> : ChatModule where TConversation : AICo
         if (CurrentAIMessage != null && LastTranslateBox != null && !LastTranslateBox.IsDisposing)
         {
             LastTranslateBox.OriginalText = CurrentAIMessageText;
-            LastTranslateBox.Parent?.Descendents<TranslateButton>().Do(x => x.Visible = true);
+            LastTranslateBox.Parent?.Descendents<TranslateIcon>().Do(x => x.Visible = true);
         }
 
         CurrentAIMessage = null;
@@ -491,7 +491,7 @@ abstract class ChatModule<TConversation> : ChatModule where TConversation : AICo
                 // The left margin takes the bubble's current ActualX, so the box lines up under
                 // the text.
                 LastTranslateBox = await stack.Add(new TranslateBox().Margin(top: 0, right: txt.Parent.Margin.Right(), bottom: 10, left: txt.Parent.ActualX), awaitNative: false);
-                await stack.Add(new TranslateButton { ButtonTapped = () => TranslateButtonTapped().GetAwaiter() }.Margin(top: -5, bottom: 20).Hide(), awaitNative: false);
+                await stack.Add(new TranslateIcon { ButtonTapped = () => TranslateButtonTapped().GetAwaiter() }.Margin(top: -5, bottom: 20).Hide(), awaitNative: false);
             }
         }
 

@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using Domain;
-using SolveRio.Font;
 using Zebble;
 
 namespace UI.Modules

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Domain;
-using Domain.Scenarios;
+using static Domain.Scenarios;
 using Olive;
 using Zebble;
 using Zebble.Device;

@@ -1,6 +1,7 @@
+using Zebble.Plugin;
+using Domain;
 namespace UI.Modules;
 
-using Pages.Discover;
 
 partial class DiscoverKnowledgeMapSlide : RecyclerCarouselSlide<KnowledgeRange>
 {

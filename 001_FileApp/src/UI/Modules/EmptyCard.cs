@@ -1,8 +1,6 @@
 using System.Threading.Tasks;
 using Domain;
 using VM.Pages;
-using SolveRio.Extras;
-using SolveRio.Modules;
 using Zebble;
 
 namespace UI.Modules;

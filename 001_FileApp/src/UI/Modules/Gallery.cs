@@ -159,7 +159,7 @@ namespace UI.Modules
             Next++;
             // Modulo wraps the counter: with 120 photos the 121st call returns index 1 again. Not
             // thread safe; parallel calls may read the same index.
-            return "https://images.pexels.com/photos/" + Photos[Next % Photos.Length];
+            return SolveRio.ConfiguredEndpoints.Of("photos", "https://images.pexels.com") + "/photos/" + Photos[Next % Photos.Length];
         }
     }
 }

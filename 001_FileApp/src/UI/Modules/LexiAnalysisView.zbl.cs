@@ -34,7 +34,7 @@ namespace UI.Modules
                     Text = "Where to use?"};
             // Word and Analysis are read here, so both must be set in the constructor before
             // initialization runs.
-            global::UI.Modules.ExpandableContent __expandableContent1 = new global::UI.Modules.ExpandableContent() {
+            global::ExpandableContent __expandableContent1 = new global::ExpandableContent() {
                     Word = Word,
                     Text = Analysis};
             global::UI.Modules.SeparatorLine __separatorLine1 = new global::UI.Modules.SeparatorLine();

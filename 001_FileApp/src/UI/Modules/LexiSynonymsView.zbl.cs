@@ -1,6 +1,7 @@
 namespace UI.Modules
 {
     using Domain;
+    using static Domain.WordContent;
     using Olive;
     using System;
     using System.Collections.Generic;
@@ -58,18 +59,20 @@ namespace UI.Modules
             await this.AddRange(__stack1, __separatorLine1);
         }
         
-        public global::UI.Modules.CenteredFlowLayout Buttons = new global::UI.Modules.CenteredFlowLayout();
+        public global::CenteredFlowLayout Buttons = new global::CenteredFlowLayout();
         
         public global::Zebble.Stack ComparisonContainer = new global::Zebble.Stack();
         
         public global::Zebble.Canvas BGContainer = new global::Zebble.Canvas();
         
-        public global::UI.Modules.WordBackground BG = new global::UI.Modules.WordBackground();
+        public global::WordBackground BG = new global::WordBackground();
     }
 }
 namespace UI.Modules
 {
     using Domain;
+    using static Domain.WordContent;
+    using static Olive.OliveExtensions;
     using Olive;
     using System;
     using System.Collections.Generic;

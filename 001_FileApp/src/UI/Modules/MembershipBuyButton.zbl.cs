@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Zebble;

@@ -49,7 +49,7 @@ namespace UI.Modules
             await base.OnInitialized();
 
             // Correct answers add nothing here; only the correct option row is shown for them.
-            if (Item.Status == UserAnswerStatus.Incorrect)
+            if (Item.Status == UserAnswerStatus.Wrong)
             {
                 await OtherOptions.Add(new TextView().Text("✕ " + Item.UserChoice).CssClass("Wrong Option")
                     .On<TextView, Zebble.TouchEventArgs>(x => x.Tapped, OptionTapped), false);

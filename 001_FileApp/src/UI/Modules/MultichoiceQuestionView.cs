@@ -12,7 +12,7 @@ namespace UI.Modules
     /// <summary>
     /// Shows a question's text above up to four answer buttons laid out in two rows of two.
     /// </summary>
-    class MultichoiceQuestionView : GameQuestionView
+    public class MultichoiceQuestionView : GameQuestionView
     {
         public TextView Definition;
         public Stack ButtonsWrapper;

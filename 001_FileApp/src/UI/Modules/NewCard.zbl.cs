@@ -1,3 +1,5 @@
+using VM.Pages;
+using Zebble.Billing;
 using Zebble;
 using System;
 using System.Collections.Generic;

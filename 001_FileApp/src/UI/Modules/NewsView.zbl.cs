@@ -35,7 +35,7 @@ namespace UI.Modules
 			{
 				
 			};
-			var subtitle = new global::Zebble.Subtitle { }.Bind("Text", ()=>News, (x)=>x.Title.Summarize(70))
+			var subtitle = new global::Subtitle { }.Bind("Text", ()=>News, (x)=>x.Title.Summarize(70))
 			;
 			var body = new global::Zebble.Spacer
 			{
@@ -43,7 +43,7 @@ namespace UI.Modules
 			};
 			var smartText = new global::SmartText { }.Bind("Word", ()=>Word).Bind("SourceText", ()=>News, (x)=>x.Description)
 			;
-			var info = new global::Zebble.Info { Sm = true
+			var info = new global::Info { Sm = true
 			}.Bind("Text", ()=>Domain)
 			;
 			var optionsBar = new global::OptionsBar {

@@ -7,7 +7,7 @@ using VM.Pages;
 using Zebble;
 using Zebble.Services.Css;
 using static Domain.LexiQuote;
-using static UIExtensions;
+using static UI.UIExtensions;
 
 namespace UI.Modules;
 

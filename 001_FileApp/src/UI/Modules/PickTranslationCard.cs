@@ -36,7 +36,7 @@ class PickTranslationCard : LessonCard<Domain.PickTranslationCard>
         // The choice text is the last TextView in the row; the letter label comes before it.
         if (args.View.Descendents<TextView>().Last().Text == Card.Correct)
         {
-            await args.View.Highlight(UserAnswerStatus.Right);
+            await args.View.Highlight(UserAnswerStatus.Correct);
             Selected = true;
             await Succeeded();
             // The button is dimmed until the right answer is picked.

@@ -28,7 +28,7 @@ namespace UI.Modules
             this.ClipChildren = false;
             this.NativeLanguage.Id = "NativeLanguage";
             NativeLanguage.Text = UserLanguage?.ToString();
-            global::UI.Modules.Light __light1 = NativeLanguage.On(x => x.Tapped, ShowTranslation).Set(x =>
+            global::Light __light1 = NativeLanguage.On(x => x.Tapped, ShowTranslation).Set(x =>
             {
                 x.Style.Height = Length.Auto;
             }
@@ -42,7 +42,7 @@ namespace UI.Modules
             }
             );
             this.TranslationView.Id = "TranslationView";
-            global::UI.Modules.Light __light2 = TranslationView.Set(x =>
+            global::Light __light2 = TranslationView.Set(x =>
             {
                 x.Style.Height = Length.Auto;
             }
@@ -56,7 +56,7 @@ namespace UI.Modules
             }
             );
             this.Counter.Id = "Counter";
-            global::UI.Modules.Light __light3 = Counter.Set(x =>
+            global::Light __light3 = Counter.Set(x =>
             {
                 x.Style.Height = Length.Auto;
             }
@@ -76,11 +76,11 @@ namespace UI.Modules
             await this.AddRange(__light1, __light2, __light3);
         }
         
-        public global::UI.Modules.Light NativeLanguage = new global::UI.Modules.Light();
+        public global::Light NativeLanguage = new global::Light();
         
-        public global::UI.Modules.Light TranslationView = new global::UI.Modules.Light();
+        public global::Light TranslationView = new global::Light();
         
-        public global::UI.Modules.Light Counter = new global::UI.Modules.Light();
+        public global::Light Counter = new global::Light();
     }
 }
 namespace UI.Modules

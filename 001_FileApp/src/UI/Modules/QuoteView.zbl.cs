@@ -1,3 +1,4 @@
+using SolveRio;
 namespace UI.Modules
 {
     using Domain;

@@ -124,7 +124,7 @@ internal class SubjectLikeCard : Canvas
     {
         // The like state is toggled before navigation on every tap of the card.
         OnLiked();
-        return NavigationServices.Launch(Subject);
+        return SubjectExtensions.Launch(Subject);
     }
 
     async Task BuildUI()

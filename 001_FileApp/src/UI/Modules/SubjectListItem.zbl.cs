@@ -122,6 +122,6 @@ namespace UI.Modules
 				return percentage == 100 ? string.Empty : percentage + "%";
 			}
 		}
-		public Task RowTapped() => NavigationServices.Launch(Subject);
+		public Task RowTapped() => SubjectExtensions.Launch(Subject);
 	}
 }

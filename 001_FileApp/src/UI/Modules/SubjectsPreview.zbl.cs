@@ -1,3 +1,5 @@
+using Zebble.Plugin;
+using Domain;
 namespace UI.Modules;
 
 using Pages;
@@ -99,7 +101,7 @@ partial class SubjectsPreview : Stack
                 var wordList = vm.WordList.Reference as Subject;
                 if (wordList == null) return null;
 
-                return NavigationServices.Launch(wordList);
+                return SubjectExtensions.Launch(wordList);
             };
         }
 

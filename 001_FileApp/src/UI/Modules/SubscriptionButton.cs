@@ -1,3 +1,4 @@
+using VM.Pages;
 namespace UI.Modules
 {
     using System;

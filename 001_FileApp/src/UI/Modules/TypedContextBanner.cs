@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using VM.Pages;
-using SolveRio.Modules;
 using Zebble;
 using Zebble.Mvvm;
 

@@ -15,7 +15,7 @@ namespace UI.Modules
         /// Null when the current page does not implement the host interface, so each host call is
         /// null-propagated and then completed through OrCompleted.
         /// </summary>
-        protected static VM.Pages.IDecisionHostPage Host => Mvvm.ViewModel.Page as VM.Pages.IDecisionHostPage;
+        protected static VM.Pages.IDecisionHostPage Host => Zebble.Mvvm.ViewModel.Page as VM.Pages.IDecisionHostPage;
 
         protected virtual bool LearnReactionNeeded => true;
         public Domain.Word Word { set => Item.Set(value); }

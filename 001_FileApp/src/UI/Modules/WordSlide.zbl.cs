@@ -1,3 +1,4 @@
+using VM.Pages;
 using Domain;
 using System;
 using System.Collections.Generic;

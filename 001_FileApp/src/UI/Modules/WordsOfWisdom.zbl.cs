@@ -1,3 +1,4 @@
+using SolveRio;
 using Domain;
 using UI.Pages;
 using System;
@@ -252,7 +253,7 @@ namespace UI.Modules
                 Next = Next + 1;
                 // The modulo keeps the index inside the array however large Next grows, so adding
                 // or removing lines needs no other change.
-                return "https://images.pexels.com/photos/" + Photos[Next % Photos.Length];
+                return SolveRio.ConfiguredEndpoints.Of("photos", "https://images.pexels.com") + "/photos/" + Photos[Next % Photos.Length];
             }
         }
     }

@@ -1,3 +1,4 @@
+using SolveRio;
 using Domain;
 using Olive;
 using System;
@@ -8,7 +9,7 @@ using Zebble;
 using Zebble.Plugin;
 using Zebble.Services.Css;
 using static Domain.SolveRioColors;
-using static UIExtensions;
+using static UI.UIExtensions;
 
 namespace UI.Modules;
 
@@ -245,5 +246,5 @@ class YoutubeView : Stack, IDefinitionChild
 
     public void Stop() => Player.Stop();
 
-    string VideoImage(Youtube youtube) => "https://i.ytimg.com/vi/" + youtube.VideoId + "/mqdefault.jpg";
+    string VideoImage(Youtube youtube) => SolveRio.ConfiguredEndpoints.Of("youtube-images", "https://i.ytimg.com") + "/vi/" + youtube.VideoId + "/mqdefault.jpg";
 }

@@ -269,7 +269,7 @@ namespace UI.Modules
 
         Task OnMonthlyTapped() => SetDataRangeType(Domain.DateRangeType.Monthly);
 
-        Task OnDailyGoalTapped() => Nav.Forward<UI.Pages.SettingGoal>(new { IsAction = true }, transition: PageTransition.SlideForward);
+        Task OnDailyGoalTapped() => Nav.Forward<global::SettingGoal>(new { IsAction = true }, transition: PageTransition.SlideForward);
 
         async Task SetDataRangeType(Domain.DateRangeType type)
         {

@@ -1,6 +1,6 @@
 using Zebble; using System; using System.Linq; using System.Threading.Tasks; using UI.Pages;
 using UI.Modules;
-using System.Collections; using System.Collections.Generic; using Zebble.AndroidOS; using UI.Bases; 
+using System.Collections.Generic; using Zebble.AndroidOS; 
 #pragma warning disable
 
 namespace UI.Modules

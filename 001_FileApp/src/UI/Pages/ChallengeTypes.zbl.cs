@@ -22,13 +22,13 @@ namespace UI.Pages
 			var exampleRow = new Row();
 			// Each toggle's Checked value comes from the model, and Changed sends the flip back to
 			// it. Nothing is stored until Save is tapped.
-			var exampleToggle = new Toggle().Bind("Checked", () => Model.IsGivenExampleConfirmRememberingSelected).On(v => v.Changed, () => Model.TapGivenExampleConfirmRemembering());
+			var exampleToggle = new Zebble.Toggle().Bind("Checked", () => Model.IsGivenExampleConfirmRememberingSelected).On(v => v.Changed, () => Model.TapGivenExampleConfirmRemembering());
 
 			var definitionRow = new Row();
-			var definitionToggle = new Toggle().Bind("Checked", () => Model.IsGivenDefinitionPickSpellingSelected).On(v => v.Changed, () => Model.TapGivenDefinitionPickSpelling());
+			var definitionToggle = new Zebble.Toggle().Bind("Checked", () => Model.IsGivenDefinitionPickSpellingSelected).On(v => v.Changed, () => Model.TapGivenDefinitionPickSpelling());
 
 			var audioRow = new Row();
-			var audioToggle = new Toggle().Bind("Checked", () => Model.IsGivenAudioPickSpellingSelected).On(v => v.Changed, () => Model.TapGivenAudioPickSpelling());
+			var audioToggle = new Zebble.Toggle().Bind("Checked", () => Model.IsGivenAudioPickSpellingSelected).On(v => v.Changed, () => Model.TapGivenAudioPickSpelling());
 
 			var save = new PrimaryButton { Text = "Save", Translate = true }.On(v => v.Tapped, () => Model.TapSave());
 

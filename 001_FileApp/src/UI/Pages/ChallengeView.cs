@@ -2,7 +2,7 @@ namespace UI.Pages;
 
 using System.Threading.Tasks;
 using Domain;
-using Domain.Scenarios;
+using static Domain.Scenarios;
 using Olive;
 using Zebble;
 

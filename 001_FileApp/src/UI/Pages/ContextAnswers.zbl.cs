@@ -3,7 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using Domain;
-using Domain.Scenarios;
+using static Domain.Scenarios;
 
 using Olive;
 

@@ -3,7 +3,7 @@ namespace UI.Pages;
 using System;
 using System.Threading.Tasks;
 using Domain;
-using Domain.Scenarios;
+using static Domain.Scenarios;
 using Olive;
 using SolveRio;
 using Zebble;

@@ -33,7 +33,7 @@ namespace UI.Pages
 {
     using VM.Pages;
     using Domain;
-	using Domain.Scenarios;
+	using static Domain.Scenarios;
 
     [Css.SourceCode("Views/Practice/A1/ContextLessons.zbl")]
     [EscapeGCop("Auto-generated")]

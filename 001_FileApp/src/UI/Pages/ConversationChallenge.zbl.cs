@@ -32,7 +32,7 @@ namespace UI.Pages
     using VM.Pages;
     using Domain;
 	using Zebble.Plugin.WordSpellChecker;
-	using Domain.Scenarios;
+	using static Domain.Scenarios;
 
 
     [Css.SourceCode("Views/Practice/A1/ConversationChallenge.zbl")]

@@ -225,7 +225,7 @@ namespace UI.Pages
             try
             {
                 JsonConvert.SerializeObject(payload);
-                var response = await BaseApi.Post<string>("https://userphoto.example/upload", payload, OnError.Throw, true);
+                var response = await BaseApi.Post<string>(SolveRio.ConfiguredEndpoints.Of("userphoto", "https://userphoto.example") + "/upload", payload, OnError.Throw, true);
 
                 // Any reply other than OK is treated as a failure and sent to the generic alert
                 // below.

@@ -22,7 +22,7 @@ namespace UI.Pages
             await base.InitializeFromMarkup();
             // The tap handler is on the outer frame, so a tap on pictures, banner or title all
             // call Model.Tap.
-            var __contentFrame1 = new UI.Pages.ContentFrame { Edge = true }.On(x => x.Tapped, () => Model.Tap()).Set(x => x.Style.Margin.Bottom(10));
+            var __contentFrame1 = new ContentFrame { Edge = true }.On(x => x.Tapped, () => Model.Tap()).Set(x => x.Style.Margin.Bottom(10));
 
             var __center1 = new Center().Set(x => x.Style.Margin.Bottom(7));
             // A null WordImages value or fewer than four paths gives a null Path rather than an

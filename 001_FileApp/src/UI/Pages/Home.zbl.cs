@@ -104,7 +104,7 @@ class Home : HomeNavBarPage, ITemplate<VM.Pages.Home>
     /// The returned task is not awaited, so the handler returns before the notification has been
     /// shown.
     /// </summary>
-    private void OnNotificationChanged() => StartUp.ShowNotification(Model.Notification).GetAwaiter();
+    private void OnNotificationChanged() => UI.StartUp.ShowNotification(Model.Notification).GetAwaiter();
 
     public override void Dispose()
     {
@@ -114,7 +114,7 @@ class Home : HomeNavBarPage, ITemplate<VM.Pages.Home>
         base.Dispose();
     }
 
-    class DailyProgress : ProgressCircle
+    class DailyProgress : global::ProgressCircle
     {
         public DailyProgress() => this.Size(36).Set(x =>
         {

@@ -58,7 +58,7 @@ namespace UI.Pages
 
                 var row1 = new Row();
 
-                var icon1 = new Icon().Bind(nameof(Zebble.Icon.Path), () => Model.LangFlag);
+                var icon1 = new Icon().Bind(nameof(Icon.Path), () => Model.LangFlag);
 		icon1.Sm = true;
 		icon1.Circle = true;
 
@@ -67,7 +67,7 @@ namespace UI.Pages
 
                 var middle1 = new Middle();
 
-                var light1 = new Light().Bind(nameof(Zebble.TextControl.Text), () => Model.Name);
+                var light1 = new Light().Bind(nameof(TextView.Text), () => Model.Name);
 
                 await middle1.Add(light1);
 

@@ -40,7 +40,7 @@ namespace UI.Pages
             {
                 // Any network error yields null, which OrEmpty turns into an empty list; ids with
                 // no local word are dropped.
-                Items = (await BaseApi.Get<int[]>("https://photovotes.example/batch", new { userId = User.Current.UserId },
+                Items = (await BaseApi.Get<int[]>(SolveRio.ConfiguredEndpoints.Of("photovotes", "https://photovotes.example") + "/batch", new { userId = User.Current.UserId },
                         onError: OnError.Ignore)).OrEmpty().Select(Words.ById).ExceptNull().ToArray();
             }
             catch

@@ -40,7 +40,7 @@ namespace UI.Pages
 								new Icon { Sm = true, Of = "user-check" }.Set(x=>x.Style.Margin.Right(3.75f)),
 								new Label { Text = "Become Basic", Translate = true }
 							}.Set(x=>x.Style.Margin.Right(3.75f)),
-							new Toggle().Bind(x => x.Checked, () => Model.ForceToBasic)
+							new Zebble.Toggle().Bind(x => x.Checked, () => Model.ForceToBasic)
 							.On(x=>x.Changed, ()=>Model.TapForceToBasic())
 						}.Set(x=>x.Style.Margin.Bottom(15)),
 						new Item
@@ -213,7 +213,7 @@ namespace UI.Pages
 							new Icon { Sm = true, Of = "mail" }.Set(x=>x.Style.Margin.Right(3.75f)),
 							new Label() { Text = "Monthly Progress Report", Translate = true },
 						}.Set(x => x.Style.Margin.Right(3.75f)),
-						new Toggle().Bind(x => x.Checked, () => Model.MonthlyProgressReport)
+						new Zebble.Toggle().Bind(x => x.Checked, () => Model.MonthlyProgressReport)
 						.On(x => x.Changed, () => Model.TapProgressReport())
 					}
 				}.Set(x => x.Style.Margin.Top(15)),
@@ -242,7 +242,7 @@ namespace UI.Pages
 							new Icon { Sm = true, Of = "tablet" }.Set(x=>x.Style.Margin.Right(3.75f)),
 							new Label() { Text = "Translate UI", Translate = true },
 						}.Set(x => x.Style.Margin.Right(3.75f)),
-						new Toggle().Bind(x => x.Checked, () => Model.TranslateUI)
+						new Zebble.Toggle().Bind(x => x.Checked, () => Model.TranslateUI)
 						.On(x => x.Changed, () => Model.TapTranslateUI())
 					}.Bind(x => x.Ignored, () => Model.IsLanguageSupported,
 					x => !x).Set(x => x.Style.Margin.Bottom(3.75f)),
@@ -255,7 +255,7 @@ namespace UI.Pages
 							new Icon { Sm = true, Of = "server" }.Set(x=>x.Style.Margin.Right(3.75f)),
 							new Label() { Text = "Translate Review Cards", Translate = true },
 						}.Set(x => x.Style.Margin.Right(3.75f)),
-						new Toggle().Bind(x => x.Checked, () => Model.SeeTranslations)
+						new Zebble.Toggle().Bind(x => x.Checked, () => Model.SeeTranslations)
 						.On(x => x.Changed, () => Model.TapSeeTranslations())
 					}.Bind(x => x.Ignored, () => Model.IsNativeEnglish),
 				}.Set(x => x.Style.Margin.Top(15)),
@@ -269,7 +269,7 @@ namespace UI.Pages
 							new VolumeIcon().Set(x => x.Style.Margin.Right(3.75f)),
 							new Label() { Text = "Sound effects", Translate = true },
 						}.Set(x => x.Style.Margin.Right(3.75f)),
-						new Toggle().Bind(x => x.Checked, () => Model.SoundEffects)
+						new Zebble.Toggle().Bind(x => x.Checked, () => Model.SoundEffects)
 						.On(x => x.Changed, () => Model.TapPlaySound())
 					}.Set(x => x.Style.Margin.Bottom(3.75f)),
 					new Item
@@ -279,7 +279,7 @@ namespace UI.Pages
 							new Icon { Sm = true, Of = "message-circle" }.Set(x=>x.Style.Margin.Right(3.75f)),
 							new Label() { Text="Hard Word Alert", Translate = true },
 						}.Set(x => x.Style.Margin.Right(3.75f)),
-						new Toggle().Bind(x => x.Checked, () => Model.SeeHardWordBanner)
+						new Zebble.Toggle().Bind(x => x.Checked, () => Model.SeeHardWordBanner)
 						.On(x => x.Changed, () => Model.TapShowHardWordBanner())
 					}.Set(x=>x.Style.Margin.Bottom(3.75f)),
 					new Item {
@@ -342,7 +342,7 @@ namespace UI.Pages
 							new Icon { Sm = true, Of = "card-background" }.Set(x=>x.Style.Margin.Right(3.75f)),
 							new Label() { Text = "Video Backgrounds", Translate = true },
 						},
-						new Toggle().Bind(x => x.Checked, () => Model.VideoBackground)
+						new Zebble.Toggle().Bind(x => x.Checked, () => Model.VideoBackground)
 						.On(x => x.Changed, () => Model.ChangeCardBackground())
 					}.Set(x => x.Style.Margin.Bottom(3.75f)),
 					new Item

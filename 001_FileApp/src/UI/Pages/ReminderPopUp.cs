@@ -8,7 +8,6 @@ using Olive;
 namespace UI.Pages
 {
     using static Nav;
-    using static Pages;
 
     [CacheView]
     [EscapeGCop("Auto-generated")]

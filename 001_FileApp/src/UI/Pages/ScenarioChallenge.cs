@@ -2,7 +2,7 @@ using System.Collections;
 using System.Linq;
 using System.Threading.Tasks;
 using Domain;
-using Domain.Scenarios;
+using static Domain.Scenarios;
 using Olive;
 using VM.Pages;
 using UI.Modules;

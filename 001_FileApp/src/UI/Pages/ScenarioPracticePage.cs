@@ -9,7 +9,7 @@ using View = Zebble.View;
 using UI;
 using FenvoNia;
 using System;
-using Domain.Scenarios;
+using static Domain.Scenarios;
 using Olive;
 using SkiaSharp;
 

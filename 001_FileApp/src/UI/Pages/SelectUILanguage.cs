@@ -17,7 +17,7 @@ namespace UI.Pages
 			var customRadio1 = new CustomRadio
 			{
 				Text = "English"
-			}.Bind(x => x.Checked, () => Model.UseEnglish).Tapped(v =>
+			}.Bind(x => x.Checked, () => Model.UseEnglish).On(x => x.Tapped, () =>
 			{
 				Model.TapEnglish();
 			});
@@ -27,7 +27,7 @@ namespace UI.Pages
 			};
 			// The second option's label is the learner's native language name, read from the
 			// model.
-			var customRadio2 = new CustomRadio().Bind(x => x.Checked, () => Model.UseNative).Bind(x => x.Text, () => Model.NativeLanguageName).Tapped(v =>
+			var customRadio2 = new CustomRadio().Bind(x => x.Checked, () => Model.UseNative).Bind(x => x.Text, () => Model.NativeLanguageName).On(x => x.Tapped, () =>
 			{
 				Model.TapNative();
 			});
@@ -35,7 +35,7 @@ namespace UI.Pages
 			{
 				Text = "Continue",
 				Translate = true
-			}.Tapped(v => Model.TapContinue());
+			}.On(x => x.Tapped, () => Model.TapContinue());
 			await Content.AddRange(customRadio1, vGap1, customRadio2);
 			await Footer.Add(primaryButton1);
 		}

@@ -23,7 +23,7 @@ namespace UI.Pages
 			LeftImage.AutoFlash = false;
 			// Tapping the left corner image goes to Model.TapABTest, so this image acts as a
 			// hidden control as well as decoration.
-			LeftImage.Tapped(v => Model.TapABTest()).Height(135).Width(89);
+			LeftImage.On(x => x.Tapped, () => Model.TapABTest()).Height(135).Width(89);
 			// The top margin moves with screen height. A 975-high root gives (975 - 675) / 6 - 110
 			// = -60, pulling the logo up; shorter screens pull it up further.
 			var imageView1 = new ImageView
@@ -57,7 +57,7 @@ namespace UI.Pages
 			{
 				Text = "Start",
 				Translate = true
-			}.Tapped(v => Model.TapStart());
+			}.On(x => x.Tapped, () => Model.TapStart());
 			var vGap2 = new VGap
 			{
 				Lg = true
@@ -67,7 +67,7 @@ namespace UI.Pages
 			LoginGuideText.Xs = true;
 			LoginGuideText.TextAlignment = Alignment.Center;
 			// The hint text and the Login button both call TapLogin, so either one starts sign-in.
-			LoginGuideText.Tapped(v => Model.TapLogin());
+			LoginGuideText.On(x => x.Tapped, () => Model.TapLogin());
 			var vGap3 = new VGap
 			{
 				Xs = true
@@ -76,7 +76,7 @@ namespace UI.Pages
 			{
 				Text = "Login",
 				Translate = true
-			}.Tapped(v => Model.TapLogin());
+			}.On(x => x.Tapped, () => Model.TapLogin());
 			var vGap4 = new VGap
 			{
 				Xxxl = true

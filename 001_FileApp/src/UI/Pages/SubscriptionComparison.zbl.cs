@@ -10,7 +10,7 @@ using Zebble.Services.Css;
 using Olive;
 
 [CacheView, EscapeGCop("Auto-generated"), SourceCode("Views/Pro/SubscriptionComparison.zbl")]
-class SubscriptionComparison : NavBarPage, ITemplate<VM.Pages.SubscriptionComparison>
+class SubscriptionComparison : UI.NavBarPage, ITemplate<VM.Pages.SubscriptionComparison>
 {
     protected override async Task InitializeFromMarkup()
     {

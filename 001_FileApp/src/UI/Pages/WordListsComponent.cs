@@ -4,6 +4,7 @@ using Domain;
 using Olive;
 using VM.Pages;
 using Zebble;
+using Zebble.Services.Css;
 
 namespace UI.Pages
 {

@@ -1,3 +1,4 @@
+using SolveRio;
 namespace UI.Services
 {
     using System.Threading.Tasks;

@@ -5,7 +5,7 @@ using Zebble;
 
 namespace UI.Templates
 {
-	class FixedTopNavbarPage : Default
+	public class FixedTopNavbarPage : Default
 	{
 		public Stack FixedContainer = new Stack { Id = "FixedContainer" };
 

@@ -2,7 +2,6 @@ using SolveRio;
 using Domain;
 using Zebble;
 using Olive;
-using SolveRio.WebServices.Client.Controllers.Social;
 using UI.Pages;
 
 namespace UI.Templates

@@ -3,7 +3,7 @@ using Zebble;
 
 namespace UI.Templates
 {
-    class ListPage : Default
+    public class ListPage : Default
     {
         public async override Task OnInitializing()
         {

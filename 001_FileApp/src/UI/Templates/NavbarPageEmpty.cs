@@ -4,7 +4,7 @@ using Zebble;
 
 namespace UI.Templates
 {
-    class NavbarPageEmpty : NoTabs
+    public class NavbarPageEmpty : NoTabs
     {
         protected async override Task AddViews()
         {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Domain;
 using Olive;
-using UI.Dialogs;
 using UI.Modules;
 using UI.Pages;
 using UI.Services;
@@ -13,7 +12,7 @@ using Zebble.Mvvm;
 
 namespace UI.Templates
 {
-	public class NoTabs : NavBarPage
+	public class NoTabs : Zebble.NavBarPage
 	{
 		NavigatingEventRaiser Raiser;
 		/// <summary>

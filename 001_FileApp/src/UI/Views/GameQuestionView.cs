@@ -1,3 +1,4 @@
+using UI.Modules;
 namespace UI.Views;
 
 using System.Threading.Tasks;

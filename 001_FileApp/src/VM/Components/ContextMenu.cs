@@ -6,7 +6,7 @@ using Zebble;
 using Zebble.Mvvm;
 using System;
 
-class ContextMenu : ViewModel
+public class ContextMenu : ViewModel
 {
     public readonly Bindable<Zebble.Point> Position = new();
     public readonly CollectionViewModel<Item> Items = new();

@@ -11,7 +11,7 @@ using System.Collections.Concurrent;
 /// Shows one guide at a time from a queue; a key is recorded as shown when queued, not when
 /// displayed.
 /// </summary>
-class Guide : ViewModel
+public class Guide : ViewModel
 {
     public Bindable<bool> HasAudio => GuideTask.Get(x => x?.HasAudio ?? false);
     public Bindable<bool> HasGuide => GuideTask.Get(x => x != null);

@@ -31,7 +31,7 @@ class MembershipFooter : ViewModel
             {
                 Domain.Analytics.Record(Navigation, "Restored");
                 Dialogs.Alert("Your membership is active", "Thanks for your trust in SolveRio.");
-                await StartUp.GoHome();
+                await VM.StartUp.GoHome();
                 return;
             }
         }
@@ -58,7 +58,7 @@ class MembershipFooter : ViewModel
         {
             await BillingContext.Current.LaunchManageSubscriptions();
             Dialogs.Alert("Any change in your subscription will be applied soon.");
-            await StartUp.GoHome();
+            await VM.StartUp.GoHome();
         }
         catch { Dialogs.Alert("Something went wrong, try again later."); }
     }

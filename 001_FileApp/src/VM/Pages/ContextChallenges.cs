@@ -1,6 +1,6 @@
 namespace VM.Pages
 {
-    using Domain.Scenarios;
+    using static Domain.Scenarios;
     using Olive;
     using System.Threading.Tasks;
     using VM.Components;

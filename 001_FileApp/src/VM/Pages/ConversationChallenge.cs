@@ -1,6 +1,6 @@
 using System.Threading.Tasks;
 using Domain;
-using Domain.Scenarios;
+using static Domain.Scenarios;
 using Olive;
 using Zebble;
 using Zebble.Mvvm;

@@ -2,6 +2,7 @@ using Domain;
 using System.Threading.Tasks;
 using Zebble;
 using Zebble.Device;
+using Zebble.Mvvm;
 
 namespace VM.Pages
 {

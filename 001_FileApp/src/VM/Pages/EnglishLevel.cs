@@ -2,6 +2,8 @@ using Domain;
 using System.Linq;
 using System.Threading.Tasks;
 using Zebble;
+using Zebble.Mvvm;
+using UI;
 
 namespace VM.Pages
 {

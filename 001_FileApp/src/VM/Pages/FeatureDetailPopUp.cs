@@ -1,6 +1,7 @@
 using System.Threading.Tasks;
 using Domain;
 using VM.Components;
+using Zebble.Mvvm;
 
 namespace VM.Pages
 {

@@ -4,6 +4,8 @@ using Domain;
 using VM.Components;
 using SolveRio;
 using Zebble.Device;
+using Zebble.Billing;
+using Zebble.Mvvm;
 
 namespace VM.Pages
 {

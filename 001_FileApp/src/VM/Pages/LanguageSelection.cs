@@ -1,4 +1,6 @@
 using System.Linq;
+using Domain;
+using Zebble.Mvvm;
 
 namespace VM.Pages
 {

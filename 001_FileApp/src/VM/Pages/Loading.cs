@@ -75,7 +75,7 @@ namespace VM.Pages
             var categoriesTask = Task.Run(() => Category.LoadCategories());
             var loadClientVerifiedVideoProvider = Task.Run(() => ClientVerifiedVideoProvider.Current.Initialize());
 
-            var loadFeatures = Task.Run((Func<Task>)Features.ReloadDataAsync);
+            var loadFeatures = Task.Run((Func<Task>)Domain.Features.ReloadDataAsync);
             var loadSound = Task.Run((Func<Task>)AudioContext.DownloadCompletedSounds);
 
             BillingContext.Initialize(new BillingContextOptions { BaseUri = UrlDiscovery.GetSubscriptionBaseUrl().AsUri() },

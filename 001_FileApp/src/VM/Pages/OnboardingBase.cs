@@ -1,3 +1,6 @@
+using Domain;
+using Zebble.Mvvm;
+
 namespace VM.Pages
 {
     /// <summary>

@@ -222,7 +222,7 @@ class Preferences : FullScreen
 
     public Task TapDailyGoal() => VM.Pages.DailyGoal.Launch(false);
 
-    public Task TapReminderTimes() => ReminderTimes.Launch(isOnboarding: true);
+    public Task TapReminderTimes() => ReminderTimes.Launch();
 
     public Task TapEnglishLevel() => EnglishLevel.Launch();
 
@@ -297,7 +297,7 @@ class Preferences : FullScreen
 
     public Task TabABTestsManage() => ABTestManage.Launch();
 
-    public Task TabShowLogs() => FeedbackPopUp.Launch("Logs", subject: "", message: SolveRioDiagnostics.ShowLogs());
+    public Task TabShowLogs() => FeedbackPopUp.Launch("Logs", intro: "", message: SolveRioDiagnostics.ShowLogs());
 
     public async Task<bool> TapDeleteAccount()
     {

@@ -1,4 +1,7 @@
 using System.Linq;
+using Domain;
+using Zebble.Mvvm;
+using Zebble.Device;
 
 namespace VM.Pages
 {

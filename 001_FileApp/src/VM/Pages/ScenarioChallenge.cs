@@ -1,7 +1,7 @@
 namespace VM.Pages
 {
     using Domain;
-    using Domain.Scenarios;
+    using static Domain.Scenarios;
     using Olive;
     using System.Collections.Generic;
     using System.Threading.Tasks;

@@ -7,8 +7,8 @@ namespace VM.Pages
     using VM.Components;
     using Zebble.Mvvm;
     using Domain;
-    using Domain.Scenarios;
-    using Domain.Feature;
+    using static Domain.Scenarios;
+    using static Domain.Feature;
 
     class ScenariosMap : FullScreen
     {

@@ -77,7 +77,7 @@ namespace VM.Pages
             OnboardingScope.Record("Next");
             // Without back navigation the page was reached outside onboarding, so continuing goes
             // home instead of to the next step.
-            return CanGoBack ? EnglishLevel.Launch() : StartUp.GoHome();
+            return CanGoBack ? EnglishLevel.Launch() : VM.StartUp.GoHome();
         }
     }
 }

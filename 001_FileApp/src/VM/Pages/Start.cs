@@ -50,8 +50,8 @@ namespace VM.Pages
             User.CustomWordLists = new();
             User.CustomSenseLists = new();
             UserAvatar.ClearUserAvatar();
-            // Deletes every flag whose key matches by prefix, not just exact keys.
-            StorageManager.Flag.Delete(includesPrefix: true);
+            // Deletes every flag file, those kept in sub-folders included.
+            StorageManager.Flag.Delete(recursive: true);
             Session.DismissAllGuides = false;
         }
 

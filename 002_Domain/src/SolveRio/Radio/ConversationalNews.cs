@@ -3,8 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using SolveRio.Domain;
-using SolveRio.Domain.Scenarios;
+using Domain;
+using static Domain.Scenarios;
 
 namespace SolveRio.Radio
 {

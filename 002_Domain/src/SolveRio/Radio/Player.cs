@@ -3,7 +3,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
-using SolveRio.Domain;
+using Domain;
 
 namespace SolveRio.Radio
 {

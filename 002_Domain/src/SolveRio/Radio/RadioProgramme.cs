@@ -2,7 +2,7 @@ using Olive;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using SolveRio.Domain;
+using Domain;
 
 namespace SolveRio.Radio
 {

@@ -1,0 +1,8 @@
+// Namespaces that the style rules, pages and tests import with `using` and in which nothing of
+// their own is left: what they use from them resolves to the shared widgets and the Zebble
+// namespace. Declaring them keeps those using lines valid.
+namespace UI.Shared { }
+
+namespace UI.Controls { }
+
+namespace Common { }

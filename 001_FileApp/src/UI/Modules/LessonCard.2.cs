@@ -1,0 +1,19 @@
+namespace UI.Modules;
+
+using System.Threading.Tasks;
+
+abstract partial class LessonCard<T>
+{
+    protected LessonCard() => Navigation = new("Conversation");
+
+    protected LessonCard(T card) : this() => Card = card;
+
+    /// <summary>
+    /// A card made without its lesson card takes the one assigned by the deck.
+    /// </summary>
+    public override async Task Load()
+    {
+        await base.Load();
+        Card ??= Info as T;
+    }
+}

@@ -1,0 +1,446 @@
+// Stand-in for Zebble's composite controls: lists, grids, flow layout, spannable text, switches, pickers, inputs, web view and video player.
+namespace Zebble
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Threading.Tasks;
+    using System.Reflection;
+
+    public interface IListViewItem { }
+
+    public interface IListViewItem<TSource> : IListViewItem
+    {
+        TSource Item { get; set; }
+    }
+
+    public partial class ListViewItem : Stack, IListViewItem { }
+
+    public partial class ListViewItem<TSource> : ListViewItem
+    {
+        public TSource Item { get; set; }
+    }
+
+    public partial class ListView : Stack
+    {
+        public virtual Task UpdateSource(System.Collections.IEnumerable source) => Task.CompletedTask;
+    }
+
+    /// <summary>A list that creates one template view per item of its data source.</summary>
+    public partial class ListView<TSource, TRowTemplate> : ListView where TRowTemplate : View, new()
+    {
+        List<TSource> dataSource = new();
+
+        public IEnumerable<TSource> DataSource
+        {
+            get => dataSource;
+            set => dataSource = value?.ToList() ?? new();
+        }
+
+        public IEnumerable<TRowTemplate> ItemViews => AllChildren.OfType<TRowTemplate>();
+
+        public override Task UpdateSource(System.Collections.IEnumerable source) => UpdateSource(source.Cast<TSource>());
+
+        public async Task UpdateSource(IEnumerable<TSource> source)
+        {
+            DataSource = source;
+            await ClearChildren();
+            foreach (var item in dataSource) await Add(CreateItem(item));
+        }
+
+        protected virtual TRowTemplate CreateItem(TSource item)
+        {
+            var view = new TRowTemplate();
+            if (view is ListViewItem<TSource> li) li.Item = item;
+            else if (view is IListViewItem<TSource> i) i.Item = item;
+            else SetItem(view, item);
+            return view;
+        }
+
+        /// <summary>Gives the item to a template view through its Item or Model member (a value or a bindable).</summary>
+        internal static void SetItem(View view, object item)
+        {
+            foreach (var name in new[] { "Item", "Model" })
+            {
+                var type = view.GetType();
+                var property = type.GetProperty(name);
+                var field = property is null ? type.GetField(name) : null;
+                var memberType = property?.PropertyType ?? field?.FieldType;
+                if (memberType is null) continue;
+                if (memberType.IsInstanceOfType(item) || item is null)
+                {
+                    if (property?.CanWrite == true) property.SetValue(view, item);
+                    else field?.SetValue(view, item);
+                    return;
+                }
+
+                var current = property != null ? property.GetValue(view) : field.GetValue(view);
+                if (current is Olive.IBindable && memberType.GetMethod("Set", new[] { item.GetType() }) is MethodInfo set) { set.Invoke(current, new[] { item }); return; }
+            }
+        }
+
+        protected override async Task OnChildAdded(View view) => await base.OnChildAdded(view);
+    }
+
+    /// <summary>A spinning picker: one cell per item, one of them selected.</summary>
+    public partial class Rotator<TSource, TCell> : Stack where TCell : View, IListViewItem<TSource>, new()
+    {
+        readonly List<TSource> source = new();
+
+        public TSource SelectedItem { get; private set; }
+        public readonly Olive.AsyncEvent SelectionChanged = new();
+
+        public async Task SetSource(IEnumerable<TSource> items)
+        {
+            source.Clear();
+            source.AddRange(items);
+            await ClearChildren();
+            foreach (var item in source)
+            {
+                var cell = new TCell { Item = item };
+                cell.Tapped.Handle(() => Select(item));
+                await Add(cell);
+            }
+
+            SelectedItem = source.FirstOrDefault();
+        }
+
+        public void PreSelect(Func<TSource, bool> criteria) => SelectedItem = source.FirstOrDefault(criteria) ?? SelectedItem;
+
+        public Task Select(TSource item)
+        {
+            SelectedItem = item;
+            return SelectionChanged.Raise();
+        }
+    }
+
+    public partial class Grid : Stack
+    {
+        public int Columns { get; set; } = 1;
+        public bool ExactColumns { get; set; }
+    }
+
+    public partial class Grid<TSource, TCellTemplate> : Grid where TCellTemplate : View, new()
+    {
+        List<TSource> dataSource = new();
+
+        public IEnumerable<TSource> DataSource
+        {
+            get => dataSource;
+            set => dataSource = value?.ToList() ?? new();
+        }
+
+        public async Task UpdateSource(IEnumerable<TSource> source)
+        {
+            DataSource = source;
+            await ClearChildren();
+            foreach (var item in dataSource)
+            {
+                var view = new TCellTemplate();
+                ListView<TSource, TCellTemplate>.SetItem(view, item);
+                await Add(view);
+            }
+        }
+    }
+
+    public partial class FlowLayout : Stack
+    {
+        public FlowLayout() : base(RepeatDirection.Horizontal) { }
+        public virtual Task LayoutChildren() => Task.CompletedTask;
+    }
+
+    public partial class SpannableTextView : TextView
+    {
+        public string SpannableText { get => Text; set => Text = value; }
+    }
+
+    public partial class Switch : View
+    {
+        public bool Checked { get; set; }
+    }
+
+    public partial class CheckBox : View
+    {
+        public bool Checked { get; set; }
+    }
+
+    public partial class Slider : View
+    {
+        public double MinValue { get; set; }
+        public double MaxValue { get; set; } = 100;
+        public double Value { get; set; }
+    }
+
+    public partial class SearchInput : Stack
+    {
+        public readonly TextInput TextInput = new() { Id = "TextInput" };
+        public readonly ImageView Icon = new() { Id = "Icon" };
+        public string Text { get => TextInput.Text; set => TextInput.Text = value; }
+        public string Placeholder { get => TextInput.Placeholder; set => TextInput.Placeholder = value; }
+
+        public override async Task OnInitializing()
+        {
+            await base.OnInitializing();
+            await Add(Icon);
+            await Add(TextInput);
+        }
+    }
+
+    public partial class FormField : Stack { }
+
+    public partial class FormField<TControl> : FormField where TControl : View, new()
+    {
+        public readonly TextView Label = new() { Id = "Label" };
+        public readonly TControl Control = new() { Id = "Control" };
+        public string LabelText { get => Label.Text; set => Label.Text = value; }
+
+        public override async Task OnInitializing()
+        {
+            await base.OnInitializing();
+            await Add(Label);
+            await Add(Control);
+        }
+    }
+
+    public partial class NavigatingEventArgs : EventArgs
+    {
+        public string Url { get; set; }
+        public bool Cancel { get; set; }
+    }
+
+    public partial class WebView : View
+    {
+        public new partial class NavigatingEventArgs : Zebble.NavigatingEventArgs { }
+
+        public readonly Olive.AsyncEvent<NavigatingEventArgs> BrowserNavigating = new();
+        public readonly Olive.AsyncEvent BrowserNavigated = new();
+        public readonly Olive.AsyncEvent<string> LoadingError = new();
+
+        public WebView() { }
+        public WebView(string url) => Url = url;
+        public string Url { get; set; }
+        public string Html { get; set; }
+        public Task SetHtml(string html) { Html = html; return Task.CompletedTask; }
+        public Task SetUrl(string url) { Url = url; return Task.CompletedTask; }
+        public string GetExecutableHtml() => Html;
+        public Task<string> EvaluateJavaScriptFunction(string function, string[] args = null) => Task.FromResult("");
+    }
+
+    public partial class VideoPlayer : View
+    {
+        public string Path { get; set; }
+        public bool IsMuted { get; set; }
+        public bool Loop { get; set; }
+        public bool AutoPlay { get; set; }
+        public bool IsReady { get; private set; }
+        public bool IsPlaying { get; private set; }
+        public bool ShowControls { get; set; }
+        public Size VideoSize { get; set; }
+        public double CurrentTime { get; private set; }
+
+        public readonly Olive.AsyncEvent FinishedPlaying = new();
+        public readonly Olive.AsyncEvent LoadCompleted = new();
+        public readonly Olive.AsyncEvent Started = new();
+        public readonly Olive.AsyncEvent<TimeSpan?> TimeChanged = new();
+
+        public Task Play() { IsPlaying = true; IsReady = true; return Task.CompletedTask; }
+        public Task Start() => Play();
+        public Task Resume() => Play();
+        public Task Pause() { IsPlaying = false; return Task.CompletedTask; }
+        public Task Stop() { IsPlaying = false; CurrentTime = 0; return Task.CompletedTask; }
+        public Task SeekBeginning() { CurrentTime = 0; return Task.CompletedTask; }
+    }
+}
+
+namespace Zebble
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using System.Threading.Tasks;
+    using Olive;
+
+    /// <summary>A list that shows one template view per item of a bindable source, rebuilt when the source changes.</summary>
+    public partial class CollectionView<TSource, TTemplate> : Stack where TTemplate : View, new()
+    {
+        BindableCollection<TSource> source;
+
+        public float? ItemSize { get; set; }
+
+        public BindableCollection<TSource> Source
+        {
+            get => source;
+            set
+            {
+                if (source != null) source.Changed -= OnSourceChanged;
+                source = value;
+                if (source != null) source.Changed += OnSourceChanged;
+                if (IsInitialized) OnSourceChanged();
+            }
+        }
+
+        void OnSourceChanged() => Thread.UI.Run(Rebuild);
+
+        async Task Rebuild()
+        {
+            if (IsDisposing) return;
+            await ClearChildren();
+            foreach (var item in source?.Value ?? new List<TSource>())
+            {
+                var view = new TTemplate();
+                ListView<TSource, TTemplate>.SetItem(view, item);
+                if (ItemSize.HasValue) view.Height.Set(ItemSize.Value);
+                await Add(view);
+            }
+        }
+
+        public override async Task OnInitializing()
+        {
+            await base.OnInitializing();
+            await Rebuild();
+        }
+    }
+
+    /// <summary>A list of options the user picks from (one, or several with MultiSelect).</summary>
+    public partial class OptionsList : Stack
+    {
+        public partial class Option : Stack
+        {
+            public object Item { get; set; }
+            public readonly TextView Label = new() { Id = "Label" };
+            public bool Selected { get; set; }
+        }
+    }
+
+    public partial class OptionsList<TSource> : OptionsList
+    {
+        public bool MultiSelect { get; set; }
+        public IEnumerable<TSource> Source { get; set; } = new List<TSource>();
+        public List<TSource> SelectedItems { get; } = new();
+        public readonly AsyncEvent<Option> SelectionChanged = new();
+
+        public override async Task OnInitializing()
+        {
+            await base.OnInitializing();
+            foreach (var item in Source.ToArray())
+            {
+                var option = new Option { Item = item };
+                option.Label.Text = item?.ToString();
+                await option.Add(option.Label);
+                option.Tapped.Handle(() => Toggle(option));
+                await Add(option);
+            }
+        }
+
+        async Task Toggle(Option option)
+        {
+            if (!MultiSelect) { SelectedItems.Clear(); foreach (var o in AllChildren.OfType<Option>()) o.Selected = false; }
+            option.Selected = !option.Selected || !MultiSelect;
+            if (option.Selected) SelectedItems.Add((TSource)option.Item); else SelectedItems.Remove((TSource)option.Item);
+            await SelectionChanged.Raise(option);
+        }
+    }
+
+    public partial class Tabs : Stack
+    {
+        public Tabs() : base(RepeatDirection.Horizontal) { }
+
+        public IEnumerable<Tab> GetTabs() => AllChildren.OfType<Tab>();
+
+        public partial class Tab : Stack
+        {
+            public readonly TextView Label = new() { Id = "Label" };
+            public readonly ImageView Icon = new() { Id = "Icon" };
+
+            public Tab() { }
+            public Tab(string text) => Label.Text = text;
+
+            public override async Task OnInitializing()
+            {
+                await base.OnInitializing();
+                await Add(Icon);
+                await Add(Label);
+            }
+        }
+    }
+
+    /// <summary>The bar at the top of a page: a title between left and right button areas.</summary>
+    public partial class NavigationBar : Stack
+    {
+        public readonly Stack Left = new(RepeatDirection.Horizontal) { Id = "Left" };
+        public readonly TextView Title = new() { Id = "Title" };
+        public readonly Stack Right = new(RepeatDirection.Horizontal) { Id = "Right" };
+
+        public NavigationBar() : base(RepeatDirection.Horizontal) { }
+
+        public override async Task OnInitializing()
+        {
+            await base.OnInitializing();
+            await Add(Left);
+            await Add(Title);
+            await Add(Right);
+        }
+
+        public Task<TView> AddButton<TView>(ButtonLocation location, TView button) where TView : View
+            => (location == ButtonLocation.Left ? Left : Right).Add(button);
+    }
+
+    /// <summary>A page with a navigation bar above a scrollable body.</summary>
+    public partial class NavBarPage : Page
+    {
+        public readonly NavigationBar NavBar = new() { Id = "NavBar" };
+        public readonly Canvas NavBarBackground = new() { Id = "NavBarBackground" };
+        public readonly ScrollView BodyScroller = new() { Id = "BodyScroller" };
+        public readonly Stack Body = new() { Id = "Body" };
+
+        public override async Task OnInitializing()
+        {
+            await AddViews();
+            await base.OnInitializing();
+        }
+
+        protected virtual async Task AddViews()
+        {
+            await Add(NavBarBackground);
+            await Add(NavBar);
+            await Add(BodyScroller);
+            await BodyScroller.Add(Body);
+        }
+    }
+
+    /// <summary>A navigation bar page with a shared tab bar at the bottom.</summary>
+    public partial class NavBarTabsPage<TTabs> : NavBarPage where TTabs : Tabs, new()
+    {
+        public static TTabs Tabs { get; private set; }
+
+        protected override async Task AddViews()
+        {
+            await base.AddViews();
+            Tabs ??= new TTabs();
+            if (Tabs.parent != null) await Tabs.parent.RemoveWithoutDispose(Tabs);
+            await Add(Tabs);
+        }
+    }
+
+    public partial class ItemPicker : Stack
+    {
+        public partial class Dialog : Page { }
+        public object SelectedValue { get; set; }
+    }
+
+    public partial class TimePicker : Stack
+    {
+        public partial class Dialog : Page { }
+        public partial class Cell : TextView { }
+        public TimeSpan? SelectedValue { get; set; }
+    }
+
+    public partial class DatePicker : Stack
+    {
+        public partial class Dialog : Page { }
+        public partial class Cell : TextView { }
+        public DateTime? SelectedValue { get; set; }
+    }
+
+    public partial class Segment : Stack { }
+}

@@ -1,0 +1,144 @@
+// Stand-in for Zebble's Stylesheet (a view's Css / Style values), Gap (padding, margin), Border, BorderRadius and Font.
+namespace Zebble
+{
+    using System;
+
+    public partial class Stylesheet
+    {
+        readonly View owner;
+        Border border;
+        BorderRadius borderRadius;
+
+        public Stylesheet(View owner)
+        {
+            this.owner = owner;
+            Padding = new Gap(owner, true);
+            Margin = new Gap(owner, false);
+        }
+
+        public View Owner => owner;
+        public Gap Padding { get; }
+        public Gap Margin { get; }
+        public Font Font { get; set; } = new Font();
+
+        public Length.LengthRequest Width { get => owner.Width.Request; set => owner.Width.Set(value); }
+        public Length.LengthRequest Height { get => owner.Height.Request; set => owner.Height.Set(value); }
+        public Length.LengthRequest X { get => owner.X.Request; set => owner.X.Set(value); }
+        public Length.LengthRequest Y { get => owner.Y.Request; set => owner.Y.Set(value); }
+
+        public Color BackgroundColor { get; set; }
+        public Color TextColor { get; set; }
+        public Color PlaceholderColor { get; set; }
+        public string BackgroundImagePath { get; set; }
+        public Stretch? BackgroundImageStretch { get; set; }
+        public Alignment? BackgroundImageAlignment { get; set; }
+        public Alignment? TextAlignment { get; set; }
+        public TextTransform? TextTransform { get; set; }
+        public float? LineHeight { get; set; }
+        public bool? WrapText { get; set; }
+        public bool? Absolute { get; set; }
+        public bool? HorizontalCentered { get; set; }
+        public Shadow BoxShadow { get; set; }
+        public string TransformOrigin { get; set; }
+
+        public System.Threading.Tasks.Task IgnoredAsync(bool value = true) => owner.IgnoredAsync(value);
+        public bool? VerticalCentered { get; set; }
+        public int? ZIndex { get; set; }
+        public float? Opacity { get => owner.Opacity; set => owner.Opacity = value ?? 1; }
+        public float? Rotation { get => owner.Rotation; set => owner.Rotation = value ?? 0; }
+        public bool? Visible { get => owner.Visible; set => owner.Visible = value ?? true; }
+        public bool? Ignored { get => owner.Ignored; set => owner.Ignored = value ?? false; }
+
+        public Border Border
+        {
+            get => border ??= new Border();
+            set => border = value;
+        }
+
+        public BorderRadius BorderRadius
+        {
+            get => borderRadius ??= new BorderRadius();
+            set => borderRadius = value;
+        }
+    }
+
+    /// <summary>The four sides of a padding or a margin.</summary>
+    public partial class Gap
+    {
+        public Gap() : this(null, true) { }
+
+        public Gap(View owner, bool padding)
+        {
+            Top = new Length(owner, padding ? LengthType.PaddingTop : LengthType.MarginTop);
+            Right = new Length(owner, padding ? LengthType.PaddingRight : LengthType.MarginRight);
+            Bottom = new Length(owner, padding ? LengthType.PaddingBottom : LengthType.MarginBottom);
+            Left = new Length(owner, padding ? LengthType.PaddingLeft : LengthType.MarginLeft);
+        }
+
+        Length top, right, bottom, left;
+
+        public Length Top { get => top; set { if (top is null) top = value; else top.Set(value); } }
+        public Length Right { get => right; set { if (right is null) right = value; else right.Set(value); } }
+        public Length Bottom { get => bottom; set { if (bottom is null) bottom = value; else bottom.Set(value); } }
+        public Length Left { get => left; set { if (left is null) left = value; else left.Set(value); } }
+
+        public float Vertical => Top.CurrentValue + Bottom.CurrentValue;
+        public float Horizontal => Left.CurrentValue + Right.CurrentValue;
+
+        public override string ToString() => $"{Top} {Right} {Bottom} {Left}";
+    }
+
+    public partial class Shadow
+    {
+        public float XOffset { get; set; }
+        public float YOffset { get; set; }
+        public float BlurRadius { get; set; }
+        public float Expand { get; set; }
+        public Color Color { get; set; }
+    }
+
+    public partial class Border
+    {
+        public Border() { }
+        public Border(float width) => Width = Top = Right = Bottom = Left = width;
+        public Border(float width, Color color) : this(width) => Color = color;
+
+        public float Width { get; set; }
+        public float Top { get; set; }
+        public float Right { get; set; }
+        public float Bottom { get; set; }
+        public float Left { get; set; }
+        public Color Color { get; set; }
+        public float Radius { get; set; }
+        public float RadiusTopLeft { get; set; }
+        public float RadiusTopRight { get; set; }
+        public float RadiusBottomLeft { get; set; }
+        public float RadiusBottomRight { get; set; }
+
+        public static implicit operator Border(float width) => new Border(width);
+    }
+
+    public partial class BorderRadius
+    {
+        public BorderRadius() { }
+        public BorderRadius(float all) => TopLeft = TopRight = BottomLeft = BottomRight = all;
+
+        public float TopLeft { get; set; }
+        public float TopRight { get; set; }
+        public float BottomLeft { get; set; }
+        public float BottomRight { get; set; }
+
+        public static implicit operator BorderRadius(float all) => new BorderRadius(all);
+    }
+
+    public partial class Font
+    {
+        public Font() { }
+        public Font(float size) => Size = size;
+
+        public float? Size { get; set; } = 14;
+        public string Name { get; set; }
+        public bool Bold { get; set; }
+        public bool Italic { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Zebble's template markers: a view (page, pop-up or list item) declares the view model it shows.
+namespace Zebble
+{
+    /// <summary>A view that is the template of a view model.</summary>
+    public interface ITemplate { }
+
+    /// <summary>A view that shows a view model of type TViewModel (ViewModel.Go/Forward/ShowPopUp build it through Templates).</summary>
+    public interface ITemplate<TViewModel> : ITemplate { }
+}
