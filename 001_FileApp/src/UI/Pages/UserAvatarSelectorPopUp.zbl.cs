@@ -1,4 +1,3 @@
-using Avatar = UI.Avatar;
 
 namespace UI.Pages
 {
