@@ -1,3 +1,4 @@
+using UI;
 using System;
 using System.Threading.Tasks;
 using Zebble;

@@ -1,3 +1,4 @@
+using UI;
 using Domain;
 using System.Threading.Tasks;
 using Zebble;

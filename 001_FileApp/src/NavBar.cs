@@ -1,3 +1,4 @@
+using UI;
 using Domain;
 public class NavBar : Row
 {
@@ -26,8 +27,8 @@ public class NavBar : Row
         await Add(title, handleControlEvents: false);
         await Add(image, handleControlEvents: false);
         // Left fills the leftover width while Right only takes what its content needs.
-        await Add(Left.Width(AutoStrategy.Container), handleControlEvents: false);
-        await Add(Right.Width(AutoStrategy.Content), handleControlEvents: false);
+        await Add(Left.Width(Length.AutoStrategy.Container), handleControlEvents: false);
+        await Add(Right.Width(Length.AutoStrategy.Content), handleControlEvents: false);
     }
 
     public class NavTitle : Title

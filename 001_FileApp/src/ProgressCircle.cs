@@ -4,7 +4,7 @@ class ProgressCircle : Canvas
 {
     float fillPercentage;
 
-    readonly ImageView Circle = new ImageView().Size(AutoStrategy.Container);
+    readonly ImageView Circle = new ImageView().Size(Length.AutoStrategy.Container);
     readonly SolveRioImage CheckMark = new SolveRioImage().Set(x => x.Xs = true)
         .Path("Images/Icons/ProgressCheckMark.png").Center().Ignored(true);
     public int StrokeWidth { get; set; } = 4;

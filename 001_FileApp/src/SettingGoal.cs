@@ -1,3 +1,4 @@
+using UI;
 using UI.Pages;
 using UI.Modules;
 using UI.Templates;

@@ -31,7 +31,7 @@ static class SubjectExtensions
 
         else if (subject.IsPseudo && subject.ParentCategory != null && subject.GetWords().None() && subject.CustomWordListId != "0")
         {
-            if (subject.ParentCategory.Type == CategoryType.CustomLists)
+            if (subject.ParentCategory.Type == CategoryType.Custom)
             {
                 if (!UserSession.HasPro.Invoke())
                 {

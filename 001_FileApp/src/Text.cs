@@ -1,3 +1,4 @@
+using UI;
 using Domain;
 using Zebble;
 using System;

@@ -1,3 +1,4 @@
+using UI;
 using UI.Pages;
 using Domain;
 class UiLangSelection : OnboardingPage

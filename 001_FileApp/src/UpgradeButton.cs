@@ -1,3 +1,4 @@
+using UI;
 using System.Threading.Tasks;
 using Domain;
 using Olive;

@@ -26,7 +26,7 @@ class VideoWordBackground : WordBackground
     /// is still running.
     /// </summary>
     protected Bindable<bool> CanShowVideo => VideoUrl.Get(x => Locked == false && AllowVideo && x.IsEmpty() == false &&
-         UserChoice == CardBackgroundOption.Video && (UserSession.Online.Value || IsVideoDownloaded == true));
+         UserChoice == CardBackgroundOption.VideoOrImage && (UserSession.Online.Value || IsVideoDownloaded == true));
 
     readonly FitVideo Video = new FitVideo().Size(100.Percent());
     public bool AllowVideo = true;

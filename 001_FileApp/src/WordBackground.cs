@@ -24,7 +24,7 @@ internal class WordBackground : Canvas
     {
         if (OverrideImageUrl.HasValue()) return OverrideImageUrl;
         // An override URL wins even over the user's Empty background choice.
-        if (UserChoice == CardBackgroundOption.Empty) return EmptyImage();
+        if (UserChoice == CardBackgroundOption.Nothing) return EmptyImage();
         if (x == null) return EmptyImage();
 
         // An AI image takes priority over a verified one.

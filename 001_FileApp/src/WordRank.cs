@@ -7,9 +7,9 @@ class WordRank : Floating
     /// Without an entry in the user's ranks, the default value is what gets formatted as an
     /// ordinal.
     /// </summary>
-    Bindable<string> RankOrdinal => Item.Get(x => UserSession.Current.WordRanks.GetOrDefault(x.ID).ToOrdinal());
+    Bindable<string> RankOrdinal => Item.Get(x => Words.GetFavouredRank(x).ToOrdinal());
 
-    readonly Regular Rank = new Regular().Width(AutoStrategy.Content).TextColor(SolveRioColors.White).Xs();
+    readonly Regular Rank = new Regular().Width(Length.AutoStrategy.Content).TextColor(SolveRioColors.White).Xs();
     readonly Bindable<Word> Item = new Bindable<Word>();
     public Word Word { set => Item.Set(value); }
 

@@ -40,6 +40,22 @@ namespace Domain
         public override string ToString() => Name;
 
         /// <summary>
+        /// Loads the categories; unless told otherwise it then personalizes them (liked subjects).
+        /// </summary>
+        public static async Task LoadCategories(bool personalize = true)
+        {
+            await Personalization.LoadCategories();
+            if (personalize) await Personalization.Personalize();
+        }
+
+        public static Category Of(CategoryType type) => Personalization.GetCategory(type);
+
+        /// <summary>
+        /// The subjects of every group of the given name, across the categories.
+        /// </summary>
+        public static Subject[] GetAll(string group) => Personalization.GetCategories().SelectMany(x => x.Groups.OrEmpty()).Where(x => x.Name == group).SelectMany(x => x.GetSubjects()).ToArray();
+
+        /// <summary>
         /// Maps the numeric Id to the CategoryType member of the same value; an Id with no matching
         /// member yields no name to convert.
         /// </summary>

@@ -2,6 +2,7 @@ using Olive;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 
 namespace Domain
 {
@@ -66,6 +67,16 @@ namespace Domain
             // alphabetical order.
             return All.FirstOrDefault(x => x.LanguageCode.Equals(code, StringComparison.OrdinalIgnoreCase));
         }
+
+        /// <summary>
+        /// The code of the first country that speaks the language, or null when none is listed.
+        /// </summary>
+        public static string GuessCountryCode(string languageCode) => FindByLanguageCode(languageCode.OrEmpty())?.CountryCode;
+
+        /// <summary>
+        /// Whether the device is set to Iran's region.
+        /// </summary>
+        public static async Task<bool> IsIran() => (await CountryHelpers.GetCountryCode()).OrEmpty().Equals("IR", StringComparison.OrdinalIgnoreCase);
 
         public static Country[] SearchByEnglishName(string englishName)
         {

@@ -18,6 +18,18 @@ namespace Domain
 
         public static T FromJson<T>(this FileInfo file) => file.ReadAllText().DeserializeJson<T>();
 
+        /// <summary>
+        /// Encodes each value of a query string ("a=1&b=x,y" gives "a=1&b=x%2Cy"); values already
+        /// encoded are not encoded twice.
+        /// </summary>
+        public static string EnvatoUrlEncode(this string query) => query.OrEmpty().Split('&')
+            .Select(x => x.Split(new[] { '=' }, 2)).Select(x => x[0] + (x.Length > 1 ? "=" + Uri.EscapeDataString(Uri.UnescapeDataString(x[1])) : null)).ToString("&");
+
+        /// <summary>
+        /// The url with its query values encoded.
+        /// </summary>
+        public static string EnvatoUrlEncode(this Uri url) => url.GetLeftPart(UriPartial.Path) + (url.Query.HasValue() ? "?" + url.Query.TrimStart('?').EnvatoUrlEncode() : null);
+
         public static async Task Report(this Exception ex)
         {
             // Download failures only show a toast and are not logged; other errors are logged with

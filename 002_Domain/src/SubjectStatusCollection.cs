@@ -70,6 +70,16 @@ namespace Domain
                 .Select(x => x.SubjectId).ToArray();
         }
 
+        public bool Liked(Subject subject) => GetLikedSubjectIds(subject.CategoryId).Contains(subject.Id);
+
+        public Subject[] Liked(CategoryType category) => Personalization.GetLikedSubjects(category);
+
+        public Subject[] Liked() => AllFavourites();
+
+        public Subject[] AllFavourites() => Personalization.GetCategories().SelectMany(x => Personalization.GetLikedSubjects(x.Id)).ToArray();
+
+        public Subject[] GetLikedVocabularySubjects() => Personalization.GetLikedVocabularySubjects();
+
         public override string ToString() => string.Join("|", Items.Select(x => x.ToString()));
 
         class Item

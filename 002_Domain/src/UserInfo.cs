@@ -249,6 +249,11 @@ namespace Domain
             EverSubscribed = user.EverSubscribed;
             Junior = user.Junior;
             GameResults = user.GameResults;
+            RatingPopUpShowCount = user.RatingPopUpShowCount;
+            RatingPopUpShowNextVisit = user.RatingPopUpShowNextVisit;
+            QuoteTranslationRequests = user.QuoteTranslationRequests;
+            LastSeenSubjects = user.LastSeenSubjects;
+            ShowPersonaliseNotification = user.ShowPersonaliseNotification;
 
             // A DateTime can't be below MinValue, so this test is never true; the next line is
             // what enforces the lower bound.
@@ -296,6 +301,19 @@ namespace Domain
 
         public DateTime? LastDeleteRequested { get; set; }
         public int TranslationRequests { get; set; }
+        public int QuoteTranslationRequests { get; set; }
+        public int RatingPopUpShowCount { get; set; }
+        public DateTime RatingPopUpShowNextVisit { get; set; }
+        public bool ShowPersonaliseNotification { get; set; }
+
+        /// <summary>
+        /// Names of the subjects the user opened, '|'-separated, the latest first.
+        /// </summary>
+        public string LastSeenSubjects { get; set; }
+
+        public void Saw(Subject subject) => Saw(subject.Name);
+
+        public void Saw(string subjectName) => LastSeenSubjects = new[] { subjectName }.Concat(LastSeenSubjects.OrEmpty().Split('|').Where(x => x.HasValue() && x != subjectName)).ToString("|");
         public bool IsOfficialDomain()
         {
             if (Email.IsEmpty()) return false;

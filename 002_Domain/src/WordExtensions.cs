@@ -168,6 +168,16 @@ public static class WordExtensions
 
 	public static string RankText(this int rank) => $"#{rank:N0}";
 
+	/// <summary>
+	/// The text colour to go on KnowledgeColor: white on the known and to-learn colours.
+	/// </summary>
+	public static Zebble.Color KnowledgeTextColor(this Word word)
+	{
+		if (UserSession.Knowledge.Includes(word) || UserSession.Knowledge.Lacks(word)) return SolveRioColors.White;
+
+		return SolveRioColors.Black.OrIfDark(SolveRioColors.White);
+	}
+
 	public static Zebble.Color KnowledgeColor(this Word word)
 	{
 		if (UserSession.Knowledge.Includes(word)) return SolveRioColors.Turquoise;

@@ -28,7 +28,7 @@ Your task: Return a json array (without any Markdown or code block formatting) o
         // A reply that is not valid JSON leaves Items as before and the daily counter unchanged.
         try
         {
-            Items = GeneralExtensions.DeserializeJson<Item[]>(response).ToList();
+            Items = System.GeneralExtensions.DeserializeJson<Item[]>(response).ToList();
             // Counted only after the feedback parsed.
             DailyCounter.WritingTips.Today++;
         }

@@ -11,7 +11,7 @@ namespace Domain
         Sense = 2,
     }
 
-    public enum CardBackgroundOption { VideoOrImage, Image, Nothing }
+    public enum CardBackgroundOption { VideoOrImage, Image, Nothing, Branded, Language, Progress, Both }
 
     public enum CardAnswer { Correct, Incorrect, Neutral }
 
@@ -29,7 +29,7 @@ namespace Domain
 
     public enum KnowledgeChangedReason { Unknow, Knew, Uncertain, Unclutter, Remember, LookUp }
 
-    public enum DefinitionVisitPurpose { Wrong, Correct, Peek, Learn }
+    public enum DefinitionVisitPurpose { Wrong, Correct, Peek, Learn, Forgot, Learnt, ShowWordFromHome, DefinitionPageFamiliarityPreview }
 
     /// <summary>
     /// Description holds display text. The values are implicit from 0 in this order, so inserting a
@@ -46,7 +46,10 @@ namespace Domain
         [Description("AI Chat Question")] AnswerQuestionAIChat,
         [Description("Spelling From Audio")] GivenAudioPickSpelling,
         [Description("Word Spelling")] GivenDefinitionPickSpelling,
-        [Description("Choose Synonym")] GivenSynonymPickWord
+        [Description("Choose Synonym")] GivenSynonymPickWord,
+        [Description("Multiple Choice")] MultipleChoice,
+        [Description("Spelling")] Spelling,
+        [Description("Conversation")] Conversation
     }
 
     public enum ExampleType
@@ -61,21 +64,21 @@ namespace Domain
     /// <summary>
     /// Numbering starts at 1, so 0 matches no member.
     /// </summary>
-    public enum RestrictedSection { WritingFeedback = 1, Topics = 2, Exams = 3, FantasyChat = 4, Others = 5 }
+    public enum RestrictedSection { WritingFeedback = 1, Topics = 2, Exams = 3, FantasyChat = 4, Others = 5, Frequent = 6 }
 
     /// <summary>
     /// The unnumbered members take 0 to 3: Default, People, Topic, Exam. The numbered ones leave
-    /// gaps up to 99.
+    /// gaps up to 99; the members after Custom take 100 onwards.
     /// </summary>
-    public enum CategoryType { Default, People, Topic, Exam, MovieAndTvShows = 7, Profession = 8, Phrase = 10, Custom = 99 }
+    public enum CategoryType { Default, People, Topic, Exam, MovieAndTvShows = 7, Profession = 8, Phrase = 10, Custom = 99, Picture, Names, WordsFromAllGroups, Fantasy, Grammar, Animals, Sport, Art, Food, Department, Scenario, Homonym, Frequency }
 
-    public enum ReminderTime { Wakeup, Breakfast, SchoolWork, Lunch, Home, Bed, Automatic }
+    public enum ReminderTime { Wakeup, Breakfast, SchoolWork, Lunch, Home, Bed, Automatic, Custom, Default }
 
     /// <summary>
     /// Starts at 1, so default(WordType) is neither Word nor Phrase.
     /// </summary>
-    public enum WordType { Word = 1, Phrase = 2 }
+    public enum WordType { Word = 1, Phrase = 2, LearningItem = 3 }
 
-    public enum WordKnowledge { Knew, ToLearn, Uncertain, ProbablyKnew, NotFound }
+    public enum WordKnowledge { Knew, ToLearn, Uncertain, ProbablyKnew, NotFound, Unknown, Mastered, Learning, FirstTime }
 
 }

@@ -18,6 +18,8 @@ namespace Olive
 
         public static bool None<T>(this IEnumerable<T> items, Func<T, bool> criteria) => items == null || !items.Any(criteria);
 
+        public static bool NullOrEmpty<T>(this IEnumerable<T> items) => items.None();
+
         public static bool HasAny<T>(this IEnumerable<T> items) => items != null && items.Any();
 
         public static bool HasMany<T>(this IEnumerable<T> items) => items != null && items.Skip(1).Any();

@@ -28,6 +28,9 @@ namespace Olive
 
         public static string OnlyWhen(this bool condition, string text) => condition ? text : string.Empty;
 
+        /// <summary>The text unless the condition holds (then empty).</summary>
+        public static string Unless(this bool condition, string text) => condition ? string.Empty : text;
+
         public static string Unless(this string text, bool condition) => condition ? string.Empty : text;
 
         /// <summary>Empty where the text equals the given one, else the text.</summary>
@@ -293,6 +296,10 @@ namespace Olive
             if (target == typeof(DateTimeOffset)) return DateTimeOffset.Parse(text, CultureInfo.InvariantCulture);
             return Convert.ChangeType(text.Trim(), target, CultureInfo.InvariantCulture);
         }
+
+        /// <summary>The enum value named by the text (in any case), or null where none is.</summary>
+        public static T? TryParseEnum<T>(this string text) where T : struct, Enum
+            => Enum.TryParse<T>(text?.Trim(), ignoreCase: true, out var result) ? result : null;
 
         /// <summary>Whether the text converts to T.</summary>
         public static bool Is<T>(this string text) where T : struct => text.TryParseAs<T>().HasValue;

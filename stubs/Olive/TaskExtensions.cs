@@ -52,6 +52,11 @@ namespace Olive
 
         public static Task<TResult[]> AwaitAll<T, TResult>(this IEnumerable<T> items, Func<T, Task<TResult>> action) => Task.WhenAll(items.OrEmpty().Select(action));
 
+        /// <summary>Runs the function on the items, at most the given number at a time.</summary>
+        public static Task ForEachAsync<T>(this IEnumerable<T> items, int maxDegreeOfParallelism, Func<T, Task> action)
+            => Parallel.ForEachAsync(items.OrEmpty(), new ParallelOptions { MaxDegreeOfParallelism = Math.Max(1, maxDegreeOfParallelism) },
+                async (item, _) => await action(item));
+
         /// <summary>Runs the function on the items one after another.</summary>
         public static Task AwaitSequential<T>(this IEnumerable<T> items, Func<T, Task> action) => items.DoAsync(action);
 

@@ -22,6 +22,18 @@ internal class FriendsService : PeopleService
         await Save();
     }
 
+    /// <summary>
+    /// Accepts a friend code: the friend the server returns is added here; gives its handle, or
+    /// null when the server returns nothing.
+    /// </summary>
+    public async Task<string> Accept(string referralCode)
+    {
+        var data = await FriendshipApis.Accept(referralCode);
+        if (data is null) return null;
+        await Add(data);
+        return data.Handle;
+    }
+
     public async Task<bool> Follow(string followsHandle)
     {
         // The friend is fetched and stored locally only after the server accepts the follow.

@@ -9,7 +9,6 @@ using Firebase.Analytics;
 using Firebase.Crashlytics;
 using Olive;
 using SolveRio;
-using SolveRio.Abstractions;
 using Zebble;
 using Zebble.Device;
 using static Domain.Analytics;
@@ -154,7 +153,25 @@ namespace Domain
             BadgeNumber = due.LimitMin(0);
         }
 
-        public static event Action RefreshedUI;
+        public static readonly AsyncEvent RefreshedUI = new();
+
+        /// <summary>
+        /// Drops the cached pages, so that each is built anew with the current state when next opened.
+        /// </summary>
+        public static Task ClearCache()
+        {
+            Nav.DisposeCache();
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Has the open views refresh themselves; with clearCache the cached pages are dropped first.
+        /// </summary>
+        public static async Task RefreshUI(bool clearCache)
+        {
+            if (clearCache) await ClearCache();
+            await RefreshedUI.Raise();
+        }
 
         public static Bindable<bool> IsDark => IsLight.Get(x => !x);
         public static readonly Bindable<bool> IsLight = new();

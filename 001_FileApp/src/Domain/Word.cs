@@ -66,6 +66,11 @@ namespace Domain
 
         public string VerifiedImageUrl() => UrlDiscovery.GetImagesVerifiedUrl(PrimarySenseId);
 
+        /// <summary>
+        /// The user's current note on the given sense of this word.
+        /// </summary>
+        public string Note(WordSense sense) => Notes.TryGetNote(this, sense);
+
         public Task<string> GetTipImageUrl(string example) => Task.FromResult(UrlDiscovery.GetTipImageUrl(example, PhotoPolice.ShouldBlur(this)));
 
         /// <summary>

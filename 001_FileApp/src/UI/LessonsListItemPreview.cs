@@ -83,7 +83,7 @@ namespace UI
 		{
 			// The empty Category keeps context-based bindings from meeting a null category on this
 			// stand-alone tile.
-			var item = new Item(new Context { Name = "More", Category = new Category() });
+			var item = new Item(new Context { Name = "More", Category = new Scenarios.Category() });
 			item.IsMoreItem = true;
 			item.MoreIcon = "scenarios-lessons-more";
 			return item;

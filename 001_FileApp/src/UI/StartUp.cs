@@ -9,7 +9,6 @@ using Zebble;
 using Zebble.Billing;
 using Zebble.Device;
 using Notifications = Domain.Notifications;
-using Mvvm = Zebble.Mvvm;
 
 namespace UI;
 

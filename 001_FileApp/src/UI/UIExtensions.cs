@@ -33,6 +33,11 @@ public static class UIExtensions
     }
 
     /// <summary>
+    /// The English text in the user's UI language, or as it is when there is no translation.
+    /// </summary>
+    public static string Translate(this string english) => UITranslations.Translate(english);
+
+    /// <summary>
     /// The first value in the light theme, the second in the dark theme.
     /// </summary>
     public static T OrIfDark<T>(T light, T dark) => Session.IsDark.Value ? dark : light;

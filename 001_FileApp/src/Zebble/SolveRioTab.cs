@@ -1,3 +1,4 @@
+using UI;
 using Zebble;
 using Olive;
 using static Olive.OliveExtensions;

@@ -31,21 +31,38 @@ namespace Zebble
     {
         List<TSource> dataSource = new();
 
+        /// <summary>The items shown; setting it shows their rows again.</summary>
         public IEnumerable<TSource> DataSource
         {
             get => dataSource;
-            set => dataSource = value?.ToList() ?? new();
+            set
+            {
+                dataSource = value?.ToList() ?? new();
+                if (IsInitialized) Thread.UI.Run(ShowRows);
+            }
         }
 
         public IEnumerable<TRowTemplate> ItemViews => AllChildren.OfType<TRowTemplate>();
 
         public override Task UpdateSource(System.Collections.IEnumerable source) => UpdateSource(source.Cast<TSource>());
 
-        public async Task UpdateSource(IEnumerable<TSource> source)
+        public Task UpdateSource(IEnumerable<TSource> source)
         {
-            DataSource = source;
+            dataSource = source?.ToList() ?? new();
+            return ShowRows();
+        }
+
+        async Task ShowRows()
+        {
+            if (IsDisposing) return;
             await ClearChildren();
-            foreach (var item in dataSource) await Add(CreateItem(item));
+            foreach (var item in dataSource.ToArray()) await Add(CreateItem(item));
+        }
+
+        public override async Task OnInitializing()
+        {
+            await base.OnInitializing();
+            if (dataSource.Any() && !AllChildren.OfType<TRowTemplate>().Any()) await ShowRows();
         }
 
         protected virtual TRowTemplate CreateItem(TSource item)
@@ -220,6 +237,15 @@ namespace Zebble
         public WebView(string url) => Url = url;
         public string Url { get; set; }
         public string Html { get; set; }
+
+        /// <summary>The web view's settings (media playback).</summary>
+        public Configuration WebViewConfiguration { get; } = new();
+
+        public partial class Configuration
+        {
+            public bool AllowsInlineMediaPlayback { get; set; }
+            public bool MediaTypesRequiringUserActionForPlayback { get; set; } = true;
+        }
         public Task SetHtml(string html) { Html = html; return Task.CompletedTask; }
         public Task SetUrl(string url) { Url = url; return Task.CompletedTask; }
         public string GetExecutableHtml() => Html;

@@ -2,6 +2,7 @@
 namespace Zebble
 {
     using System;
+    using System.Collections.Generic;
     using System.Linq;
     using System.Linq.Expressions;
     using System.Reflection;
@@ -35,6 +36,9 @@ namespace Zebble
 
         public static TView Bind<TView, TSource>(this TView view, string propertyName, Func<Bindable<TSource>> source) where TView : View
             => BindCore(view, propertyName, source, x => x);
+
+        public static TView Bind<TView, TItem, TProperty>(this TView view, string propertyName, Func<BindableCollection<TItem>> source, Func<IEnumerable<TItem>, TProperty> converter) where TView : View
+            => BindCore(view, propertyName, source, x => converter(x as IEnumerable<TItem> ?? Enumerable.Empty<TItem>()));
 
         public static TView Bind<TView>(this TView view, string propertyName, IBindable source) where TView : View
             => BindCore(view, propertyName, () => source, x => x);
@@ -91,6 +95,10 @@ namespace Zebble
 
         public static System.Collections.Generic.IEnumerable<View> CurrentDescendants(this View view)
             => view.CurrentChildren.SelectMany(c => new[] { c }.Concat(c.CurrentDescendants()));
+
+        public static T Data<T>(this View view, string key) => view.Data.TryGetValue(key, out var value) && value is T t ? t : default;
+
+        public static TView Data<TView>(this TView view, string key, object value) where TView : View { view.Data[key] = value; return view; }
 
         public static T As<T>(this View view) where T : View => view as T;
 
@@ -281,6 +289,14 @@ namespace Zebble
         public static Gap Right(this Gap gap, float value) { gap.Right = value; return gap; }
         public static Gap Bottom(this Gap gap, float value) { gap.Bottom = value; return gap; }
         public static Gap Left(this Gap gap, float value) { gap.Left = value; return gap; }
+        public static Gap Top(this Gap gap, double value) => gap.Top((float)value);
+        public static Gap Right(this Gap gap, double value) => gap.Right((float)value);
+        public static Gap Bottom(this Gap gap, double value) => gap.Bottom((float)value);
+        public static Gap Left(this Gap gap, double value) => gap.Left((float)value);
+        public static float Top(this Gap gap) => gap.Top.CurrentValue;
+        public static float Right(this Gap gap) => gap.Right.CurrentValue;
+        public static float Bottom(this Gap gap) => gap.Bottom.CurrentValue;
+        public static float Left(this Gap gap) => gap.Left.CurrentValue;
     }
 
     /// <summary>Setters of a view's style values (view.Css / view.Style).</summary>

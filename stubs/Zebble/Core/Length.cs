@@ -31,13 +31,19 @@ namespace Zebble
         public static LengthRequest Percent(float percent) => new PercentageLengthRequest(percent);
 
         public static implicit operator Length(float value) => new Length(value);
+        public static implicit operator Length(double value) => new Length((float)value);
         public static implicit operator Length(LengthRequest request) => new Length { Request = request };
         public static implicit operator Length(AutoStrategy strategy) => new Length { Request = new AutoLengthRequest(strategy) };
         public static implicit operator Length(AutoStartegy strategy) => new Length { Request = new AutoLengthRequest(strategy) };
 
         /// <summary>Sets a new request and recalculates the current value.</summary>
+        bool setByCode;
+
         public Length Set(LengthRequest request)
         {
+            if (Stylesheet.ApplyingCss) { if (setByCode) return this; }
+            else if (Owner != null) setByCode = true;
+
             foreach (var d in detach) d();
             detach.Clear();
             Request = request;
@@ -156,6 +162,7 @@ namespace Zebble
             internal abstract float Calculate(Length target);
 
             public static implicit operator LengthRequest(float value) => new FixedLengthRequest(value);
+            public static implicit operator LengthRequest(double value) => new FixedLengthRequest((float)value);
             public static implicit operator LengthRequest(AutoStrategy strategy) => new AutoLengthRequest(strategy);
             public static implicit operator LengthRequest(AutoStartegy strategy) => new AutoLengthRequest(strategy);
         }

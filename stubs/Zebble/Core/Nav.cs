@@ -99,10 +99,10 @@ namespace Zebble
             return page;
         }
 
-        public static async Task<TPage> Forward<TPage>(object navParams = null, PageTransition pageTransition = PageTransition.SlideForward) where TPage : Page, new()
+        public static async Task<TPage> Forward<TPage>(object navParams = null, PageTransition transition = PageTransition.SlideForward) where TPage : Page, new()
         {
             var page = Create<TPage>();
-            await Forward(page, navParams, pageTransition);
+            await Forward(page, navParams, transition);
             return page;
         }
 

@@ -2,6 +2,7 @@
 namespace Zebble
 {
     using System;
+    using System.Linq;
 
     public partial class Stylesheet
     {
@@ -17,6 +18,19 @@ namespace Zebble
         }
 
         public View Owner => owner;
+
+        /// <summary>Whether CSS rules are being applied now (on this thread): values the code set itself then stay.</summary>
+        [ThreadStatic] internal static bool ApplyingCss;
+
+        readonly System.Collections.Generic.HashSet<string> setByCode = new();
+
+        /// <summary>Writes a style value; a CSS rule does not overwrite a value that the code set itself (inline style wins).</summary>
+        void Write<T>(string name, ref T field, T value)
+        {
+            if (ApplyingCss) { if (setByCode.Contains(name)) return; }
+            else setByCode.Add(name);
+            field = value;
+        }
         public Gap Padding { get; }
         public Gap Margin { get; }
         public Font Font { get; set; } = new Font();
@@ -26,24 +40,36 @@ namespace Zebble
         public Length.LengthRequest X { get => owner.X.Request; set => owner.X.Set(value); }
         public Length.LengthRequest Y { get => owner.Y.Request; set => owner.Y.Set(value); }
 
-        public Color BackgroundColor { get; set; }
-        public Color TextColor { get; set; }
-        public Color PlaceholderColor { get; set; }
-        public string BackgroundImagePath { get; set; }
-        public Stretch? BackgroundImageStretch { get; set; }
-        public Alignment? BackgroundImageAlignment { get; set; }
-        public Alignment? TextAlignment { get; set; }
-        public TextTransform? TextTransform { get; set; }
-        public float? LineHeight { get; set; }
-        public bool? WrapText { get; set; }
-        public bool? Absolute { get; set; }
+        Color backgroundColor;
+        public Color BackgroundColor { get => backgroundColor; set => Write(nameof(BackgroundColor), ref backgroundColor, value); }
+        Color textColor;
+        public Color TextColor { get => textColor; set => Write(nameof(TextColor), ref textColor, value); }
+        Color placeholderColor;
+        public Color PlaceholderColor { get => placeholderColor; set => Write(nameof(PlaceholderColor), ref placeholderColor, value); }
+        string backgroundImagePath;
+        public string BackgroundImagePath { get => backgroundImagePath; set => Write(nameof(BackgroundImagePath), ref backgroundImagePath, value); }
+        Stretch? backgroundImageStretch;
+        public Stretch? BackgroundImageStretch { get => backgroundImageStretch; set => Write(nameof(BackgroundImageStretch), ref backgroundImageStretch, value); }
+        Alignment? backgroundImageAlignment;
+        public Alignment? BackgroundImageAlignment { get => backgroundImageAlignment; set => Write(nameof(BackgroundImageAlignment), ref backgroundImageAlignment, value); }
+        Alignment? textAlignment;
+        public Alignment? TextAlignment { get => textAlignment; set => Write(nameof(TextAlignment), ref textAlignment, value); }
+        TextTransform? textTransform;
+        public TextTransform? TextTransform { get => textTransform; set => Write(nameof(TextTransform), ref textTransform, value); }
+        float? lineHeight;
+        public float? LineHeight { get => lineHeight; set => Write(nameof(LineHeight), ref lineHeight, value); }
+        bool? wrapText;
+        public bool? WrapText { get => wrapText; set => Write(nameof(WrapText), ref wrapText, value); }
+        bool? absolute;
+        public bool? Absolute { get => absolute; set => Write(nameof(Absolute), ref absolute, value); }
         public bool? HorizontalCentered { get; set; }
         public Shadow BoxShadow { get; set; }
         public string TransformOrigin { get; set; }
 
         public System.Threading.Tasks.Task IgnoredAsync(bool value = true) => owner.IgnoredAsync(value);
         public bool? VerticalCentered { get; set; }
-        public int? ZIndex { get; set; }
+        int? zIndex;
+        public int? ZIndex { get => zIndex; set => Write(nameof(ZIndex), ref zIndex, value); }
         public float? Opacity { get => owner.Opacity; set => owner.Opacity = value ?? 1; }
         public float? Rotation { get => owner.Rotation; set => owner.Rotation = value ?? 0; }
         public bool? Visible { get => owner.Visible; set => owner.Visible = value ?? true; }
@@ -82,8 +108,8 @@ namespace Zebble
         public Length Bottom { get => bottom; set { if (bottom is null) bottom = value; else bottom.Set(value); } }
         public Length Left { get => left; set { if (left is null) left = value; else left.Set(value); } }
 
-        public float Vertical => Top.CurrentValue + Bottom.CurrentValue;
-        public float Horizontal => Left.CurrentValue + Right.CurrentValue;
+        public float Vertical() => Top.CurrentValue + Bottom.CurrentValue;
+        public float Horizontal() => Left.CurrentValue + Right.CurrentValue;
 
         public override string ToString() => $"{Top} {Right} {Bottom} {Left}";
     }
@@ -140,5 +166,16 @@ namespace Zebble
         public string Name { get; set; }
         public bool Bold { get; set; }
         public bool Italic { get; set; }
+
+        /// <summary>The height the text takes in the given width (a stand-in estimate: average glyph width of half the size, line height 1.4).</summary>
+        public float GetTextHeight(float width, string text)
+        {
+            var size = Size ?? 14;
+            var perLine = Math.Max(1, (int)(width / (size * 0.5f)));
+            var lines = (text ?? "").Split('\n').Sum(l => Math.Max(1, (int)Math.Ceiling(l.Length / (double)perLine)));
+            return lines * size * 1.4f;
+        }
+
+        public float GetTextWidth(string text) => (text ?? "").Length * (Size ?? 14) * 0.5f;
     }
 }

@@ -67,12 +67,8 @@ namespace Zebble
         public bool IsDisposing { get; private set; }
         public bool IsDisposed { get; private set; }
         public bool ClipChildren { get; set; }
-        readonly Dictionary<string, object> data = new();
-
-        /// <summary>A value kept on the view under the key.</summary>
-        public T Data<T>(string key) => data.TryGetValue(key, out var value) && value is T t ? t : default;
-
-        public View Data(string key, object value) { data[key] = value; return this; }
+        /// <summary>Values kept on the view by key (read with view.Data&lt;T&gt;(key), written with view.Data(key, value)).</summary>
+        public Dictionary<string, object> Data { get; } = new();
         public float Rotation { get; set; }
         public float ScaleX { get; set; } = 1;
         public float ScaleY { get; set; } = 1;

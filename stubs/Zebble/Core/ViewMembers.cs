@@ -92,6 +92,8 @@ namespace Zebble
 
         public Task Animate(Animation animation) => animation?.Run(this) ?? Task.CompletedTask;
 
+        public Task Animate(params Animation[] animations) => Task.WhenAll(animations.Select(a => a.Run(this)));
+
         public Task Animate(Action<View> change) => Animate(Animation.Create(this, Animation.DefaultDuration, change));
 
         public Task Animate(TimeSpan duration, Action<View> change) => Animate(Animation.Create(this, duration, change));
@@ -113,8 +115,8 @@ namespace Zebble
 
         public float CalculateAbsoluteX() => WithAllParents().Sum(x => x.ActualX);
         public float CalculateAbsoluteY() => WithAllParents().Sum(x => x.ActualY);
-        public float CalculateTotalWidth() => ActualWidth + Margin.Horizontal;
-        public float CalculateTotalHeight() => ActualHeight + Margin.Vertical;
+        public float CalculateTotalWidth() => ActualWidth + Margin.Horizontal();
+        public float CalculateTotalHeight() => ActualHeight + Margin.Vertical();
     }
 
     /// <summary>A change to views over a time; here it is applied at once.</summary>

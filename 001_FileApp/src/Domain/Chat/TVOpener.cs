@@ -8,7 +8,7 @@ namespace Domain.Chat
         public override string GetExample(Word word)
         {
             // The parent group's name loses its last character and is put in front as " the ... ".
-            var series = UserSession.Current.Subjects.Liked(CategoryType.TVSeries).Select(x => x.ParentGroup?.Name.TrimEnd(1).WithWrappers(" the ", " ") + x.Name.Remove(".")).PickRandom();
+            var series = UserSession.Current.Subjects.Liked(CategoryType.MovieAndTvShows).Select(x => x.ParentGroup?.Name.TrimEnd(1).WithWrappers(" the ", " ") + x.Name.Remove(".")).PickRandom();
             if (series.IsEmpty()) return null;
 
             // A trailing bracketed part, such as a year, is cut off.

@@ -1,3 +1,4 @@
+using UI;
 namespace UI.Modules
 {
     using Domain;

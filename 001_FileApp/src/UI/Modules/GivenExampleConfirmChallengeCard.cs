@@ -52,7 +52,7 @@ namespace UI.Modules
             await Add(TheWord, awaitNativeAddition: false);
             // This runs at initialization and checks the word set by Load. If Load has not run
             // yet, Word is null and the plain example is used.
-            if (TheSmartExample.Word?.Type==WordType.General)
+            if (TheSmartExample.Word?.Type==WordType.Word)
                 await Add(TheSmartExample, awaitNativeAddition: false);
             else
                 await Add(TheExample, awaitNativeAddition: false);
@@ -66,7 +66,7 @@ namespace UI.Modules
         public void Load(Word word)
         {
             TheWord.Text = word.ToString();
-            if (word.Type==WordType.General)
+            if (word.Type==WordType.Word)
             {
                 TheSmartExample.Word = word;
                 TheSmartExample.Text = Text;

@@ -11,7 +11,7 @@ namespace UI.Modules
     using Zebble;
     using Zebble.Services.Css;
 
-    [EscapeGCop("Auto-generated"), SourceCode("Views/People/MyFriends.zbl")]
+    [Olive.EscapeGCop("Auto-generated"), SourceCode("Views/People/MyFriends.zbl")]
     class MyFriends : Zebble.Stack
     {
 

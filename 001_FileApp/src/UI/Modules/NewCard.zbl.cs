@@ -63,7 +63,7 @@ namespace UI.Modules
             // unregistered; the definition still opens afterwards.
             if (BillingContext.Current.IsBasic())
             {
-                if (Info.Learning.Type() == WordType.Idiom)
+                if (Info.Learning.Type() == WordType.Phrase)
                 {
                     if (UserSession.IsRegistered())
                         await Feature.Idioms.Buy();

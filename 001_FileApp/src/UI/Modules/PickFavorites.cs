@@ -59,7 +59,7 @@ namespace UI.Modules
                         Model.Tap();
                     });
                 LazyImage __lazyImage1 = new LazyImage().Bind(_ => _.Path, () => Model.Image).Set(_ => _.Xl = true);
-                ListTitle __listTitle1 = new ListTitle().Bind(_ => _.Text, () => Model.Name).Bind(_ => _.Translate, () => Model.CanTranslate).Set(_ => _.Style.Margin(null, 10f, 17f));
+                ListTitle __listTitle1 = new ListTitle().Bind(_ => _.Text, () => Model.Name).Bind("Translate", () => Model.CanTranslate).Set(_ => _.Style.Margin(null, 10f, 17f));
                 // The like control has its own Tapped handler, separate from the row's Model.Tap.
                 Floating __floating1 = new Floating().On(_ => _.Tapped, () =>
                 {

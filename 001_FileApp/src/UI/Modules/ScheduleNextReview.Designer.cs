@@ -10,7 +10,7 @@ namespace UI.Modules
     using Zebble;
     using Zebble.Services.Css;
 
-    [EscapeGCop("Auto-generated"), SourceCode("Views/Definition/ScheduleNextReview.zbl")]
+    [Olive.EscapeGCop("Auto-generated"), SourceCode("Views/Definition/ScheduleNextReview.zbl")]
     partial class ScheduleNextReview : Zebble.Row
     {
         public Zebble.Row Steps = new();

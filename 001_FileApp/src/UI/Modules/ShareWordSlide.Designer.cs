@@ -10,7 +10,7 @@ namespace UI.Modules
     using Zebble.Plugin;
     using Zebble.Services.Css;
 
-    [EscapeGCop("Auto-generated"), SourceCode("Views/Shares/ShareWordSlide.zbl")]
+    [Olive.EscapeGCop("Auto-generated"), SourceCode("Views/Shares/ShareWordSlide.zbl")]
     partial class ShareWordSlide : Zebble.Plugin.RecyclerCarouselSlide<WordImageCard>
     {
         public Zebble.Canvas CardCanvas = new();

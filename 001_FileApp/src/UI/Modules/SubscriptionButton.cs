@@ -1,4 +1,3 @@
-using VM.Pages;
 namespace UI.Modules
 {
     using System;
@@ -117,7 +116,7 @@ namespace UI.Modules
             await UserFile.Save();
             await Alert.Show("Your subscription is active", "Thanks for your trust in SolveRio.");
             await UIContext.ClearCache();
-            await Practice.Launch();
+            await VM.Pages.Practice.Launch();
         }
     }
 }

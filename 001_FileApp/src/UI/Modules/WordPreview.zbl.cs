@@ -76,7 +76,7 @@ namespace UI.Modules
             Title.PushBounce();
 
             // Basic users opening an idiom see the Pro feature video instead of the definition.
-            if (BillingContext.Current.IsBasic() && Item.Value.Type == WordType.Idiom)
+            if (BillingContext.Current.IsBasic() && Item.Value.Type == WordType.Phrase)
                 await UI.Pages.ReasonVideos.Launch(ProFeature.Idioms, false);
             else await UI.Pages.Definition.Peek(Item.Value);
 

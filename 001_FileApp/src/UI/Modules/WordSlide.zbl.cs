@@ -1,4 +1,3 @@
-using VM.Pages;
 using Domain;
 using System;
 using System.Collections.Generic;
@@ -306,10 +305,10 @@ namespace UI.Modules
             // The toast shows at most once per local day per slide instance. It needs reviews to
             // have been counted and nothing left due. Setting WordsToReview to null clears that
             // count, so it cannot fire again off the same value.
-            if (LastDaySaidWellDone < LocalTime.UtcToday && Practice.WordsToReview.Value > 0 && User.Current.Learnings.Due().None())
+            if (LastDaySaidWellDone < LocalTime.UtcToday && VM.Pages.Practice.WordsToReview.Value > 0 && User.Current.Learnings.Due().None())
             {
                 LastDaySaidWellDone = LocalTime.UtcToday;
-                Practice.WordsToReview = null;
+                VM.Pages.Practice.WordsToReview = null;
                 return Alert.Toast("Completed your reviews.\nWell done✓");
             }
 

@@ -41,7 +41,7 @@ namespace UI.Modules
             Phonetic.TextAlignment = Zebble.Alignment.Middle;
             // Idioms have no single pronunciation, so the phonetic line is ignored for them. This
             // is evaluated once at build time and does not track later Item changes.
-            Phonetic.Ignored = Word.Type == Domain.WordType.Idiom;
+            Phonetic.Ignored = Word.Type == Domain.WordType.Phrase;
             Phonetic.Bind("Text", () => Item, x => x.PhoneticAndRank()).Set(x => x.Style.Font.Size = 14)
                 .Set(x => x.Style.Margin.Bottom = 10).Set(x => x.Style.Opacity = 0.6f);
             var __icon1 = new Icon().Set(x => x.Style.Height = 30).Set(x => x.Style.Width = 30).Set(x => x.Style.Padding(4)).Set(x => x.Style.Margin.Top = -3);

@@ -341,7 +341,7 @@ namespace UI.Modules
             await this.AddRange(this.Backdrop, this.Animatable);
         }
         #pragma warning restore
-        [EscapeGCop("Auto-generated")]
+        [Olive.EscapeGCop("Auto-generated")]
         [SourceCode("Views/Misc/Profile/Widgets/NotificationModal.zbl")]
         public class NotificationRow : Zebble.ListViewItem<Domain.FriendNotification>
         {

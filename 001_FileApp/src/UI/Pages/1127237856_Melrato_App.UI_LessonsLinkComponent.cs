@@ -10,7 +10,7 @@ using Zebble.Utility;
 using Olive;
 
 /* Auto-generated */
-[CacheView, EscapeGCop("Auto-generated"), Zebble.Services.Css.SourceCode("Views/Home/LessonsLinkComponent.zbl")]
+[CacheView, Olive.EscapeGCop("Auto-generated"), Zebble.Services.Css.SourceCode("Views/Home/LessonsLinkComponent.zbl")]
 class LessonsLinkComponent : Stack, ITemplate<VM.Pages.LessonsLinkComponent>
 {
     /// <summary>

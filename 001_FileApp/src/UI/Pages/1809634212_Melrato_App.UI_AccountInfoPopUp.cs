@@ -10,7 +10,7 @@ using Zebble.Utility;
 using Olive;
 
 /* Auto-generated */
-[CacheView, EscapeGCop("Auto-generated"), Zebble.Services.Css.SourceCode("Views/Settings/AccountInfoPopUp.zbl")]
+[CacheView, Olive.EscapeGCop("Auto-generated"), Zebble.Services.Css.SourceCode("Views/Settings/AccountInfoPopUp.zbl")]
 class AccountInfoPopUp : BaseFittedPopUp, ITemplate<VM.Pages.AccountInfoPopUp>
 {
     /// <summary>

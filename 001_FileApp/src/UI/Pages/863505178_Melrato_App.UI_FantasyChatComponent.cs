@@ -10,7 +10,7 @@ using Zebble.Utility;
 using Olive;
 
 /* Auto-generated */
-[CacheView, EscapeGCop("Auto-generated"), Zebble.Services.Css.SourceCode("Views/Home/FantasyChatComponent.zbl")]
+[CacheView, Olive.EscapeGCop("Auto-generated"), Zebble.Services.Css.SourceCode("Views/Home/FantasyChatComponent.zbl")]
 class FantasyChatComponent : Stack, ITemplate<VM.Pages.FantasyChatComponent>
 {
     public VM.Pages.FantasyChatComponent Model = ViewModel.The<VM.Pages.FantasyChatComponent>();

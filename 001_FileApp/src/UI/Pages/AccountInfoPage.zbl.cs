@@ -7,7 +7,7 @@ namespace UI.Pages
     using Zebble;
     using Zebble.Services.Css;
     
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
     [SourceCode("Views/Settings/AccountInfoPage.zbl")]
     internal class AccountInfoPage : Intro.GoalPage
     {

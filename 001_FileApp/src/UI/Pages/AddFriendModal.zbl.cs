@@ -10,7 +10,6 @@ using UI;
 using Domain;
 using SolveRio;
 using UI.Controls;
-using Xamarin.Essentials;
 using Olive;
 using Domain.Services;
 

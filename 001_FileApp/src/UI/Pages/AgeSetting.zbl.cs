@@ -11,7 +11,7 @@ namespace UI.Pages
     using Zebble.Services;
     using Zebble.Services.Css;
     
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
     [SourceCode("Views/Settings/AgeSetting.zbl")]
     internal class AgeSetting : Intro.GoalPage
     {
@@ -30,7 +30,7 @@ namespace UI.Pages
             this.BirthYear.Id ="BirthYear";
             this.BirthYear.Translate = true;
             this.BirthYear.SolveRioPlaceholder ="Year of Birth… (e.g. 1990)";
-            this.BirthYear.Text = UserSession.Current.BirthDate;
+            this.BirthYear.Text = UserSession.Current.BirthYear;
             this.BirthYear.KeyboardActionType = KeyboardActionType.Next;
             this.BirthYear.TextMode = TextMode.Integer;
             await __row1.AddRange(
@@ -60,7 +60,7 @@ namespace UI.Pages
 
             if (IsValid(year) == false) return;
 
-            UserSession.Current.BirthDate = year.TrimOrEmpty();
+            UserSession.Current.BirthYear = year.TrimOrEmpty();
             await Nav.Back();
         }
         

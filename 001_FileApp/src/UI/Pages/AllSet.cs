@@ -10,7 +10,7 @@ namespace UI.Pages
     /// <summary>
     /// Final onboarding screen confirming setup, with a title, picture and Continue button.
     /// </summary>
-    [EscapeGCop("Auto-generated"), SourceCode("Views/Onboarding/AllSet.zbl")]
+    [Olive.EscapeGCop("Auto-generated"), SourceCode("Views/Onboarding/AllSet.zbl")]
     class AllSet : OnboardingPage<VM.Pages.AllSet>
     {
         protected override async Task InitializeFromMarkup()

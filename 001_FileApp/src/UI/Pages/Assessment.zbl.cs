@@ -3,7 +3,6 @@ using Olive;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
-using VM.Components.Guide;
 using Zebble;
 using static Domain.Analytics;
 

@@ -9,7 +9,7 @@ namespace UI.Pages
     using Zebble.Services;
     using Zebble.Services.Css;
     
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
     [SourceCode("Views/Settings/CardBackground.zbl")]
     internal class CardBackground : BaseModal
     {

@@ -17,7 +17,7 @@ namespace UI.Pages
 			ChallengeTypes.Id = "ChallengeTypes";
 			var __header1=new Header(){Translate = true, Text = "Challenge Types"};
 			var __togglerow1=new ToggleRow(){Target = ChallengeType.MultipleChoice, Icon = "icon-check"}.Set(x=>x.Style.Margin.Bottom = 10);
-			var __togglerow2=new ToggleRow(){Target = ChallengeType.FillInTheBlank, Icon = "icon-clipboard"}.Set(x=>x.Style.Margin.Bottom = 10);
+			var __togglerow2=new ToggleRow(){Target = ChallengeType.GivenBlankExampleConfirm, Icon = "icon-clipboard"}.Set(x=>x.Style.Margin.Bottom = 10);
 			var __togglerow3=new ToggleRow(){Target = ChallengeType.Spelling, Icon = "icon-aa"}.Set(x=>x.Style.Margin.Bottom = 10);
 			var __header2=new Header(){Translate = true, Text = "Practise"};
 			var __togglerow4=new ToggleRow(){Target = ChallengeType.Conversation, Icon = "icon-msg"}.Set(x=>x.Style.Margin.Bottom = 10);

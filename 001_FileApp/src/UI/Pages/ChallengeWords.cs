@@ -8,7 +8,7 @@ using Olive;
 using Zebble;
 
 [CacheView]
-[EscapeGCop("Auto-generated")]
+[Olive.EscapeGCop("Auto-generated")]
 class ChallengeWords : ScrollablePage, ITemplate<VM.Pages.ChallengeWords>
 {
     /// <summary>

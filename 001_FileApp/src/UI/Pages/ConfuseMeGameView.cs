@@ -3,7 +3,6 @@ using Olive;
 using UI.Modules;
 using UI.Views;
 using Zebble;
-using Zebble.Animation;
 using Zebble.Device;
 
 namespace UI.Pages

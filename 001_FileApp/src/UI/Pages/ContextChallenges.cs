@@ -9,7 +9,7 @@ using SolveRio;
 using Zebble;
 
 [CacheView]
-[EscapeGCop("Auto-generated")]
+[Olive.EscapeGCop("Auto-generated")]
 partial class ContextChallenges : ScrollableNavBarPage, ITemplate<VM.Pages.ContextChallenges>
 {
     Guid SourceVersion;

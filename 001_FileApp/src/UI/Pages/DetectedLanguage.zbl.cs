@@ -8,7 +8,7 @@ namespace UI.Pages
     using Zebble;
     using Zebble.Services.Css;
 
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
     [SourceCode("Views/Discover/DetectedLanguage.zbl")]
     internal class DetectedLanguage : BaseModal
     {
@@ -87,7 +87,7 @@ namespace UI.Pages
             // The step indicator row is built but hidden on this screen.
             await StepsRow.IgnoredAsync();
             if (CurrentLanguage.Value == null)
-                CurrentLanguage.Set(UserSession.Current.NativeLanguage ?? Country.GuessLanguage(UserSession.Current.Country));
+                CurrentLanguage.Set(UserSession.Current.NativeLanguage ?? CountryHelpers.GuessLanguageByCountryCode(UserSession.Current.CountryCode));
         }
 
         string SelectedLanguageName(Language language) => (language?.Name).Or("Select…");

@@ -11,7 +11,7 @@ namespace UI.Pages
     using Zebble.Services.Css;
 
 
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
     [SourceCode("Views/Home/DiscoverComponent.zbl")]
     [CacheView]
     class DiscoverComponent : Stack, ITemplate<VM.Pages.DiscoverComponent>

@@ -130,8 +130,8 @@ namespace UI.Pages
         {
             switch (UserSession.Knowledge.Of(word))
             {
-                case WordKnowledge.Known: return (SolveRioColors.Turquoise, SolveRioColors.White);
-                case WordKnowledge.Lacking: return (SolveRioColors.Violet, SolveRioColors.White);
+                case WordKnowledge.Knew: return (SolveRioColors.Turquoise, SolveRioColors.White);
+                case WordKnowledge.ToLearn: return (SolveRioColors.Violet, SolveRioColors.White);
                 default: return (SolveRioColors.TintedFrame, Session.IsDark ? SolveRioColors.White : SolveRioColors.Black);
             }
         }

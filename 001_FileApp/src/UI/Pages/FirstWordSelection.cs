@@ -11,7 +11,7 @@ namespace UI.Pages
     /// <summary>
     /// Lets the learner pick a first word from illustrated cards or skip straight on.
     /// </summary>
-    [EscapeGCop("Auto-generated"), SourceCode("Views/Onboarding/FirstWordSelection.zbl")]
+    [Olive.EscapeGCop("Auto-generated"), SourceCode("Views/Onboarding/FirstWordSelection.zbl")]
     class FirstWordSelection : OnboardingPage<VM.Pages.FirstWordSelection>
     {
         protected override async Task InitializeFromMarkup()
@@ -59,7 +59,7 @@ namespace UI.Pages
         /// A cached template rendering one Item of the word list as a tappable card.
         /// </summary>
         [CacheView]
-        [EscapeGCop("Auto-generated"), SourceCode("Views/Onboarding/FirstWordSelection.zbl")]
+        [Olive.EscapeGCop("Auto-generated"), SourceCode("Views/Onboarding/FirstWordSelection.zbl")]
         public class ItemView : Stack, ITemplate<VM.Pages.FirstWordSelection.Item>
         {
             protected override async Task InitializeFromMarkup()

@@ -9,7 +9,7 @@ using Zebble.Mvvm;
 using Zebble.Services.Css;
 using Olive;
 
-[CacheView, EscapeGCop("Auto-generated"), SourceCode("Views/Pro/FreeTrialReminder.zbl")]
+[CacheView, Olive.EscapeGCop("Auto-generated"), SourceCode("Views/Pro/FreeTrialReminder.zbl")]
 class FreeTrialReminder : NavBarPage, ITemplate<VM.Pages.FreeTrialReminder>
 {
     protected override async Task InitializeFromMarkup()

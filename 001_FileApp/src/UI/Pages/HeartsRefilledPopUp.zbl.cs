@@ -9,7 +9,7 @@ using Zebble.Mvvm;
 using Zebble.Services.Css;
 using Olive;
 
-[CacheView, EscapeGCop("Auto-generated"), SourceCode("Views/Pro/HeartsRefilledPopUp.zbl")]
+[CacheView, Olive.EscapeGCop("Auto-generated"), SourceCode("Views/Pro/HeartsRefilledPopUp.zbl")]
 class HeartsRefilledPopUp : BaseFittedPopUp, ITemplate<VM.Pages.HeartsRefilledPopUp>
 {
     protected override async Task InitializeFromMarkup()

@@ -14,7 +14,7 @@ using Olive;
 /// The view is cached, so the constructor subscription below lives as long as the cached instance
 /// and is only removed in Dispose.
 /// </summary>
-[CacheView, Css.SourceCode("Views/Home/Home.zbl"), EscapeGCop("Auto-generated")]
+[CacheView, Css.SourceCode("Views/Home/Home.zbl"), Olive.EscapeGCop("Auto-generated")]
 class Home : HomeNavBarPage, ITemplate<VM.Pages.Home>
 {
     /// <summary>

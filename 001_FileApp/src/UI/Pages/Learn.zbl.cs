@@ -4,8 +4,6 @@ using System.Threading.Tasks;
 using Domain;
 using Olive;
 using UI.Modules;
-using UI.Pages.Home;
-using VM.Pages.Home;
 using Zebble;
 
 namespace UI.Pages

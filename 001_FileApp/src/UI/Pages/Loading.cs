@@ -6,7 +6,7 @@ namespace UI.Pages
 
     /// <summary>
     /// The loading screen: once shown, it loads the data and then launches the app, which opens
-    /// the first page.
+    /// the first page. Showing it completes only then, so the start-up finishes with the first page.
     /// </summary>
     class Loading : BasePage, ITemplate<VM.Pages.Loading>
     {
@@ -16,11 +16,11 @@ namespace UI.Pages
         {
             await base.InitializeFromMarkup();
             await Body.Add(new SpinnerIcon());
+            Shown.Handle(LoadAndLaunch);
         }
 
-        protected override async Task OnNavigationCompleted()
+        async Task LoadAndLaunch()
         {
-            await base.OnNavigationCompleted();
             await Model.LoadData();
             await (Zebble.StartUp.Current as UI.StartUp).Launch();
         }

@@ -19,6 +19,9 @@ namespace UI.Pages
         /// binding below reads this same instance.
         /// </summary>
         public VM.Pages.Membership Model = ViewModel.The<VM.Pages.Membership>();
+
+        public static Task Launch(string navigationMethod) => VM.Pages.Membership.Launch(navigationMethod);
+
         public UI.Modules.ProBenefitsCarousel Benefits = new UI.Modules.ProBenefitsCarousel();
         public VChoice VYearly = new VChoice();
         public NewHChoice HMonthly = new NewHChoice();

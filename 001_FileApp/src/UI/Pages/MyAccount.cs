@@ -15,6 +15,8 @@ namespace UI.Pages
         /// </summary>
         public VM.Pages.MyAccount Model = Zebble.Mvvm.ViewModel.The<VM.Pages.MyAccount>();
 
+        public static Task Launch() => VM.Pages.MyAccount.Launch();
+
         protected override async Task InitializeFromMarkup()
         {
             await base.InitializeFromMarkup();

@@ -11,7 +11,7 @@ using System;
 using UI.Modules;
 using Domain.Notifications;
 
-[Css.SourceCode("Views/Home/NotificationBanner.zbl"), EscapeGCop("Auto-generated")]
+[Css.SourceCode("Views/Home/NotificationBanner.zbl"), Olive.EscapeGCop("Auto-generated")]
 class NotificationBanner : Stack
 {
     static Bindable<Color> BGColor => Session.IsLight.Get(x => x ? SolveRioColors.Turquoise3 : SolveRioColors.Eggplant7);

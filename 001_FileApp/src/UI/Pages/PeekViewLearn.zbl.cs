@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Zebble;
 using Zebble.Plugin;
-using Zebble.Rendering;
 using Domain;
 
 namespace UI.Pages

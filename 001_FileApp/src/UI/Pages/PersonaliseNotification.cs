@@ -8,11 +8,10 @@ namespace UI.Pages
     using Olive;
     using VM.Pages;
     using Zebble;
-    using Zebble.Mobile;
     using Zebble.Mvvm;
     using Zebble.Services;
     using Zebble.Services.Css;
-    [CacheView, EscapeGCop("Auto-generated"), SourceCode("Views/Home/PersonaliseNotification.zbl")]
+    [CacheView, Olive.EscapeGCop("Auto-generated"), SourceCode("Views/Home/PersonaliseNotification.zbl")]
     class PersonaliseNotification : Zebble.Stack, Zebble.ITemplate<VM.Pages.PersonaliseNotification>
     {
         /// <summary>

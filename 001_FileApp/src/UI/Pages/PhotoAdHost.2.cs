@@ -11,7 +11,7 @@ using AU;
 namespace UI.Pages
 {
 	[Zebble.CacheView, Olive.EscapeGCop("Auto-generated"), Zebble.Services.Css.SourceCode("Views/Pro/Ads/Hosts/PhotoAdHost.zbl")]
-	abstract class PhotoAdHost<ViewModel> : Zebble.ScrollablePage, Zebble.ITemplate<ViewModel> where ViewModel : VM.Pages.PhotoAdHostBase
+	abstract class PhotoAdHost<ViewModel> : ScrollablePage, Zebble.ITemplate<ViewModel> where ViewModel : VM.Pages.PhotoAdHostBase
 	{
 		/// <summary>
 		/// Always false, so this page cannot be dismissed.

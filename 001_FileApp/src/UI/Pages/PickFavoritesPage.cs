@@ -8,7 +8,7 @@ using Zebble.Mvvm;
 using Zebble.Services.Css;
 
 [CacheView]
-[EscapeGCop("Auto-generated")]
+[Olive.EscapeGCop("Auto-generated")]
 [SourceCode("Views/Discover/PickFavoritesPage.zbl")]
 internal class PickFavoritesPage : NavBarPage, ITemplate<VM.Pages.PickFavoritesPage>, ITemplate
 {

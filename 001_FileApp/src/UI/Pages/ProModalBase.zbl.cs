@@ -1,4 +1,3 @@
-using Controls;
 using System.Threading.Tasks;
 using Zebble;
 

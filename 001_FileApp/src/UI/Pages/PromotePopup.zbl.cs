@@ -11,7 +11,7 @@ namespace UI.Pages
     using Olive;
     using UI;
 
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
 	public partial class PromotePopup : ProModalBase
 	{
 		public Stack StepIntro;

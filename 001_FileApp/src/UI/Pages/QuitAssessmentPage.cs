@@ -3,8 +3,6 @@ namespace UI.Pages;
 using System;
 using System.Threading.Tasks;
 using Domain;
-using Foundation.Extensions;
-using Models;
 using UI.Templates;
 using Zebble;
 using Zebble.Mvvm;

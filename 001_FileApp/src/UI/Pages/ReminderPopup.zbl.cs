@@ -11,7 +11,7 @@ namespace UI.Pages
     using Zebble.Services;
     using Zebble.Services.Css;
     
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
     [SourceCode("Views/Settings/ReminderPopup.zbl")]
     internal class ReminderPopup : Zebble.Page
     {

@@ -1,5 +1,4 @@
 using Domain;
-using Domain.Authentication;
 using System;
 using System.Threading.Tasks;
 using Zebble;

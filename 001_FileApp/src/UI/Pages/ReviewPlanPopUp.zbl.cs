@@ -1,4 +1,5 @@
 using Domain;
+using Zebble.Services.Css;
 
 namespace UI.Pages
 {

@@ -6,7 +6,6 @@ using Olive;
 using UI.Modules;
 using UI.Views;
 using Zebble;
-using Zebble.Animation;
 
 namespace UI.Pages
 {

@@ -9,7 +9,7 @@ namespace UI.Pages
     using Olive;
     using UI;
 
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
 	public partial class SelectEpisode : UI.Templates.Default
 	{
 		public Stack OptionsContainer;

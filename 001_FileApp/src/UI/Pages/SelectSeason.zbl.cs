@@ -9,7 +9,7 @@ namespace UI.Pages
     using Olive;
     using UI;
 
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
 	public partial class SelectSeason : UI.Templates.Default
 	{
 		public Stack SeasonsContainer;
@@ -53,7 +53,6 @@ namespace UI.Pages
     using System.Collections.Generic;
 
 	using Olive;
-    using UI.Components;
 
     public partial class SelectSeason
 	{

@@ -8,7 +8,7 @@ using Zebble.Mvvm;
 using Zebble.Services.Css;
 
 [CacheView]
-[EscapeGCop("Auto-generated")]
+[Olive.EscapeGCop("Auto-generated")]
 [SourceCode("Views/Discover/ShareWithTeacherPopUp.zbl")]
 internal class ShareWithTeacherPopUp : BaseFittedPopUp, ITemplate<VM.Pages.ShareWithTeacherPopUp>, ITemplate
 {

@@ -3,7 +3,6 @@ using Domain;
 using UI.Modules;
 using UI.Views;
 using Zebble;
-using Zebble.Animation;
 
 namespace UI.Pages
 {

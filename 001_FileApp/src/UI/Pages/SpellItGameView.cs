@@ -2,7 +2,6 @@ using Domain;
 using UI.Modules;
 using UI.Views;
 using Zebble;
-using Zebble.Animation;
 
 namespace UI.Pages
 {

@@ -12,7 +12,7 @@ namespace UI.Pages
     /// Base for subject-selection pages; the view model type must derive from
     /// VM.Pages.SubjectSelectionBase so PickFavorites and TapContinue are available.
     /// </summary>
-    [EscapeGCop("Auto-generated"), SourceCode("Views/Onboarding/SubjectSelectionBase.zbl")]
+    [Olive.EscapeGCop("Auto-generated"), SourceCode("Views/Onboarding/SubjectSelectionBase.zbl")]
     internal abstract class SubjectSelectionBase<TViewModel> : OnboardingPage<TViewModel> where TViewModel : VM.Pages.SubjectSelectionBase
     {
         protected override async Task InitializeFromMarkup()

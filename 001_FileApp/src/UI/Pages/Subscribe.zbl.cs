@@ -57,7 +57,7 @@ namespace UI.Pages
 
             // The promotion is only considered after a start-up entry, for accounts older than 10
             // days that are not expired, and then with a one-in-two chance.
-            if (User.Current.CreatedUtc > LocalTime.UtcNow.AddDays(-10)) return;
+            if (User.Current.DateAdded > LocalTime.Now.AddDays(-10)) return;
             if (Store.GetStatus() == SubscriptionStatus.Expired) return;
             if (Random.Next(2) != 1) return;
 

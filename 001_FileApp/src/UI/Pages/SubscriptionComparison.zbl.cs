@@ -9,7 +9,7 @@ using Zebble.Mvvm;
 using Zebble.Services.Css;
 using Olive;
 
-[CacheView, EscapeGCop("Auto-generated"), SourceCode("Views/Pro/SubscriptionComparison.zbl")]
+[CacheView, Olive.EscapeGCop("Auto-generated"), SourceCode("Views/Pro/SubscriptionComparison.zbl")]
 class SubscriptionComparison : UI.NavBarPage, ITemplate<VM.Pages.SubscriptionComparison>
 {
     protected override async Task InitializeFromMarkup()
@@ -77,7 +77,7 @@ class SubscriptionComparison : UI.NavBarPage, ITemplate<VM.Pages.SubscriptionCom
     /// </summary>
     public new VM.Pages.SubscriptionComparison Model = ViewModel.The<VM.Pages.SubscriptionComparison>();
 
-    [CacheView, EscapeGCop("Auto-generated"), SourceCode("Views/Pro/SubscriptionComparison.zbl")]
+    [CacheView, Olive.EscapeGCop("Auto-generated"), SourceCode("Views/Pro/SubscriptionComparison.zbl")]
     public class ItemView : Row, ITemplate<VM.Pages.SubscriptionComparison.Item>
     {
         protected override async Task InitializeFromMarkup()

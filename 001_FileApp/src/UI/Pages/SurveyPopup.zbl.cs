@@ -4,20 +4,13 @@ using System.Threading.Tasks;
 using Domain;
 using UI;
 using Zebble;
-using Zebble.RenderPipeline;
 using Zebble.Device;
-using Zebble.AppBuilding;
-using Zebble.Hosting;
 using Zebble.Plugin;
-using Zebble.Plugin.Permissions;
 using Zebble.Services;
 using Zebble.Services.Css;
-using Zebble.Services.Http;
-using Zebble.OS;
 using Olive;
 using Olive.Security;
 using Olive.Entities;
-using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
@@ -28,10 +21,7 @@ using static System.ZebbleExtensions;
 using static Zebble.ViewExtensions;
 using AsyncEvent = System.Threading.Tasks.Task;
 using AsyncEvent_TouchEventArgs = System.Threading.Tasks.Task<Zebble.TouchEventArgs>;
-using AsyncEvent_KeyEventArgs = System.Threading.Tasks.Task<Zebble.KeyEventArgs>;
-using AsyncEvent_GestureEventArgs = System.Threading.Tasks.Task<Zebble.GestureEventArgs>;
 using AsyncEvent_NavigationEventArgs = System.Threading.Tasks.Task<Zebble.NavigationEventArgs>;
-using AsyncEvent_BroadcastEventArgs = System.Threading.Tasks.Task<Zebble.BroadcastEventArgs>;
 
 namespace UI.Pages
 {

@@ -1,4 +1,4 @@
-
+using Zebble.Services.Css;
 namespace UI.Pages
 {
     using VM.Pages;

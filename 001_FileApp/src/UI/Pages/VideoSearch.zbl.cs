@@ -11,9 +11,7 @@ namespace UI.Pages
     using Zebble;
     using Zebble.Device;
     using Zebble.IO;
-    using Zebble.Resize;
     using Zebble.Services;
-    using Zebble.Services.Popup;
     
     /// <summary>
     /// Search page for a movie or TV show; the mode comes from the navigation parameter "Mode" each

@@ -10,9 +10,7 @@ namespace UI.Pages
     using Zebble;
     using Zebble.Device;
     using Zebble.IO;
-    using Zebble.Resize;
     using Zebble.Services;
-    using Zebble.Services.Popup;
     
     /// <summary>
     /// Landing page of the watch flow that asks whether a movie or a TV show is about to be

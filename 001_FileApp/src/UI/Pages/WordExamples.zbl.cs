@@ -61,7 +61,7 @@ class WordExamples : NavBarPage, Zebble.ITemplate<VM.Pages.WordExamples>
         var youtubeRow = new Row();
         var youtubePrefix = new Prefix { Of = "youtube" };
         var youtubeGap = new HGap { Xs = true };
-        var youtubeLabel = new Label { Target = Domain.ExampleType.Youtube, Translate = true };
+        var youtubeLabel = new Label { Target = Domain.ExampleType.YouTube, Translate = true };
         var youtubeToggle = new Toggle().Bind("Checked", () => Model.IsYoutubeSelected)
             .On(x => x.Changed, () => Model.TapYoutube());
 

@@ -11,7 +11,7 @@ namespace UI.Pages
     /// Reveals a four-line title, an animation and a description one after another, each fading in
     /// from zero opacity.
     /// </summary>
-    [EscapeGCop("Auto-generated"), SourceCode("Views/Onboarding/WordListEstimate.zbl")]
+    [Olive.EscapeGCop("Auto-generated"), SourceCode("Views/Onboarding/WordListEstimate.zbl")]
     class WordListEstimate : OnboardingPage<VM.Pages.WordListEstimate>
     {
         public TitleText PageTitle1 = new();

@@ -1,5 +1,5 @@
 using System.Threading.Tasks;
-using DefinitionPopUp;
+using static UI.Pages.DefinitionPopUp;
 using Domain;
 using Olive;
 using Zebble;

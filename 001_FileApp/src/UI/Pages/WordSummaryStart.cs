@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Domain;
-using static System.LocalTime;
 using Zebble;
 using UI.Templates;
 

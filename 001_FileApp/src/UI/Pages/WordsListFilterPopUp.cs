@@ -12,7 +12,7 @@ using VM.Pages;
 namespace UI.Pages
 {
 	[CacheView, global::Olive.EscapeGCop("Auto-generated"), global::Zebble.Services.Css.SourceCodeAttribute("Views/MyWords/WordsListFilterPopUp.zbl")]
-	class WordsListFilterPopUp : global::UI.Pages.BaseFittedPopUp, global::Zebble.ITemplate<global::VM.Pages.WordsListFilterPopUp>, Zebble.ITemplate
+	class WordsListFilterPopUp : global::UI.BaseFittedPopUp, global::Zebble.ITemplate<global::VM.Pages.WordsListFilterPopUp>, Zebble.ITemplate
 	{
 		/// <summary>
 		/// The model comes from ViewModel.The, so this view and its buttons always read and write

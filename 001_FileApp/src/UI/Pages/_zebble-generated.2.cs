@@ -15,7 +15,7 @@ namespace UI.Pages
   using Change = Zebble.Services.Css.Change;
 
     [CacheView]
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
     [SourceCode("Views/Definition/TranslationEditPopUp.zbl")]
     partial class TranslationEditPopUp : BaseFittedPopUp, ITemplate<VM.Pages.TranslationEditPopUp>, ITemplate
     {
@@ -106,7 +106,7 @@ namespace UI.Pages
         public override Task TapClose() => Model.TapClose();
 
         [CacheView]
-        [EscapeGCop("Auto-generated")]
+        [Olive.EscapeGCop("Auto-generated")]
         [SourceCode("Views/Definition/TranslationEditPopUp.zbl")]
         public class ItemView : Stack, ITemplate<VM.Pages.TranslationEditPopUp.Item>, ITemplate
         {

@@ -1,7 +1,6 @@
 using Domain;
 using Olive;
 using System.Threading.Tasks;
-using UI.Pages.Menu;
 using Zebble.Mvvm;
 
 namespace VM.Pages

@@ -1,6 +1,5 @@
 using Domain;
 using System.Threading.Tasks;
-using UI.Pages.Menu;
 using Zebble.Mvvm;
 
 namespace VM.Pages

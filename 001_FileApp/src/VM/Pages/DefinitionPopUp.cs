@@ -93,7 +93,7 @@ namespace VM.Pages
 
             // Idioms need a paid plan; basic users are sent to purchase and the pop-up never
             // opens.
-            if (word.Type == WordType.Idiom && Billing.BillingContext.Current.IsBasic())
+            if (word.Type == WordType.Phrase && Billing.BillingContext.Current.IsBasic())
             {
                 await Feature.Idioms.Buy();
                 return false;

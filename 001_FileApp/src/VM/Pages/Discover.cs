@@ -6,7 +6,6 @@ using Zebble;
 using Zebble.Mvvm;
 using Domain;
 using VM.Components;
-using Constants = Domain.Constants;
 
 namespace VM.Pages
 {

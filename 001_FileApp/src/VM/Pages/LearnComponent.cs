@@ -8,16 +8,17 @@ using Zebble.Mvvm;
 namespace VM.Pages
 {
     /// <summary>
-    /// Home's Learn card: a word the user chose to start later, with its picture and meaning.
+    /// Home's Learn card: the next word to learn, with its picture and meaning. The learning deck
+    /// sets the word of its active card; until then, the first word kept for later is shown.
     /// </summary>
     class LearnComponent : ViewModel
     {
-        public readonly Bindable<Word> Word = new();
-        public Bindable<string> Image => Word.Get(x => x is null ? null : UrlDiscovery.GetImagesAIUrl(x.PrimarySenseId));
-        public Bindable<string> Meaning => Word.Get(x => x?.PrimaryTranslationOrDefinition().Summarize(60));
+        public static readonly Bindable<Word> NextWord = new();
+        public Bindable<string> Image => NextWord.Get(x => x is null ? null : UrlDiscovery.GetImagesAIUrl(x.PrimarySenseId));
+        public Bindable<string> Meaning => NextWord.Get(x => x?.PrimaryTranslationOrDefinition().Summarize(60));
 
-        public void LoadWord() => Word.Set(Knowledge.StartLater().FirstOrDefault()?.Word);
+        public void LoadWord() => NextWord.Set(NextWord.Value ?? Knowledge.StartLater().FirstOrDefault()?.Word);
 
-        public Task Tap() => Word.Value is null ? Task.CompletedTask : NewLearn.Launch(Word.Value);
+        public Task Tap() => Learn.Launch();
     }
 }

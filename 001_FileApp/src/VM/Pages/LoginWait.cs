@@ -20,12 +20,12 @@ namespace VM.Pages
         readonly Bindable<bool> IsLogin;
         readonly Bindable<string> SocialPhotoUrl;
 
-        public static Task Launch(bool isLogin, string socialPhotoUrl = null)
+        public static Task Launch(bool isLogin, string imageUrl = null)
         {
             return Forward<LoginWait>(x =>
             {
                 x.IsLogin.Set(isLogin);
-                x.SocialPhotoUrl.Set(socialPhotoUrl);
+                x.SocialPhotoUrl.Set(imageUrl);
             });
         }
 

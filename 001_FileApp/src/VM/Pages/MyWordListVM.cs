@@ -147,7 +147,7 @@ class MyWordListVM : ViewModel
         public Bindable<Color> RankColor => Source.Get(x => UserSession.Knowledge.Of(x) switch
         {
             WordKnowledge.FirstTime => SolveRioColors.Violet,
-            WordKnowledge.AlreadyKnows => SolveRioColors.Eggplant2.OrIfDark(SolveRioColors.Light2),
+            WordKnowledge.Knew => SolveRioColors.Eggplant2.OrIfDark(SolveRioColors.Light2),
             _ => SolveRioColors.Turquoise,
         });
 

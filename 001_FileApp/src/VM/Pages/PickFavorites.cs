@@ -113,7 +113,7 @@ namespace VM.Pages
             {
                 // Two or more liked professions already means this like would make more than
                 // three, so it is refused.
-                if (CategoryType == Domain.CategoryType.Professions && model.Liked((CategoryType)CategoryType).Count() > 2)
+                if (CategoryType == Domain.CategoryType.Profession && model.Liked((CategoryType)CategoryType).Count() > 2)
                     Dialogs.Toast("You can only choose up to 3 professions.");
                 else model.Like(subject);
             }

@@ -287,7 +287,7 @@ class Preferences : FullScreen
     public void ChangeCardBackground()
     {
         // Toggles between the two options: Video becomes Branded and anything else becomes Video.
-        User.CardBackground = VideoBackground ? CardBackgroundOption.Branded : CardBackgroundOption.Video;
+        User.CardBackground = VideoBackground ? CardBackgroundOption.Branded : CardBackgroundOption.VideoOrImage;
         Refresh();
     }
 

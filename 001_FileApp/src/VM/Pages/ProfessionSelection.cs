@@ -15,7 +15,7 @@ namespace VM.Pages
                 {
                     x.Progress.Set(0.5F);
                     x.PageTitle.Set("Pick your profession");
-                    x.PickFavorites.CategoryType.Set(CategoryType.Professions);
+                    x.PickFavorites.CategoryType.Set(CategoryType.Profession);
                 });
 
             return TopicSelection.Launch();
@@ -29,7 +29,7 @@ namespace VM.Pages
 
         public override async Task TapContinue()
         {
-            var show = UserSession.Current.Subjects.Liked(CategoryType.Professions)
+            var show = UserSession.Current.Subjects.Liked(CategoryType.Profession)
             .Select(s => s.Name).ToString(",");
 
             // Skipping with no profession picked needs confirmation; declining stays on the page.

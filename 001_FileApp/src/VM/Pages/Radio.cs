@@ -1,8 +1,6 @@
 using System.Threading.Tasks;
 using Zebble.Mvvm;
 using Zebble;
-using VM.Services.Radio;
-using Domain.Services.Radio;
 using Olive;
 
 namespace VM.Pages

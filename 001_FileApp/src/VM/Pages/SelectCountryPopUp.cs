@@ -22,7 +22,7 @@ namespace VM.Pages
 
         public static Task Launch() => ShowPopUp<SelectCountryPopUp>(x => x.Query.Set(""));
 
-        public class Item : vm<Country>
+        public class Item : ViewModel<Country>
         {
             public Bindable<string> FlagImage => Source.Get(x => x.FlagImage);
             public Bindable<string> EnglishName => Source.Get(x => x.EnglishName);

@@ -28,7 +28,7 @@ namespace VM.Pages
             return await The<UserAvatarSelectorPopUp>().CompletionSource.Task;
         }
 
-        public class Item : vm<string>
+        public class Item : ViewModel<string>
         {
             public Bindable<string> Path => Source.Get(x => "/Images/avatar/" + x + ".png");
 

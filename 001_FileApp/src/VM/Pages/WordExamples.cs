@@ -18,7 +18,7 @@ class WordExamples : FullScreen
     public Bindable<bool> IsQuotesSelected => Selected.Get(x => x.Contains(ExampleType.Quotes));
     public Bindable<bool> IsWordsOfWisdomSelected => Selected.Get(x => x.Contains(ExampleType.WordsOfWisdom));
     public Bindable<bool> IsInterestingFactsSelected => Selected.Get(x => x.Contains(ExampleType.InterestingFacts));
-    public Bindable<bool> IsYoutubeSelected => Selected.Get(x => x.Contains(ExampleType.Youtube));
+    public Bindable<bool> IsYoutubeSelected => Selected.Get(x => x.Contains(ExampleType.YouTube));
     public Bindable<bool> IsNewsSelected => Selected.Get(x => x.Contains(ExampleType.News));
 
     public static Task Launch()
@@ -36,7 +36,7 @@ class WordExamples : FullScreen
     public void TapQuotes() => Toggle(ExampleType.Quotes);
     public void TapWordsOfWisdom() => Toggle(ExampleType.WordsOfWisdom);
     public void TapInterestingFacts() => Toggle(ExampleType.InterestingFacts);
-    public void TapYoutube() => Toggle(ExampleType.Youtube);
+    public void TapYoutube() => Toggle(ExampleType.YouTube);
     public void TapNews() => Toggle(ExampleType.News);
 
     /// <summary>

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using UI.Pages.DefinitionPopUp;
+using static UI.Pages.DefinitionPopUp;
 using Zebble;
 using Zebble.Billing;
 using Zebble.Mvvm;

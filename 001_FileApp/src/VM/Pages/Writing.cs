@@ -49,7 +49,7 @@ Tell me about a valuable life lesson you have learned recently.";
 
     public static bool HasLimitedAccess()
     {
-        if (BillingContext.Current.HasAccess(RestrictedSection.WritingUnlimited))
+        if (BillingContext.Current.HasAccess(RestrictedSection.WritingFeedback))
             return false;
 
         // Without the unlimited entitlement, two uses per day are allowed; once today's count

@@ -129,6 +129,17 @@ namespace Zebble.Services
                 .Where(e => OwnPartMatches(e, view, typeNames))
                 .OrderBy(e => e.Specificity).ThenBy(e => e.Order).ToArray();
 
+            var wasApplying = Stylesheet.ApplyingCss;
+            Stylesheet.ApplyingCss = true;
+            try
+            {
+                ApplyAll(view, matching);
+            }
+            finally { Stylesheet.ApplyingCss = wasApplying; }
+        }
+
+        static void ApplyAll(View view, IEnumerable<Entry> matching)
+        {
             foreach (var entry in matching)
             {
                 try

@@ -8,7 +8,7 @@ namespace File_App.UI.Styles.Common
     using global::Zebble.Services;
 
 
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
     [CssSelector("App.UI/Styles/Templates/_Core.scss:117", "ChallengeTypeSettings .IconButtonLeftSelected")]
     [CssBody(@"border-top-left-radius: 15px; border-bottom-left-radius: 15px; border-top-right-radius: 0px; border-bottom-right-radius: 0px;")]
     internal class ChallengeTypeSettingsIconButtonLeftSelected_1CssRule : CssRule

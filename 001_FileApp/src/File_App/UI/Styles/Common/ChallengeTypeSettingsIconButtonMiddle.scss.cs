@@ -8,7 +8,7 @@ namespace File_App.UI.Styles.Common
     using global::Zebble.Services;
 
 
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
     [CssSelector("App.UI/Styles/Templates/_Core.scss:111", "ChallengeTypeSettings .IconButtonMiddle")]
     [CssBody(@"background-color: #D9DDED; font-size: 12px; color: #755985; padding-bottom: 8px; width: 60px; height: 30px; margin: 5px 0;")]
     internal class ChallengeTypeSettingsIconButtonMiddleCssRule : CssRule

@@ -8,7 +8,7 @@ namespace File_App.UI.Styles.Common
     using global::Zebble.Services;
 
 
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
     [CssSelector("App.UI/Styles/Templates/_Core.scss:116", "ChallengeTypeSettings .IconButtonMiddle")]
     [CssBody(@"border-top-left-radius: 0px; border-bottom-left-radius: 0px; border-top-right-radius: 0px; border-bottom-right-radius: 0px;")]
     internal class ChallengeTypeSettingsIconButtonMiddle_1CssRule : CssRule

@@ -8,7 +8,7 @@ namespace File_App.UI.Styles.Common
     using global::Zebble.Services;
 
 
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
     [CssSelector("", "ChallengeTypeSettings .IconButtonRight")]
     [CssBody(@"border-top-right-radius: 15px; border-bottom-right-radius: 15px; border-top-left-radius: 0px; border-bottom-left-radius: 0px;")]
     internal class ChallengeTypeSettingsIconButtonRight_1CssRule : CssRule

@@ -8,7 +8,7 @@ namespace File_App.UI.Styles.Common
     using global::Zebble.Services;
 
 
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
     [CssSelector("", "ChallengeTypeSettings .IconButtonRightSelected")]
     [CssBody(@"background-color: #32BDD2; font-size: 12px; color: #FFFFFF; padding-bottom: 8px; width: 60px; height: 30px; margin: 5px 0;")]
     internal class ChallengeTypeSettingsIconButtonRightSelectedCssRule : CssRule

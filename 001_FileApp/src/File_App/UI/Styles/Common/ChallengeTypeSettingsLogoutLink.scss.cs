@@ -8,7 +8,7 @@ namespace File_App.UI.Styles.Common
     using global::Zebble.Services;
 
 
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
     [CssSelector("App.UI/Styles/Templates/_Core.scss:120", "ChallengeTypeSettings #LogoutLink")]
     [CssBody(@"border-top: 1px solid #D9DDED; margin-top: 5px;")]
     internal class ChallengeTypeSettingsLogoutLinkCssRule : CssRule

@@ -8,7 +8,7 @@ namespace File_App.UI.Styles.Common
     using global::Zebble.Services;
 
 
-    [EscapeGCop("Auto-generated")]
+    [Olive.EscapeGCop("Auto-generated")]
     [CssSelector("App.UI/Styles/Templates/_Core.scss:120", "Preferences #LogoutLink ImageView")]
     [CssBody(@"margin-top: 0;")]
     internal class PreferencesLogoutLinkImageViewCssRule : CssRule

@@ -1,0 +1,129 @@
+namespace UI.Pages
+{
+    using System.Linq;
+    using System.Threading.Tasks;
+    using Domain;
+    using Olive;
+    using UI.Modules;
+    using Zebble;
+
+    /// <summary>
+    /// The definition of one word: its senses, pro tips, usage analysis and the words to compare
+    /// it with; the buttons end the visit as known or continue.
+    /// </summary>
+    [CacheView]
+    [Olive.EscapeGCop("Auto-generated")]
+    [Zebble.Services.Css.SourceCode("Views/Definition/DefinitionPopUp.zbl")]
+    class DefinitionPopUp : BasePage, ITemplate<VM.Pages.DefinitionPopUp>
+    {
+        public VM.Pages.DefinitionPopUp Model = Zebble.Mvvm.ViewModel.The<VM.Pages.DefinitionPopUp>();
+        public Stack SensesStack = new Stack();
+        public TipsCarousel TipsView = new TipsCarousel();
+
+        protected override async Task InitializeFromMarkup()
+        {
+            await base.InitializeFromMarkup();
+
+            var header = new Row { Id = "Header" };
+            await header.AddRange(new View[]
+            {
+                new BigTitle().Bind("Text", () => Model.Word, x => x?.ToString()),
+                new XIcon().On(x => x.Tapped, CloseTapped)
+            });
+
+            SensesStack.Id = "SensesStack";
+
+            var tips = new Stack { Id = "Tips" }.Bind("Ignored", () => Model.Tips, x => x.None());
+            await tips.AddRange(new View[]
+            {
+                new CardTitle { Text = "Pro Tips", Translate = true },
+                TipsView.Id("TipsView").Bind("Source", () => Model.Tips)
+            });
+
+            var analysis = new ContentFrame { Id = "Analysis" }.Bind("Ignored", () => Model.HasAnalysis, x => !x);
+            await analysis.AddRange(new View[]
+            {
+                new CardTitle { Text = "Usage", Translate = true },
+                new SmartText().Bind("Word", () => Model.Word).Bind("SourceText", () => Model.Analysis)
+            });
+
+            var comparisons = new ContentFrame { Id = "Comparisons" }.Bind("Ignored", () => Model.HasComparisons, x => !x);
+            await comparisons.AddRange(new View[]
+            {
+                new CardTitle { Text = "Compare with", Translate = true },
+                new SmartFlow<VM.Pages.DefinitionPopUp.ComparisonItem, ComparisonView> { DataSource = Model.ComparisonItems },
+                new SmartText().Bind("Word", () => Model.Word)
+                    .Bind("OtherWord", () => Model.SelectedComparisonOther)
+                    .Bind("SourceText", () => Model.SelectedComparisonAnalysis)
+            });
+
+            var buttons = new Row { Id = "Buttons" };
+            await buttons.AddRange(new View[]
+            {
+                new TertiaryButton { Text = "Already knew", Translate = true }.On(x => x.Tapped, () => Model.TapKnew()),
+                new SecondaryButton { Text = "More", Translate = true }.On(x => x.Tapped, () => Model.TapMore()),
+                new PrimaryButton { Text = "Continue", Translate = true }.On(x => x.Tapped, () => Model.TapContinue())
+            });
+
+            var scroller = new VStickyScroll { Id = "BodyScroller" };
+            await scroller.AddRange(new View[] { SensesStack, tips, analysis, comparisons });
+
+            await AddRange(new View[] { header, scroller, buttons });
+        }
+
+        public override async Task OnInitializing()
+        {
+            await base.OnInitializing();
+            Model.Senses.Changed += OnSensesChanged;
+            await ShowSenses();
+        }
+
+        void OnSensesChanged() => Thread.UI.Post(() => ShowSenses());
+
+        /// <summary>
+        /// One slide per sense of the word, in the order of its content.
+        /// </summary>
+        async Task ShowSenses()
+        {
+            await SensesStack.ClearChildren();
+            foreach (var sense in Model.Senses.ToArray())
+            {
+                var slide = new WordSenseSlide();
+                slide.Item.Set(sense);
+                await SensesStack.Add(slide);
+            }
+        }
+
+        /// <summary>
+        /// Closing the pop-up continues, as the Continue button does.
+        /// </summary>
+        public Task CloseTapped() => Model.TapContinue();
+
+        public override void Dispose()
+        {
+            Model.Senses.Changed -= OnSensesChanged;
+            base.Dispose();
+        }
+
+        /// <summary>
+        /// A word to compare with; the selected one is highlighted and a tap selects it.
+        /// </summary>
+        [CacheView]
+        [Olive.EscapeGCop("Auto-generated")]
+        [Zebble.Services.Css.SourceCode("Views/Definition/DefinitionPopUp.zbl")]
+        public class ComparisonView : Spacer, ITemplate<VM.Pages.DefinitionPopUp.ComparisonItem>
+        {
+            public VM.Pages.DefinitionPopUp.ComparisonItem Model = Zebble.Mvvm.ViewModel.The<VM.Pages.DefinitionPopUp.ComparisonItem>();
+
+            protected override async Task InitializeFromMarkup()
+            {
+                await base.InitializeFromMarkup();
+                Xs = true;
+                await Add(new Regular().Bind("Text", () => Model.Form)
+                    .Bind("BackgroundColor", () => Model.BackgroundColor)
+                    .Bind("TextColor", () => Model.TextColor)
+                    .On(x => x.Tapped, () => Model.Tap()));
+            }
+        }
+    }
+}
