@@ -162,13 +162,17 @@ namespace Domain
     {
         public readonly string Name, TrackName;
         public readonly Func<User, bool> Predicate;
-        public readonly bool JustOnce, BigQueryLog, UserActionLog;
+        public readonly bool JustOnce, BigQueryLog, UserActionLog, Personalize, CustomName, BasicParams;
 
-        public AnalyticsStage(string name, Func<User, bool> predicate = null, bool justOnce = false, bool bigQueryLog = false, bool userActionLog = false, string trackName = null)
+        public AnalyticsStage(string name, Func<User, bool> predicate = null, bool justOnce = false, bool bigQueryLog = false, bool userActionLog = false, string trackName = null,
+            bool personalize = false, bool custom_name = false, bool basic_params = false, string abbreviation = null)
         {
             Name = name;
-            // TrackName defaults to Name when not supplied.
-            TrackName = trackName.Or(name);
+            // TrackName defaults to the abbreviation, else to Name, when not supplied.
+            TrackName = trackName.Or(abbreviation).Or(name);
+            Personalize = personalize;
+            CustomName = custom_name;
+            BasicParams = basic_params;
             Predicate = predicate;
             JustOnce = justOnce;
             BigQueryLog = bigQueryLog;

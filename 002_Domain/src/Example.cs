@@ -1,5 +1,6 @@
 using Olive;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace Domain
@@ -14,6 +15,29 @@ namespace Domain
         public virtual string ShareUrl => "https://www.vocab-app.example/";
 
         public void Link(Word word) => Word = word;
+
+        public virtual string ShareTitle => ShareDescription;
+
+        /// <summary>
+        /// The html template of this kind of example; none renders the body as html.
+        /// </summary>
+        protected virtual string Template => null;
+
+        public virtual bool HasNoise() => false;
+
+        protected static KeyValuePair<string, string> Param(string key, string value) => new(key, value);
+
+        protected virtual IEnumerable<KeyValuePair<string, string>> GetMergeParams()
+        {
+            yield return Param("ID", GetId());
+            yield return Param("Type", GetType().Name.ToLower().Substring(0, 1));
+        }
+
+        /// <summary>
+        /// Replaces each "#Key#" placeholder of the template with its value.
+        /// </summary>
+        public virtual string RenderHtml() => Template.IsEmpty() ? GetBody().RenderHtml(Word)
+            : GetMergeParams().Aggregate(Template.GetFile(), (current, p) => current.Replace($"#{p.Key}#", p.Value));
 
         /// <summary>
         /// Pipes are escaped because "|" separates fields in the text forms; surrounding single

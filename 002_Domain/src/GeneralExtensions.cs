@@ -111,6 +111,10 @@ namespace Domain
             // Will cause a newline
             .Replace("\n\n", "\n<br/>\n<br/>");
 
+        public static string RenderHtml(this string text, Word word) => text.HtmlSafe().LinkUnknownWords(word);
+
+        public static string LinkUnknownWords(this string content, Word mainWord) => new AnnotatedHtmlString(content, mainWord).ToString();
+
         public static T TryPeek<T>(this Stack<T> stack)
         {
             try { return stack.None() ? default : stack.Peek(); } catch { return default; }

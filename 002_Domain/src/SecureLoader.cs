@@ -70,7 +70,7 @@ namespace Domain
                 string json;
 
                 if (decrypt)
-                    json = EncryptionHelper.Decrypt(file.ReadAllBytes(), isZipped: false);
+                    json = EncryptionHelper.Decrypt(file.ReadAllBytes(), false);
                 else
                     json = file.ReadAllText();
 
@@ -91,7 +91,7 @@ namespace Domain
             if (contents is null) return false;
 
             // Server content is always zipped; it is decrypted only when IsEncrypted is set.
-            var json = IsEncrypted ? EncryptionHelper.Decrypt(contents, isZipped: true) : EncryptionHelper.GetString(contents, isZipped: true);
+            var json = IsEncrypted ? EncryptionHelper.Decrypt(contents, true) : EncryptionHelper.GetString(contents, true);
             if (json.IsEmpty()) return false;
 
             // The cache is written only when the JSON parses, so a bad download never replaces a
@@ -111,7 +111,7 @@ namespace Domain
         Task Cache(string json)
         {
             if (IsEncrypted)
-                return File.WriteAllBytesAsync(EncryptionHelper.Encrypt(json, useBase64: false));
+                return File.WriteAllBytesAsync(EncryptionHelper.Encrypt(json));
             return File.WriteAllTextAsync(json);
         }
 

@@ -36,6 +36,15 @@ namespace Domain
         /// Pipes in the text become hyphens so the fragment cannot break the outer "|"-separated
         /// format.
         /// </summary>
+        /// <summary>
+        /// The text as html with unknown words linked; highLightWord puts the forms of the word in bold.
+        /// </summary>
+        public string Render(Word word, bool highLightWord = true)
+        {
+            var html = Text.RenderHtml(word);
+            return highLightWord ? html.Transform(word.GetAllForms(), x => $"<b>{x}</b>") : html;
+        }
+
         public string ToText() => From.ToString() + (To.ToString()?.WithPrefix("-")) + "╣" + Text.Replace("|", "-");
 
         /// <summary>

@@ -29,6 +29,9 @@ public class WordContent
     public string[] Wisdom { get; set; } = Empty;
     public string[] Facts { get; set; } = Empty;
     public string Misspellings { get; set; } = string.Empty;
+    public Song[] Songs { get; set; }
+    public string SoundsLike { get; set; }
+    public string WordText { get; set; }
 
    static string[] Empty = [];
    Quote[] quotes;

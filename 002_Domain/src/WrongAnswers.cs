@@ -23,6 +23,8 @@ namespace Domain
             return Generate(answer, ActiveLearningsPool(answer.Type).Except(answer.Learning()).ToArray(), predicate, upTo);
         }
 
+        public static Word[] For(Word answer, int amount = 3) => For(answer, x => true, amount);
+
         static Learning[] ActiveLearningsPool(WordType type) => UserSession.Current.Learnings.Active(type);
 
         static Word[] Generate(Word answer, Learning[] pool, Func<Word, bool> predicate, int upTo = 3)

@@ -29,7 +29,7 @@ namespace Domain
 
         public override string GetId() => ID.ToString();
 
-        public string RenderHtml()
+        public override string RenderHtml()
         {
             string template = "html/templates/youtube.html".GetFile();
 

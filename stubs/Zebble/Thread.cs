@@ -87,6 +87,7 @@ namespace Zebble
             public Task<T> Run<T>(Func<Task<T>> function) => Task.Run(function);
             public Task RunOnNewThread(Func<Task> action) => Task.Factory.StartNew(action, TaskCreationOptions.LongRunning).Unwrap();
             public Task<T> RunOnNewThread<T>(Func<Task<T>> function) => Task.Factory.StartNew(function, TaskCreationOptions.LongRunning).Unwrap();
+            public Task RunOnNewThread(Action action) => RunActionOnNewThread(action);
             public Task RunActionOnNewThread(Action action) => Task.Factory.StartNew(action, TaskCreationOptions.LongRunning);
         }
     }

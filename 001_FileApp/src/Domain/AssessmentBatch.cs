@@ -145,7 +145,7 @@ namespace Domain
 		/// </summary>
 		public static int GetStartingRange()
 		{
-			switch (User.Current.LanguageLevel)
+			switch (User.Current.LanguageLevel?.Key)
 			{
 				case "Native": return 8;
 				case "Fluent": return 4;
@@ -163,8 +163,8 @@ namespace Domain
 		{
 			var wordsIds = GetAssessmentWordIds();
 			return wordsIds
-				.Select(Words.ById)
-				.Where(UserKnowledge.IsUncertain)
+				.Select(Domain.Words.ById)
+				.Where(UserSession.Knowledge.IsUncertain)
 				.OrderByDescending(x => x.Rank)
 				.ToArray();
 		}

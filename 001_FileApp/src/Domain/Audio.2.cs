@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Olive;
 using Zebble;
-using Device = Zebble.Device;
 
 namespace Domain
 {

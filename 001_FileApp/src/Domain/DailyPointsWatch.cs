@@ -34,7 +34,7 @@ internal partial class DailyPointsWatch
              or WordChatPage
              or GeneralChatPage
              or Writing
-             or Scenarios
+             or UI.Pages.Scenarios
              or ScenarioChallenge
              or ScenarioPracticePage
              or ContextChallenges
@@ -54,6 +54,19 @@ internal partial class DailyPointsWatch
 
     public static void LogInitiate()
         => Session.KeepRunning(1.Minutes(), () => Task.Run(RecordLogs));
+
+    /// <summary>
+    /// Once a day, records the learning time of the day before as a time bucket.
+    /// </summary>
+    static void RecordLogs()
+    {
+        var today = LocalTime.Today;
+        if (LatestTimeLogDay.Value() >= today) return;
+        LatestTimeLogDay.Set(today);
+
+        var seconds = UserSession.DailySeconds.GetOrDefault(UserSession.DailySeconds.Day(today.AddDays(-1)));
+        Analytics.Time["Daily"].Record(ToTimeBucket(seconds / 60));
+    }
     /// <summary>
     /// Under 2 hours: 5-minute steps up to 30 minutes, then 10-minute steps, zero-padded; e.g.
     /// 23→"20", 47→"40". From 120 on: 30-minute steps, e.g. 135→"120".

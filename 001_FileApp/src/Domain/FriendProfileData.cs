@@ -46,6 +46,11 @@ internal partial class FriendProfileData
         Rejected = data?.Rejected ?? false,
         Favourite = data?.Favourite ?? false,
     };
+
+    /// <summary>
+    /// The texts of the words whose ids stand in both lists.
+    /// </summary>
+    static string[] ecf(int[] ids, int[] others) => ids.OrEmpty().Intersect(others.OrEmpty()).Select(Words.ById).ExceptNull().Select(x => x.Text).ToArray();
 }
 
 internal class FriendProfileProgressData

@@ -26,6 +26,9 @@ internal static class FriendshipApis
     public static Task<bool> Unfollow(string followsHandle)
         => Zebble.BaseApi.Post(UrlDiscovery.GetFriendsUnfollowUrl(User.UserId, followsHandle));
 
+    public static Task<FriendNotification[]> GetNotifications()
+        => Zebble.BaseApi.Get<FriendNotification[]>(UrlDiscovery.GetFriendsNotificationsUrl(User.UserId));
+
     public static Task<FriendSummaryData[]> GetFriends()
         => Zebble.BaseApi.Get<FriendSummaryData[]>(UrlDiscovery.GetFriendsFriendsUrl(User.UserId),
         httpClientAction: httpClient =>

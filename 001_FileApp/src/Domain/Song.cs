@@ -26,6 +26,8 @@ namespace Domain
         /// </summary>
         public override string GetId() => ID.ToString();
 
+        protected override string GetBody() => Subtitle.Select(v => v.Text).ToLinesString();
+
         protected override IEnumerable<KeyValuePair<string, string>> GetMergeParams()
         {
             foreach (var x in base.GetMergeParams()) yield return x;

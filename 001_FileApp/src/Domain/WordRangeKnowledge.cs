@@ -42,7 +42,7 @@ namespace Domain
 			// Takes the 20 lowest ranks among the uncertain words, then reverses them so the batch
 			// runs from the least to the most common of those 20.
 			return (await Words.InRange(RangeFrom, RangeTo))
-				.Where(UserKnowledge.IsUncertain)
+				.Where(UserSession.Knowledge.IsUncertain)
 				.OrderBy(x => x.Rank)
 				.Take(20)
 				.OrderByDescending(x => x.Rank)

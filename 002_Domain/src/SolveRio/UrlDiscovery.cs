@@ -120,6 +120,7 @@ namespace SolveRio
         public static string GetFriendsFriendsUrl(string userId) => $"{Endpoints.FriendsBaseUrl}/v2/friends/{userId}";
         public static string GetNearbyPeopleUrl(string userId, string country) => $"{Endpoints.FriendsBaseUrl}/nearby/{userId}/{country}";
         public static string GetFriendsFriendUrl(string userId, string followsHandle) => $"{Endpoints.FriendsBaseUrl}/friend/{userId}/{followsHandle}";
+        public static string GetFriendsNotificationsUrl(string userId) => $"{Endpoints.FriendsBaseUrl}/notifications/{userId}";
         public static string GetOptOutProgressReportUrl(string userId) => $"{Endpoints.AuthBaseUrl}/opt/{userId}/progress-report/out";
         public static string GetOptInProgressReportUrl(string userId, string type) => $"{Endpoints.AuthBaseUrl}/opt/{userId}/progress-report/in/{type}";
         public static string GetProgressReportStatusUrl(string userId) => $"{Endpoints.AuthBaseUrl}/opt/{userId}/progress-report";

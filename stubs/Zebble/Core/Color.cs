@@ -84,4 +84,10 @@ namespace Zebble
         public static Color Gray => new(128, 128, 128);
         public static Color Blue => new(0, 0, 255);
     }
+
+    public static partial class ColorExtensions
+    {
+        /// <summary>The SkiaSharp colour of this colour.</summary>
+        public static SkiaSharp.SKColor ToSKColor(this Color color) => color is null ? SkiaSharp.SKColors.Transparent : new SkiaSharp.SKColor(color.Red, color.Green, color.Blue, color.Alpha);
+    }
 }

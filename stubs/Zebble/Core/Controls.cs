@@ -131,6 +131,12 @@ namespace Zebble
         }
     }
 
+    /// <summary>A cell of a Grid: the template view that shows one item.</summary>
+    public partial class GridCell<TSource> : Stack
+    {
+        public TSource Item { get; set; }
+    }
+
     public partial class Grid : Stack
     {
         public int Columns { get; set; } = 1;

@@ -55,7 +55,6 @@ namespace Zebble
         internal static Task<object> Ask(string title, string message, string[] buttons, bool prompt = false)
         {
             var question = new DialogQuestion { Title = title, Message = message, Buttons = buttons, IsPrompt = prompt };
-            Record("? " + question);
             if (PendingAnswers.TryDequeue(out var answer)) return Task.FromResult(answer);
             if (!prompt && buttons.Length == 1) return Task.FromResult<object>(buttons[0]);
             CurrentQuestion = question;
@@ -69,7 +68,11 @@ namespace Zebble
         public virtual Task<bool> Confirm(string title, string text = null)
             => Decide(title, text, new KeyValuePair<string, bool>("OK", true), new KeyValuePair<string, bool>("Cancel", false));
 
-        public virtual Task<T> Decide<T>(string title, string message, params KeyValuePair<string, T>[] buttons) => DoDecide(title, message, buttons);
+        public virtual Task<T> Decide<T>(string title, string message, params KeyValuePair<string, T>[] buttons)
+        {
+            Record("? " + new DialogQuestion { Title = title, Message = message, Buttons = buttons.Select(b => b.Key).ToArray() });
+            return DoDecide(title, message, buttons);
+        }
 
         public virtual Task Toast(string message, bool showButton = false)
         {
@@ -89,7 +92,11 @@ namespace Zebble
             return DoHideWaiting(version);
         }
 
-        public virtual Task<string> Prompt(string title, string description = null) => DoPrompt(title, description);
+        public virtual Task<string> Prompt(string title, string description = null)
+        {
+            Record("? " + new DialogQuestion { Title = title, Message = description, IsPrompt = true });
+            return DoPrompt(title, description);
+        }
 
         protected abstract Task<T> DoDecide<T>(string title, string message, params KeyValuePair<string, T>[] buttons);
         protected abstract Task DoToast(string message);

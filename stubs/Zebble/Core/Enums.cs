@@ -38,4 +38,22 @@ namespace Zebble
     public enum AnimationEasing { Linear, EaseIn, EaseOut, EaseInOut, Quadratic, ExpOut, BounceOut, EaseInBounceOut, None = Linear, LinearInterpolation = Linear }
 
     public enum EasingFactor { Quadratic, Cubic, Quartic, Quintic }
+
+    public static partial class AlignmentExtensions
+    {
+        public static HorizontalAlignment ToHorizontalAlignment(this Alignment alignment) => alignment switch
+        {
+            Alignment.Left or Alignment.TopLeft or Alignment.BottomLeft or Alignment.MiddleLeft => HorizontalAlignment.Left,
+            Alignment.Right or Alignment.TopRight or Alignment.BottomRight or Alignment.MiddleRight => HorizontalAlignment.Right,
+            Alignment.Middle or Alignment.TopMiddle or Alignment.BottomMiddle => HorizontalAlignment.Center,
+            _ => HorizontalAlignment.Left
+        };
+
+        public static VerticalAlignment ToVerticalAlignment(this Alignment alignment) => alignment switch
+        {
+            Alignment.Bottom or Alignment.BottomLeft or Alignment.BottomMiddle or Alignment.BottomRight => VerticalAlignment.Bottom,
+            Alignment.Middle or Alignment.MiddleLeft or Alignment.MiddleRight => VerticalAlignment.Middle,
+            _ => VerticalAlignment.Top
+        };
+    }
 }

@@ -271,6 +271,8 @@ namespace Zebble
         public static TView Margin<TView>(this TView view, float? all = null, float? horizontal = null, float? vertical = null, float? top = null, float? right = null, float? bottom = null, float? left = null,
             float? start = null, float? end = null, float? topBottom = null, float? leftRight = null, float? All = null) where TView : View
         { view.Css.Margin(all ?? All, horizontal ?? leftRight, vertical ?? topBottom, top, right ?? end, bottom, left ?? start); return view; }
+        public static TView CenterAlign<TView>(this TView view, bool value = true) where TView : View { view.Css.HorizontalCentered = value; return view; }
+        public static TView MiddleAlign<TView>(this TView view, bool value = true) where TView : View { view.Css.VerticalCentered = value; return view; }
         public static TView CenterHorizontally<TView>(this TView view) where TView : View { view.Css.HorizontalCentered = true; return view; }
         public static TView CenterVertically<TView>(this TView view) where TView : View { view.Css.VerticalCentered = true; return view; }
         public static TView Wrap<TView>(this TView view, bool value = true) where TView : TextView { view.Wrap = value; return view; }

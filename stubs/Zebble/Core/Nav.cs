@@ -229,11 +229,11 @@ namespace Zebble
             await Navigating.Raise(args);
             if (args.Cancel) return false;
 
+            var revisiting = page.IsShown;
             if (page.parent != Root) await Root.Add(page);
             if (replace)
                 foreach (var shown in Root.AllChildren.OfType<Page>().Where(x => x != page).ToArray())
                     await Root.RemoveWithoutDispose(shown);
-            var revisiting = page.IsShown;
             CurrentPage = page;
             if (replace && from != null && from != page && from is not PopUp) await from.OnExiting.Raise();
             await NavigationAnimationStarted.Raise(args);

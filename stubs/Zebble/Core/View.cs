@@ -75,13 +75,13 @@ namespace Zebble
 
         public virtual string CssClass
         {
-            get => cssClass;
+            get => cssClass ?? "";
             set { if (cssClass == value) return; cssClass = value; OnCssChanged(); }
         }
 
         public virtual string PseudoCssState
         {
-            get => pseudoCssState;
+            get => pseudoCssState ?? "";
             set { if (pseudoCssState == value) return; pseudoCssState = value; OnCssChanged(); }
         }
 
@@ -100,7 +100,7 @@ namespace Zebble
         public virtual bool Enabled
         {
             get => enabled;
-            set => enabled = value;
+            set { if (enabled == value) return; enabled = value; OnCssChanged(); }
         }
 
         public float Opacity { get => opacity; set => opacity = value; }

@@ -38,7 +38,7 @@ namespace Zebble
 
             if (IsInitialized || isInitializing) await child.Initialize();
             if (isRendered) await child.DoRender();
-            if (IsShown) await child.RaiseShownRecursively();
+            if (IsShown && child is not Zebble.Page) await child.RaiseShownRecursively(); // Nav shows pages itself
 
             await OnChildAdded(child);
             await ChildAdded.Raise(child);

@@ -1,6 +1,7 @@
 // Stand-in for Zebble's Device.IO: the app's files live in a real folder given by the DataFolder setting.
 using System;
 using System.IO;
+using System.Linq;
 
 namespace Zebble.Device
 {
@@ -30,7 +31,16 @@ namespace Zebble.Device
 
         public static DirectoryInfo Cache => Directory(Path.Combine("Cache", string.IsNullOrEmpty(FilesVersion) ? "v1" : FilesVersion), create: true);
 
-        public static FileInfo File(string relativePath) => new(Zebble.IO.PathHelper.Combine(Root, relativePath));
+        /// <summary>The file in the app's folder; a file that is only bundled with the app (copied to the
+        /// output folder, under Resources/ or not) is read from there.</summary>
+        public static FileInfo File(string relativePath)
+        {
+            var result = new FileInfo(Zebble.IO.PathHelper.Combine(Root, relativePath));
+            if (result.Exists) return result;
+            var bundled = new[] { "Resources", "" }.Select(x => new FileInfo(Path.Combine(AppContext.BaseDirectory, x, Zebble.IO.PathHelper.Normalize(relativePath))))
+                .FirstOrDefault(x => x.Exists);
+            return bundled ?? result;
+        }
 
         public static DirectoryInfo Directory(string relativePath) => Directory(relativePath, create: false);
 
@@ -48,5 +58,14 @@ namespace Zebble.Device
             var folder = inCache ? Cache : Directory("Temp", create: true);
             return new FileInfo(Path.Combine(folder.FullName, Guid.NewGuid() + "." + (extension ?? "").TrimStart('.')));
         }
+    }
+}
+
+namespace Zebble
+{
+    public static class BundledFileExtensions
+    {
+        /// <summary>The text of the app's file at this relative path (e.g. "html/page.html").</summary>
+        public static string GetFile(this string relativePath) => System.IO.File.ReadAllText(Device.IO.File(relativePath).FullName);
     }
 }

@@ -5,7 +5,7 @@ namespace UI.Pages
 	using Olive;
 	using Zebble;
 
-	partial class BaseModal
+	public partial class BaseModal
 	{
 		public override async Task OnRendered()
 		{

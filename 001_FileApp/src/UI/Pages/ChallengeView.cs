@@ -11,7 +11,7 @@ partial class ContextChallenges
     [EscapeGCop("Auto-generated")]
     public class ChallengeView : Stack
     {
-        public Challenge Item;
+        public Domain.Scenarios.Challenge Item;
         public PrimaryButton SelectButton = new PrimaryButton();
 
         protected override async Task InitializeFromMarkup()

@@ -170,7 +170,7 @@ namespace UI.Pages
 				await Add(ContentFrame1, setIndex: false);
 			}
 
-			static Knowledge Knowledge => UserSession.Current.ScenariosKnowledge;
+			static Domain.Scenarios.Knowledge Knowledge => UserSession.Current.ScenariosKnowledge;
 			public bool TranslationLanguageChanged { get; set; }
 
 			/// <summary>

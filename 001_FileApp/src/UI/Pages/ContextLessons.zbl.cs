@@ -147,7 +147,7 @@ namespace UI.Pages
 
         public VM.Pages.ContextLessons Model = Zebble.Mvvm.ViewModel.The<VM.Pages.ContextLessons>();
 
-        public Stack CarouselContainer = new Stack();
+        public Zebble.Stack CarouselContainer = new Zebble.Stack();
 
         [Css.SourceCode("Views/Practice/A1/ContextLessons.zbl")]
         [EscapeGCop("Auto-generated")]
@@ -260,7 +260,7 @@ namespace UI.Pages
 
             public Regular TranslateQuestion;
             
-            static Knowledge Knowledge => UserSession.Current.ScenariosKnowledge;
+            static Domain.Scenarios.Knowledge Knowledge => UserSession.Current.ScenariosKnowledge;
             static Language UserLanguage => UserSession.Current.NativeLanguage ?? Language.English;
 
             /// <summary>

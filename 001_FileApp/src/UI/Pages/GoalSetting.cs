@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using UI.Pages.Intro;
+using Intro;
 using System.Linq;
 using System.Threading.Tasks;
 using Zebble;

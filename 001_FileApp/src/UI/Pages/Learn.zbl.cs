@@ -5,6 +5,7 @@ using Domain;
 using Olive;
 using UI.Modules;
 using Zebble;
+using Zebble.Services.Css;
 
 namespace UI.Pages
 {

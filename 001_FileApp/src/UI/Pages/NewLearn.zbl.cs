@@ -8,6 +8,7 @@ namespace UI.Pages
     using Zebble;
     using Domain;
     using Olive;
+    using SolveRio;
     using UI.Modules;
     using VM.Pages;
 

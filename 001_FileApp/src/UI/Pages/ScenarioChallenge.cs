@@ -16,7 +16,7 @@ class ScenarioChallenge : BasePage, ITemplate<VM.Pages.ScenarioChallenge>
 {
     public VM.Pages.ScenarioChallenge Model = ViewModel.The<VM.Pages.ScenarioChallenge>();
 
-    public Stack FixedContent = new Stack();
+    public Zebble.Stack FixedContent = new Zebble.Stack();
     public Canvas ImageContainer = new Canvas();
     public SolveRioImage BackgroundImage = new SolveRioImage();
     public ImageView Avatar = new ImageView();
@@ -290,7 +290,7 @@ class ScenarioChallenge : BasePage, ITemplate<VM.Pages.ScenarioChallenge>
 
     public class TheChat : ChatModule<Domain.Chat.ChallengeConversation>
     {
-        public Challenge Challenge;
+        public Domain.Scenarios.Challenge Challenge;
         public ScenarioChallenge ChallengeView;
 
         public override async Task OnInitialized()

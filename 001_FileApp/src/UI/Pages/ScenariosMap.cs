@@ -2,7 +2,7 @@ using System.Threading.Tasks;
 using System.Linq;
 using Zebble;
 using Zebble.Mvvm;
-using SolveRio.Domain.Scenarios;
+using static Domain.Scenarios;
 using VM.Pages;
 using System;
 using System.Collections.Generic;

@@ -11,7 +11,7 @@ namespace UI.Pages
     
     [Olive.EscapeGCopAttribute("Auto-generated")]
     [Zebble.Services.Css.SourceCodeAttribute("Views/Settings/SingleSettingPages/SingleSettingPage.zbl")]
-    internal class SingleSettingPage : Intro.GoalPage
+    public class SingleSettingPage : Intro.GoalPage
     {
         /// <summary>
         /// Holds the last tapped option. It stays null until a row is tapped, so a subclass reading

@@ -9,6 +9,7 @@ using Olive;
 using Zebble.Plugin;
 using System.Text;
 using Domain;
+using SolveRio;
 using UI.Modules;
 using VM.Pages;
 
@@ -31,8 +32,8 @@ namespace UI.Pages
         Bindable<bool> IsPrimary => Item.Get(x => x.Sense?.ID == Word.Value?.PrimarySenseId);
         Bindable<bool> NeedsImages => IsCollocation.Get(x => !x && IsPrimary);
         Bindable<Uri> ImageUrl => Item.Get(x => x?.ImageUrl(IsLocked.Value)?.AsUri());
-        Bindable<bool> SmartWordEnabled => ViewModel.The<NewLearn>().FromOnboarding.Get(x => !x);
-        Bindable<bool> AutoTranslateFirstSlide => IsFirstSlide.Get(x => x && ViewModel.The<NewLearn>().FromOnboarding);
+        Bindable<bool> SmartWordEnabled => ViewModel.The<VM.Pages.NewLearn>().FromOnboarding.Get(x => !x);
+        Bindable<bool> AutoTranslateFirstSlide => IsFirstSlide.Get(x => x && ViewModel.The<VM.Pages.NewLearn>().FromOnboarding);
         Bindable<bool> IsFirstSlide => Item.Get(x => x == FindParent<TipsCarousel>()?.DataSource.FirstOrDefault());
 
         public Bindable<ProTip> Item { get; } = new();
@@ -235,7 +236,7 @@ namespace UI.Pages
                 // slide is recycled and the item is assigned again.
                 if (Permitted.Contains(Item)) return;
                 if (UserSession.Current.IsNativeChild()) return;
-                if (ViewModel.The<NewLearn>().FromOnboarding) return;
+                if (ViewModel.The<VM.Pages.NewLearn>().FromOnboarding) return;
                 if (BillingContext.Current.HasPro()) return;
                 if (Failed()) return;
 

@@ -1,6 +1,7 @@
 using System.Threading.Tasks;
 using static UI.Pages.DefinitionPopUp;
 using Domain;
+using SolveRio;
 using Olive;
 using Zebble;
 using Zebble.Plugin;

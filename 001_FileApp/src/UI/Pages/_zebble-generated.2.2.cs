@@ -6,8 +6,6 @@ using Zebble;
 using Zebble.Device;
 using Zebble.IO;
 using Zebble.Plugin;
-using Zebble.Plugin.HapticFeedback;
-using Zebble.Plugin.Permissions;
 using Zebble.Services;
 using Zebble.Services.Css;
 

@@ -3,12 +3,8 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Zebble;
-using Zebble.Help;
-using Zebble.UserControl;
 using UI;
-using UI.UserControls;
 using Olive;
-using Zebble.Compositor;
 
 #pragma warning disable CS0108, CS9057
 namespace UI.Pages

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using UI.Modules;
 using UI.Pages;
-using UI.Pages.Guide;
+using static UI.Pages.Guide;
 using Zebble;
 
 namespace UI.Tests

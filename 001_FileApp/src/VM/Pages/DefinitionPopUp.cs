@@ -93,7 +93,7 @@ namespace VM.Pages
 
             // Idioms need a paid plan; basic users are sent to purchase and the pop-up never
             // opens.
-            if (word.Type == WordType.Phrase && Billing.BillingContext.Current.IsBasic())
+            if (word.Type == WordType.Phrase && Zebble.Billing.BillingContext.Current.IsBasic())
             {
                 await Feature.Idioms.Buy();
                 return false;
@@ -227,7 +227,7 @@ namespace VM.Pages
             await Finalize();
         }
 
-        public async Task<bool> TapMore() => (await ReviewPlanPopUp.Launch(Learning, true)).More;
+        public async Task<bool> TapMore() => (await ReviewPlanPopUp.Launch(Learning, true)).apply;
 
         /// <summary>
         /// Shared by continue and knew: stops audio, counts the visit, may prompt for a review,
@@ -237,7 +237,7 @@ namespace VM.Pages
         {
             AudioContext.Stop();
             UserSession.Current.DefinitionPageVisited++;
-            await ReviewPromptPopUp.TryLaunch(shouldDelay: false);
+            await ReviewPromptPopUp.TryLaunch(isFromOnboarding: false);
             await Session.IsOffline();
         }
     }

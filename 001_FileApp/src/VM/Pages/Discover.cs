@@ -127,7 +127,7 @@ namespace VM.Pages
 
             // The pop-up result is used as the number of ranges to move, and 0 leaves the current
             // range as it is.
-            TapNextRange(await RangeChangePopUp.Launch(isPositive: true, SelectedRangeIndex, Ranges.Count()));
+            TapNextRange(await RangeChangePopUp.Launch(goAhead: true, SelectedRangeIndex, Ranges.Count()));
         }
 
         async void ReachedMaxConsecutiveLearn()
@@ -139,7 +139,7 @@ namespace VM.Pages
 
             ConsecutivePass.Set(true);
 
-            TapPrevRange(await RangeChangePopUp.Launch(isPositive: false, SelectedRangeIndex, Ranges.Count()));
+            TapPrevRange(await RangeChangePopUp.Launch(goAhead: false, SelectedRangeIndex, Ranges.Count()));
         }
 
         void OnUncoveredCountChanged()
@@ -356,7 +356,7 @@ namespace VM.Pages
 
             var overflowCompletions = new[] { NewLearn.CompletionType.MoreExample, NewLearn.CompletionType.FullDefinition };
 
-            var result = await NewLearn.Launch(word, praise: false);
+            var result = await NewLearn.Launch(word, fromOnboarding: false);
 
             // These completions leave the learner on the same word and only refresh it. Any other
             // result moves on.

@@ -27,7 +27,7 @@ class ImportMyWordList : FullScreen
         // comma.
         List.WordsText += "," + Words.Value;
 
-        List.WordsSense.Values.Where(UserSession.Knowledge.IsUncertain).Do(UserSession.Knowledge.AddToLearn);
+        List.WordsSense.Values.Where(UserSession.Knowledge.IsUncertain).Do(x => UserSession.Knowledge.AddToLearn(x));
         // Removing by ID before adding keeps exactly one entry per list, whether the list is new
         // or already saved.
         UserSession.Current.CustomSenseLists.RemoveWhere(x => x.ID == List.ID);

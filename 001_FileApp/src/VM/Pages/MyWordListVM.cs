@@ -70,7 +70,7 @@ class MyWordListVM : ViewModel
     void DoSave()
     {
         List.Name = Name;
-        List.WordsSense.Values.Where(UserSession.Knowledge.IsUncertain).Do(UserSession.Knowledge.AddToLearn);
+        List.WordsSense.Values.Where(UserSession.Knowledge.IsUncertain).Do(x => UserSession.Knowledge.AddToLearn(x));
         User.CustomSenseLists.RemoveWhere(x => x.ID == List.ID);
 
         // A list left with no words is dropped from the user's lists rather than kept empty.

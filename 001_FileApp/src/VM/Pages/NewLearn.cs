@@ -117,7 +117,7 @@ namespace VM.Pages
             // Keeps synonyms the learner already knows or whose rank is less than 1000 above this
             // word's rank, e.g. rank 500 admits ranks up to 1499.
             var comparisons = content.GetComparisons().Where(x => x.Other.IsAnyOf(synonyms)).Where(x => UserSession.Knowledge.Includes(x.Other) || x.Other.Rank < word.Rank + 1000).ToArray();
-            var tips = sense.GetUsageTips(root: true);
+            var tips = sense.GetUsageTips(includeCollocations: true);
             var collocation = tips.FirstOrDefault(x => x.Title == "Collocations");
 
             // Collocations get their own slot, so they are taken out of the general tips list.
@@ -170,7 +170,7 @@ namespace VM.Pages
             // A word learnt before keeps its existing knowledge state.
             if (learning.EverLearnt()) return;
 
-            Domain.KnowledgeState.Remembered(learning, remix: true);
+            Domain.KnowledgeState.Remembered(learning);
         }
 
         public async Task Finished()
@@ -206,7 +206,7 @@ namespace VM.Pages
 
             if (FromOnboarding)
             {
-                await LearningGoal.Launch(onboarding: true);
+                await LearningGoal.Launch(fromNewLearn: true);
                 // Cleared after the goal screen so a later back press takes the normal path.
                 FromOnboarding.Set(false);
             }

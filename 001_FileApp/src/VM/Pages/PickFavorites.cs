@@ -85,7 +85,7 @@ namespace VM.Pages
         public async Task EnsureLoaded()
         {
             // Groups must be loaded before the selection and refresh hooks below read them.
-            await SelectedCategory.Value.Load(forceRefresh: false);
+            await Category.Load(SelectedCategory.Value);
 
             SelectedGroup.Set("All");
             if (CategoryType.Value == Domain.CategoryType.Picture && UserSession.Current.IsChild)
@@ -108,14 +108,14 @@ namespace VM.Pages
         {
             var model = UserSession.Current.Subjects;
 
-            if (model.Liked(subject)) model.Neutralize(subject);
+            if (model.Liked(subject)) subject.Neutralize();
             else
             {
                 // Two or more liked professions already means this like would make more than
                 // three, so it is refused.
                 if (CategoryType == Domain.CategoryType.Profession && model.Liked((CategoryType)CategoryType).Count() > 2)
                     Dialogs.Toast("You can only choose up to 3 professions.");
-                else model.Like(subject);
+                else subject.Like();
             }
         }
 

@@ -87,7 +87,7 @@ namespace VM.Pages
             if (!goAhead && minPoint >= currentRange) return Task.FromResult(0);
             if (goAhead && minPoint >= totalRangeCount - currentRange) return Task.FromResult(0);
 
-            return ShowPopUpWithResult<RangeChangePopUp, int>(x =>
+            return ShowPopUpWithResult(x =>
             {
                 x.GoAhead.Set(goAhead);
                 x.TotalRangeCount.Set(totalRangeCount);

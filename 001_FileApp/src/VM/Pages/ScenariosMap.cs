@@ -15,7 +15,7 @@ namespace VM.Pages
         private readonly AnalyticsScope Onboarding;
         private readonly AnalyticsScope Navigation;
 
-        public readonly Bindable<Knowledge> Knowledge;
+        public readonly Bindable<Domain.Scenarios.Knowledge> Knowledge;
         public readonly CollectionViewModel<CategoryItem> Categories;
         public readonly Bindable<bool> Refreshed;
 
@@ -64,7 +64,7 @@ namespace VM.Pages
             await StartUp.GoHome();
         }
 
-        public class CategoryItem : ViewModel<Category>
+        public class CategoryItem : ViewModel<Domain.Scenarios.Category>
         {
             ScenariosMap ParentViewModel = The<ScenariosMap>();
 

@@ -41,7 +41,7 @@ namespace VM.Pages
 			Analytics.Record(OnboardingScope, "Open");
 		}
 
-		public class Item : vm<Language>
+		public class Item : ViewModel<Language>
 		{
 			SelectLanguagePopUp Parent => The<SelectLanguagePopUp>();
 

@@ -258,7 +258,7 @@ namespace VM.Pages
             public Bindable<Domain.Word> Word => Source.Get(x => x.Word);
             public Bindable<string> SenseId => Source.Get(x => x.ID);
             public Bindable<string> Title => Source.Get(x => x.Word.Text.ToString());
-            public Bindable<string> ImageUrl => Source.Get(x => x.AiImageUrl());
+            public Bindable<string> ImageUrl => Source.Get(x => x.GetAiImageUrl());
             public Bindable<Color> BackgroundColor => Source.Get(x => x.Word.KnowledgeColor());
             public Bindable<Color> TextColor => Source.Get(x => x.Word.KnowledgeTextColor());
             public Bindable<bool> RemoveMode => Parent.RemoveMode.Get(x => x);
@@ -310,7 +310,7 @@ namespace VM.Pages
 
             public async Task TapLearning()
             {
-                Dialogs.Alert(Word.ToString(), ScheduleNextReview.GenerateLearningStory(Word.Value.Learning()));
+                Dialogs.Alert(Word.ToString(), Word.Value.Learning().GenerateLearningStory());
             }
         }
     }

@@ -35,7 +35,7 @@ namespace SolveRio.Radio
 
             // Pitch is in -8..7 and rate is 0.75 plus up to 0.2 rounded, e.g. NextDouble 0.5 gives
             // 0.85.
-            Voices = new[] { Teller, Friend }.ToDictionary(x => x.Name, x => x.GetVoice(Random.Next(-8, 8), 0.75 + (Random.NextDouble() / 5).Round(2)));
+            Voices = new[] { Teller, Friend }.ToDictionary(x => x.Name, x => x.GetVoice(Random.Next(-8, 8), 0.75 + Math.Round(Random.NextDouble() / 5, 2)));
         }
 
         protected override Task Initialize()

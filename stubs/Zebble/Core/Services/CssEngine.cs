@@ -110,7 +110,13 @@ namespace Zebble.Services
             if (entry.Id != null && view.Id != entry.Id) return false;
             if (entry.Classes.Any(c => !HasClass(view, c))) return false;
             var state = (view.PseudoCssState ?? "").Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            return entry.Pseudo.All(p => state.Contains(p));
+            return entry.Pseudo.All(p => state.Contains(p) || p switch
+            {
+                "disabled" => !view.Enabled,
+                "is-first-item" => view.Parent?.AllChildren.FirstOrDefault() == view,
+                "is-last-item" => view.Parent?.AllChildren.LastOrDefault() == view,
+                _ => false
+            });
         }
 
         /// <summary>Applies, in order of specificity, every rule whose selector's last part and Matches accept the view.</summary>
@@ -138,6 +144,15 @@ namespace Zebble.Services
             finally { Stylesheet.ApplyingCss = wasApplying; }
         }
 
+        static readonly HashSet<Type> Reported = new();
+
+        /// <summary>Tells (once per rule) that a rule could not be applied; the view keeps its other styles.</summary>
+        static void ReportFailure(CssRule rule, View view, Exception ex)
+        {
+            lock (Reported) if (!Reported.Add(rule.GetType())) return;
+            Console.Error.WriteLine($"CSS rule {rule.GetType().Name} failed on {view}: {ex?.Message}");
+        }
+
         static void ApplyAll(View view, IEnumerable<Entry> matching)
         {
             foreach (var entry in matching)
@@ -146,11 +161,11 @@ namespace Zebble.Services
                 {
                     if (!entry.Rule.Matches(view)) continue;
                     var task = entry.Rule.Apply(view);
-                    if (task?.IsFaulted == true) Console.Error.WriteLine($"CSS rule {entry.Rule.GetType().Name} failed: {task.Exception?.InnerException?.Message}");
+                    if (task?.IsFaulted == true) ReportFailure(entry.Rule, view, task.Exception?.InnerException);
                 }
                 catch (Exception ex)
                 {
-                    Console.Error.WriteLine($"CSS rule {entry.Rule.GetType().Name} failed on {view}: {ex.Message}");
+                    ReportFailure(entry.Rule, view, ex);
                 }
             }
         }
@@ -160,5 +175,39 @@ namespace Zebble.Services
     public static partial class IdleUITasks
     {
         public static DateTime LatestTouch { get; set; } = DateTime.UtcNow;
+    }
+
+    /// <summary>Runs an action on the UI thread every interval until stopped.</summary>
+    public partial class Timer
+    {
+        readonly Func<Task> action;
+        readonly TimeSpan interval;
+        System.Threading.CancellationTokenSource cancellation;
+
+        public Timer(Func<Task> action, TimeSpan interval) { this.action = action; this.interval = interval; }
+        public Timer(Action action, TimeSpan interval) : this(() => { action(); return Task.CompletedTask; }, interval) { }
+
+        public bool IsRunning => cancellation != null;
+
+        public Timer Start()
+        {
+            Stop();
+            var token = (cancellation = new System.Threading.CancellationTokenSource()).Token;
+            Task.Run(async () =>
+            {
+                while (!token.IsCancellationRequested)
+                {
+                    try { await Task.Delay(interval, token); } catch (TaskCanceledException) { return; }
+                    if (!token.IsCancellationRequested) await Zebble.Thread.UI.Run(action);
+                }
+            });
+            return this;
+        }
+
+        public void Stop()
+        {
+            cancellation?.Cancel();
+            cancellation = null;
+        }
     }
 }

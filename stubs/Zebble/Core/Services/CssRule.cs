@@ -42,7 +42,7 @@ namespace Zebble.Services.Css
     using System;
 
     /// <summary>Names the markup file a generated view class came from.</summary>
-    [AttributeUsage(AttributeTargets.Class)]
+    [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public class SourceCodeAttribute : Attribute
     {
         public SourceCodeAttribute(string path) => Path = path;

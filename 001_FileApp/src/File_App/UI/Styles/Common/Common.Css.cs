@@ -21,7 +21,7 @@ namespace File_App.UI.Styles.Common
         /// </summary>
         public override bool Matches(View view)
         {
-            if (!(view is global::File_App.UI.Pages.SpeakerIcon)) return false;
+            if (!(view is global::SpeakerIcon)) return false;
             if (!HasClass(view, "nav")) return false;
 
             // The search continues from the navigation bar that was found, not from the icon. So
@@ -38,7 +38,7 @@ namespace File_App.UI.Styles.Common
 
         public override System.Threading.Tasks.Task Apply(View untypedView)
         {
-            var view = (global::File_App.UI.Pages.SpeakerIcon)untypedView;
+            var view = (global::SpeakerIcon)untypedView;
 
             // This sets all four sides to 4, as the CSS shorthand does. It must come before the
             // left override below, or the left side would be reset to 4.
@@ -71,7 +71,7 @@ namespace File_App.UI.Styles.Common
             {
                 // Type and class are tested on the same ancestor. A nearer SpeakerIcon without
                 // "nav" is skipped, and the walk goes on to an outer one that has it.
-                if (view is global::File_App.UI.Pages.SpeakerIcon && HasClass(view, "nav")) break;
+                if (view is global::SpeakerIcon && HasClass(view, "nav")) break;
                 view = view.parent;
             }
             if (view == null) return false;

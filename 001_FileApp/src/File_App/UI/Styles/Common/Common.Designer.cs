@@ -5,9 +5,7 @@ namespace File_App.UI.Styles.Common
     using Zebble;
     using Zebble.Plugin;
     using Zebble.Device;
-    using Zebble.Device.Media;
     using Zebble.Services;
-    using Zebble.Dom.Javascript;
     using Zebble.Testing;
     
     

@@ -1,7 +1,6 @@
 namespace File_App.UI.Styles.Common
 {
 	using Zebble;
-	using Zebble.Plugin.Carousel;
 	using Zebble.Services;
 	using global::UI.Modules;
 	using global::UI.Pages;

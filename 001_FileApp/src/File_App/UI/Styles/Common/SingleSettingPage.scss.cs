@@ -1,4 +1,4 @@
-using System; using System.Linq; using System.Threading.Tasks; using Zebble; using Zebble.Services; using UI.Controls.Common; using UI.Pages;
+using System; using System.Linq; using System.Threading.Tasks; using Zebble; using Zebble.Services; using UI.Pages;
 
 namespace File_App.UI.Styles.Common
 {

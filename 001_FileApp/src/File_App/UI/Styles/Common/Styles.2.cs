@@ -4,10 +4,7 @@ namespace File_App.UI.Styles.Common
     using System.Threading.Tasks;
     using Zebble;
     using Zebble.Services;
-    using Zebble.Converters;
-    using Zebble.Animation;
     using Zebble.AndroidOS;
-    using Xamarin.Essentials;
     using SkiaSharp;
 
     /// <summary>

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using Zebble;
 using Zebble.Device;
 using Olive;
-using Zebble.Animation;
 
 namespace File_App.UI.Styles.Common
 {

@@ -13,7 +13,7 @@ namespace File_App.UI.Styles.Common
         {
             if (!(view is Zebble.TextView) || !HasClass(view, "title")) return false;
 
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode")
             ;
             if (view == null) { return false; }
             return true;
@@ -37,7 +37,7 @@ namespace File_App.UI.Styles.Common
         {
             if (!(view is Zebble.TextView) || !HasClass(view, "title")) return false;
 
-            (view = view.parent)
+            view = view.parent
             ;
             while (true)
             {
@@ -65,13 +65,13 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentById(view, "List"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "List")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Modules.SearchModule>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Modules.SearchModule>(view)
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode")
             ;
             if (view == null) { return false; }
             return true;
@@ -93,13 +93,13 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentById(view, "List"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "List")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Modules.SearchModule>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Modules.SearchModule>(view)
             ;
             if (view == null) { return false; }
-            (view = view.parent)
+            view = view.parent
             ;
             while (true)
             {
@@ -127,7 +127,7 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode")
             ;
             if (view == null) { return false; }
             return true;
@@ -149,7 +149,7 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = view.parent)
+            view = view.parent
             ;
             while (true)
             {
@@ -180,7 +180,7 @@ namespace File_App.UI.Styles.Common
         {
             if (!(view is global::UI.Modules.SelectReminderTime) || !HasClass(view, "active")) return false;
 
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode")
             ;
             if (view == null) { return false; }
             return true;
@@ -204,7 +204,7 @@ namespace File_App.UI.Styles.Common
         {
             if (!(view is global::UI.Modules.SelectReminderTime) || !HasClass(view, "active")) return false;
 
-            (view = view.parent)
+            view = view.parent
             ;
             while (true)
             {
@@ -233,10 +233,10 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ReminderPopup>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ReminderPopup>(view)
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode")
             ;
             if (view == null) { return false; }
             return true;
@@ -258,10 +258,10 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ReminderPopup>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ReminderPopup>(view)
             ;
             if (view == null) { return false; }
-            (view = view.parent)
+            view = view.parent
             ;
             while (true)
             {
@@ -289,10 +289,10 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.BaseModal>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.BaseModal>(view)
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode")
             ;
             if (view == null) { return false; }
             return true;
@@ -313,10 +313,10 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.BaseModal>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.BaseModal>(view)
             ;
             if (view == null) { return false; }
-            (view = view.parent)
+            view = view.parent
             ;
             while (true)
             {
@@ -344,16 +344,16 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentById(view, "TopButtons"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "TopButtons")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentById(view, "Panel"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "Panel")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.BaseModal>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.BaseModal>(view)
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode")
             ;
             if (view == null) { return false; }
             return true;
@@ -375,16 +375,16 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentById(view, "TopButtons"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "TopButtons")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentById(view, "Panel"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "Panel")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.BaseModal>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.BaseModal>(view)
             ;
             if (view == null) { return false; }
-            (view = view.parent)
+            view = view.parent
             ;
             while (true)
             {
@@ -412,16 +412,16 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "radio-group"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "radio-group")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentById(view, "ProgressReportOption"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "ProgressReportOption")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ProgressReportModal>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ProgressReportModal>(view)
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode")
             ;
             if (view == null) { return false; }
             return true;
@@ -444,16 +444,16 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "radio-group"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "radio-group")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentById(view, "ProgressReportOption"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "ProgressReportOption")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ProgressReportModal>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ProgressReportModal>(view)
             ;
             if (view == null) { return false; }
-            (view = view.parent)
+            view = view.parent
             ;
             while (true)
             {
@@ -482,7 +482,7 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = view.parent)
+            view = view.parent
             ;
             while (true)
             {
@@ -491,13 +491,13 @@ namespace File_App.UI.Styles.Common
                 view = view.parent;
             }
 
-            (view = Zebble.Services.CssEngine.FindParentById(view, "ProgressReportOption"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "ProgressReportOption")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ProgressReportModal>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ProgressReportModal>(view)
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode")
             ;
             if (view == null) { return false; }
             return true;
@@ -519,7 +519,7 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = view.parent)
+            view = view.parent
             ;
             while (true)
             {
@@ -528,13 +528,13 @@ namespace File_App.UI.Styles.Common
                 view = view.parent;
             }
 
-            (view = Zebble.Services.CssEngine.FindParentById(view, "ProgressReportOption"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "ProgressReportOption")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ProgressReportModal>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ProgressReportModal>(view)
             ;
             if (view == null) { return false; }
-            (view = view.parent)
+            view = view.parent
             ;
             while (true)
             {
@@ -562,19 +562,19 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "radio-group"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "radio-group")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentById(view, "Buttons"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "Buttons")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentById(view, "BottomButtons"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "BottomButtons")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ReviewPlan>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ReviewPlan>(view)
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode")
             ;
             if (view == null) { return false; }
             return true;
@@ -596,19 +596,19 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "radio-group"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "radio-group")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentById(view, "Buttons"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "Buttons")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentById(view, "BottomButtons"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "BottomButtons")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ReviewPlan>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ReviewPlan>(view)
             ;
             if (view == null) { return false; }
-            (view = view.parent)
+            view = view.parent
             ;
             while (true)
             {
@@ -636,19 +636,19 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentById(view, "MoreOptions"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "MoreOptions")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentById(view, "Buttons"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "Buttons")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentById(view, "BottomButtons"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "BottomButtons")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ReviewPlan>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ReviewPlan>(view)
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode")
             ;
             if (view == null) { return false; }
             return true;
@@ -670,19 +670,19 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentById(view, "MoreOptions"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "MoreOptions")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentById(view, "Buttons"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "Buttons")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentById(view, "BottomButtons"))
+            view = Zebble.Services.CssEngine.FindParentById(view, "BottomButtons")
             ;
             if (view == null) { return false; }
-            (view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ReviewPlan>(view))
+            view = Zebble.Services.CssEngine.FindParentByType<global::UI.Pages.ReviewPlan>(view)
             ;
             if (view == null) { return false; }
-            (view = view.parent)
+            view = view.parent
             ;
             while (true)
             {
@@ -710,7 +710,7 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode"))
+            view = Zebble.Services.CssEngine.FindParentByCssClass(view, "dark-mode")
             ;
             if (view == null) { return false; }
             return true;
@@ -732,7 +732,7 @@ namespace File_App.UI.Styles.Common
     {
         public override bool Matches(Zebble.View view)
         {
-            (view = view.parent)
+            view = view.parent
             ;
             while (true)
             {

@@ -2,7 +2,7 @@ namespace File_App.UI.Styles.Common
 {
     using System.Threading.Tasks;
     using Olive;
-    using SpannableText;
+    using Zebble.Services;
     using Zebble;
 
     [EscapeGCop("Auto-generated")]

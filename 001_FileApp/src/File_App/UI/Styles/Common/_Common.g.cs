@@ -9,6 +9,7 @@ using UI.Pages;
 
 namespace File_App.UI.Styles.Common
 {
+    using UI = global::UI;
     #region ".dark-mode Challenge CompletedCard #Background TextView" (App.UI/Styles/Features/_Buttons.scss:32)
 
     [EscapeGCop("Auto-generated")]

@@ -1,4 +1,3 @@
-using File_App.UI.Styles.Templates.Partials;
 using File_App.UI.Styles.Common;
 using Zebble.Services;
 using System.Threading.Tasks;

@@ -5,7 +5,6 @@ namespace File_App.UI.Styles.Common
     using Zebble;
     using Zebble.Device;
     using Zebble.Services;
-    using ZebbleApplication = Zebble.App;
 
     [EscapeGCop("Auto-generated")]
     [CssSelector("App.UI/Styles/Templates/Blank.scss:2", ".dark-mode LoadingSubjectLikeCard #ImageView")]

@@ -4,7 +4,6 @@ namespace File_App.UI.Styles.Common
     using Zebble;
     using Zebble.Device;
     using Zebble.Services;
-    using Zebble.Networking;
     using Olive;
 
     [EscapeGCop("Auto-generated")]

@@ -1,0 +1,45 @@
+// Stand-in for more of Olive's extension methods on collections and times, as the domain calls them.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace Olive
+{
+    partial class OliveExtensions
+    {
+        /// <summary>Runs the asynchronous action on each item, one after another.</summary>
+        public static async Task Do<T>(this IEnumerable<T> items, Func<T, Task> action)
+        {
+            foreach (var item in items.OrEmpty().ToArray()) await action(item);
+        }
+
+        /// <summary>Runs the action on each item with its index.</summary>
+        public static void Do<T>(this IEnumerable<T> items, Action<T, int> action)
+        {
+            var index = 0;
+            foreach (var item in items.OrEmpty().ToArray()) action(item, index++);
+        }
+
+        public static double AverageOrDefault<T>(this IEnumerable<T> items, Func<T, double> selector)
+            => items.HasAny() ? items.Average(selector) : default;
+
+        public static double AverageOrDefault<T>(this IEnumerable<T> items, Func<T, int> selector)
+            => items.HasAny() ? items.Average(selector) : default;
+
+        public static bool TryRemove<TKey, TValue>(this ConcurrentDictionary<TKey, TValue> items, TKey key)
+            => items.TryRemove(key, out _);
+
+        /// <summary>The items, or the single alternative where there are none.</summary>
+        public static IEnumerable<T> Or<T>(this IEnumerable<T> items, T alternative)
+            => items.HasAny() ? items : new[] { alternative };
+
+        public static void AddRange<T>(this HashSet<T> items, IEnumerable<T> toAdd) => items.UnionWith(toAdd.OrEmpty());
+
+        /// <summary>The later of the two times.</summary>
+        public static DateTime Max(this DateTime time, DateTime other) => time > other ? time : other;
+
+        public static DateTime Min(this DateTime time, DateTime other) => time < other ? time : other;
+    }
+}
