@@ -37,7 +37,7 @@ namespace Domain
         /// Replaces each "#Key#" placeholder of the template with its value.
         /// </summary>
         public virtual string RenderHtml() => Template.IsEmpty() ? GetBody().RenderHtml(Word)
-            : GetMergeParams().Aggregate(Template.GetFile(), (current, p) => current.Replace($"#{p.Key}#", p.Value));
+            : GetMergeParams().Aggregate(WordTemplateExtension.GetFile(Template), (current, p) => current.Replace($"#{p.Key}#", p.Value));
 
         /// <summary>
         /// Pipes are escaped because "|" separates fields in the text forms; surrounding single

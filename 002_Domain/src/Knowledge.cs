@@ -25,8 +25,6 @@ namespace Domain
         public static HashSet<int> KnownWordIds(WordType? type = null) => Provider.KnownWordIds(type);
 
         public static int TotalUncovered() => Provider.TotalUncovered();
-
-        public static WordRangeKnowledge OfRange(int from, int to) => new WordRangeKnowledge(from, to, UserSession.Current.Known, UserSession.Current.Unknown);
     }
 
     public class KnowledgeProvider

@@ -110,7 +110,7 @@ namespace Domain
                 .Concat(subjects.SelectMany(v => v.GetWords())).Distinct().Count();
         }
 
-        public static int CountRelevantWords(CategoryType[] filter)
+        public static int CountRelevantWords(params CategoryType[] filter)
         {
             var subjects = GetLikedVocabularySubjects();
             if (subjects.None()) return GetPinnedSubjects()[0].WordCount;

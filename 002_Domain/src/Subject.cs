@@ -259,6 +259,8 @@ namespace Domain
         }
 
         public bool IsPerson() => IsIn(CategoryType.People);
+
+        public bool IsMovie() => IsIn(CategoryType.MovieAndTvShows);
         public bool IsProfession() => IsIn(CategoryType.Profession);
         public bool IsExam() => IsIn(CategoryType.Exam);
         public bool IsTopic() => IsIn(CategoryType.Topic);

@@ -80,6 +80,11 @@ namespace Domain
 
         public Subject[] GetLikedVocabularySubjects() => Personalization.GetLikedVocabularySubjects();
 
+        /// <summary>
+        /// Up to count subjects of the category, liked and higher priority ones first.
+        /// </summary>
+        public Subject[] Pick(CategoryType category, int count) => Personalization.GetCategory(category).GetSubjects().Take(count).ToArray();
+
         public override string ToString() => string.Join("|", Items.Select(x => x.ToString()));
 
         class Item

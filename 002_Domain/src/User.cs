@@ -88,6 +88,13 @@ namespace Domain
             CustomSenseLists = CustomWordList.ParseAll(info.CustomWordLists, info.CustomSenseLists, GetAccent());
         }
 
+        public void Saw(Subject subject) => Saw(subject.Name);
+
+        /// <summary>
+        /// Puts the subject first in LastSeenSubjects.
+        /// </summary>
+        public void Saw(string subjectName) => LastSeenSubjects = new[] { subjectName }.Concat(LastSeenSubjects.OrEmpty().Split('|').Where(x => x.HasValue() && x != subjectName)).ToString("|");
+
         internal WordKnowledge KnowledgeOf(string wordText)
         {
             wordText = wordText.ToLower();

@@ -310,10 +310,6 @@ namespace Domain
         /// Names of the subjects the user opened, '|'-separated, the latest first.
         /// </summary>
         public string LastSeenSubjects { get; set; }
-
-        public void Saw(Subject subject) => Saw(subject.Name);
-
-        public void Saw(string subjectName) => LastSeenSubjects = new[] { subjectName }.Concat(LastSeenSubjects.OrEmpty().Split('|').Where(x => x.HasValue() && x != subjectName)).ToString("|");
         public bool IsOfficialDomain()
         {
             if (Email.IsEmpty()) return false;

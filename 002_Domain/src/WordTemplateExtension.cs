@@ -11,7 +11,7 @@ namespace Domain
         /// Cached template text, with lines trimmed and joined by spaces. An empty result is not
         /// treated as cached, so the file is read again on the next call.
         /// </summary>
-        public static string GetFile(this string templatePath)
+        public static string GetFile(string templatePath)
         {
             if (DefinitionFile.TryGetValue(templatePath, out var result) && result.HasValue())
                 return result;

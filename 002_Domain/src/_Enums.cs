@@ -15,9 +15,9 @@ namespace Domain
 
     public enum CardAnswer { Correct, Incorrect, Neutral }
 
-    public enum AdType { Unrewarded, Rewarded, Message }
+    public enum AdType { Unrewarded, Rewarded, Message, Heart }
 
-    public enum AgeGroup { Adult, Teenager, Child }
+    public enum AgeGroup { Adult, Teenager, Child, AdultProfessional }
 
     public enum DateRangeType { Daily, Weekly, Monthly }
 
@@ -27,7 +27,7 @@ namespace Domain
 
     public enum EmailType { Offers, ProgressReport, News, WelcomeEmail, Lexi, FiftyPercent, LifeTime, Week2, YearlyOffer }
 
-    public enum KnowledgeChangedReason { Unknow, Knew, Uncertain, Unclutter, Remember, LookUp }
+    public enum KnowledgeChangedReason { Unknow, Knew, Uncertain, Unclutter, Remember, LookUp, RemovedSingle }
 
     public enum DefinitionVisitPurpose { Wrong, Correct, Peek, Learn, Forgot, Learnt, ShowWordFromHome, DefinitionPageFamiliarityPreview }
 

@@ -87,6 +87,10 @@ namespace Olive
             }
         }
 
+        /// <summary>Like Get(expression), made once per call site (or per the key given in its place).</summary>
+        public Bindable<TResult> Get<TResult>(Func<TValue, TResult> expression, string callerFile, int callerLine = 0)
+            => Get((callerFile, callerLine), expression);
+
         /// <summary>A collection computed from this value, kept up to date when this one changes.</summary>
         public BindableCollection<TResult> Get<TResult>(Func<TValue, IEnumerable<TResult>> expression)
             => BindableCollection<TResult>.From(this, () => Apply(expression));

@@ -13,6 +13,13 @@ namespace Olive
 
         public static ILogger For(object owner) => owner as Type is Type type ? For(type) : For(owner?.GetType());
 
+        // The short static forms some files call, written to the app's general log.
+        public static void Error(Exception error, string message = null) => For(typeof(Log)).Error(error, message);
+
+        public static void Error(string message) => For(typeof(Log)).Error(message);
+
+        public static void Message(string message) => For(typeof(Log)).LogInformation(message);
+
         sealed class TextLogger(string category) : ILogger
         {
             public IDisposable BeginScope<TState>(TState state) where TState : notnull => null;

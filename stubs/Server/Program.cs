@@ -86,7 +86,7 @@ static class Cdn
             content.Subjects[file] is JsonNode subject ? Program.Gz(subject.ToJsonString()) : Results.NotFound());
         app.MapGet("/cdn/translate-ui/{language}.tsv", (string language) => Results.Text(Content.Text("translate-ui.tsv").Split('\n')
             .Select(x => x.TrimEnd('\r').Split('\t')).Where(x => x.Length == 3 && x[0] == language).Select(x => x[1] + "\t" + x[2] + "\n").Aggregate("", string.Concat)));
-        app.MapGet("/cdn/translations/v6/{language}.json.gz", (string language) =>
+        app.MapGet("/cdn/translations/v5/{language}.json.gz", (string language) =>
             content.Translations[language] is JsonNode x ? Program.Gz(x.ToJsonString()) : Results.NotFound());
         app.MapGet("/cdn/news/{word}.dat", () => Program.Gz("[]"));
         app.MapGet("/images/verified-v2.txt.gz", () => Program.Gz(Content.Text("verified-images.txt")));

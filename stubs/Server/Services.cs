@@ -95,6 +95,8 @@ class Services(Content content)
             .Where(x => x.UserId != userId && x.Email != null && (x.Country == null || x.Country.Equals(country, StringComparison.OrdinalIgnoreCase)))
             .Where(x => !Account(userId).Follows.Contains(x.Handle)).Select(Summary).ToArray()));
         app.MapGet("/friends/friend/{userId}/{handle}", (string handle) => ByHandle(handle) is Account a ? Json(Details(a)) : Results.NotFound());
+        // No friend notifications are kept: none is ever waiting.
+        app.MapGet("/friends/notifications/{userId}", () => Json(Array.Empty<object>()));
 
         // Ranking: the words of the given subjects, most frequent (lowest rank) first.
         app.MapGet("/personalize/freq/{ids}", (string ids) => Results.Text(string.Join(",", ids.Split('-')

@@ -45,6 +45,15 @@ namespace Domain
             new AudioBundle("f").Load();
         }
 
+        /// <summary>
+        /// The pronunciation of each word of the ideal range, fetched one by one in the background.
+        /// </summary>
+        public static void DownloadIdealRange() => Thread.Pool.RunOnNewThread(async () =>
+        {
+            foreach (var word in await Words.InRange(WordRangeKnowledge.Ideal.RangeFrom, WordRangeKnowledge.Ideal.RangeTo))
+                await Pronouncer.Download(word);
+        });
+
         bool NeedsDownloading() => !File.Exists() && Downloading.Lacks(Url);
 
         public void Load()

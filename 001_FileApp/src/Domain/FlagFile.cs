@@ -9,7 +9,7 @@ namespace Domain
 
         public static FlagFile Of(string name) => new()
         {
-            File = Device.IO.File(name.ToSafeFileName(override_separator: '-') + ".txt")
+            File = Device.IO.File(name.ToSafeFileName('-') + ".txt")
         };
 
         /// <summary>

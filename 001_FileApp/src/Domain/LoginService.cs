@@ -9,7 +9,7 @@ using Google = Zebble.Google;
 
 class LoginService
 {
-    static readonly AnalyticsScope OnboardingScope = AnalyticsScope.OnboardingV1;
+    static readonly AnalyticsScope OnboardingScope = Analytics.Onboarding["Login"];
 
     static bool googleIsLogin;
     static bool appleIsLogin;

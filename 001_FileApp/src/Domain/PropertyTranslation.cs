@@ -19,7 +19,7 @@ namespace Domain
         WeakReference<TView> viewRef;
         string translatingKey;
         string originKey;
-        WeakReference<Zebble.AsyncEvent> Event;
+        WeakReference<AsyncEvent> Event;
         TView view => viewRef.GetTargetOrDefault();
 
         public PropertyTranslation(TView view, Expression<Func<TView, string>> expr, Func<TView, AsyncEvent> changeEvent)

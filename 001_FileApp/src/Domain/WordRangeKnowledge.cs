@@ -30,7 +30,7 @@ namespace Domain
 			Knowledge.Changed.Handle(() =>
 			{
 				if (ideal != null)
-					ideal = Knowledge.OfRange(from: ideal.RangeFrom, to: ideal.RangeTo);
+					ideal = new WordRangeKnowledge(ideal.RangeFrom, ideal.RangeTo, User.Current.Known, User.Current.Unknown);
 			});
 		}
 
@@ -77,7 +77,7 @@ namespace Domain
 			// empty.
 			ideal = ranges?.FirstOrDefault(g => g.IsDiscoveryPractical())
 				 ?? ranges.LastOrDefault() // infinite loop fix; does not actually happen in theory!
-				 ?? Knowledge.OfRange(1, 1000); // infinite loop fix; does not actually happen in theory!
+				 ?? new WordRangeKnowledge(1, 1000, User.Current.Known, User.Current.Unknown); // infinite loop fix; does not actually happen in theory!
 
 			// Before the assessment is done nothing is preloaded, so the first batch can only be
 			// fetched after the assessment finishes.

@@ -6,3 +6,13 @@ namespace UI.Shared { }
 namespace UI.Controls { }
 
 namespace Common { }
+
+namespace Controls { }
+
+namespace AU { }
+
+namespace FenvoNia { }
+
+namespace SolveRio.Apis { }
+
+namespace UI.Modules.Learn { }

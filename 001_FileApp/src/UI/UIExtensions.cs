@@ -54,5 +54,5 @@ public static class UIExtensions
     /// <summary>
     /// Opens the device's share sheet with the text, the subject and an optional link.
     /// </summary>
-    public static Task Share(string text, string subject, string url) => Device.Sharing.Share(text, subject, url);
+    public static Task Share(this string text, string subject, string url) => Device.Sharing.Share(text, subject, url);
 }

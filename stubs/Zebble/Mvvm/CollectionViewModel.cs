@@ -123,10 +123,10 @@ namespace Zebble.Mvvm
 
     public static class CollectionViewModelExtensions
     {
-        /// <summary>Item view models of type TViewModel for the values of a collection, each mapped first.</summary>
-        public static CollectionViewModel<TViewModel> Get<TSource, TValue, TViewModel>(this BindableCollection<TSource> source, Func<TSource, TValue> map)
+        /// <summary>Item view models of type TViewModel for the values that the expression makes of a collection's items.</summary>
+        public static CollectionViewModel<TViewModel> Get<TSource, TValue, TViewModel>(this BindableCollection<TSource> source, Func<IEnumerable<TSource>, IEnumerable<TValue>> items)
             where TViewModel : ViewModel<TValue> =>
-            CollectionViewModel<TViewModel>.From(source, () => source.Value.Select(map).ToList());
+            CollectionViewModel<TViewModel>.From(source, () => items(source.Value)?.ToList());
 
         /// <summary>Item view models of type TViewModel for the values that a bindable value gives.</summary>
         public static CollectionViewModel<TViewModel> Get<TSource, TValue, TViewModel>(this Bindable<TSource> source, Func<TSource, IEnumerable<TValue>> items)

@@ -165,23 +165,23 @@ internal class SubjectLikeCard : Canvas
 
     async Task ConfigureProgressBar()
     {
-        if (Subject.Words.Words == null) await Subject.LoadDetails();
+        if (Subject.WordsSense.Words == null) await Subject.LoadDetails();
 
         await UIWorkBatch.Run(async () =>
         {
             var showProgress = EagerLoad;
 
             // With no words the bar is dropped and the card gets the "add-new" style.
-            if (Subject is null || Subject.Words.Words.None())
+            if (Subject is null || Subject.WordsSense.Words.None())
                 showProgress = false;
 
-            if (showProgress && Subject.Words is not null && Subject.Words.Words.Any())
+            if (showProgress && Subject.WordsSense is not null && Subject.WordsSense.Words.Any())
             {
                 // The three widths are percentages of the same word set, so together they fill the
                 // row.
-                Known.Css.Width = Subject.Words.PercentKnown().Percent();
-                ToLearn.Css.Width = Subject.Words.PercentUnknown().Percent();
-                Uncover.Css.Width = Subject.Words.PercentUncertain().Percent();
+                Known.Css.Width = Subject.WordsSense.PercentKnown().Percent();
+                ToLearn.Css.Width = Subject.WordsSense.PercentUnknown().Percent();
+                Uncover.Css.Width = Subject.WordsSense.PercentUncertain().Percent();
 
                 await ProgressRow.AddRange([Known, ToLearn, Uncover]);
                 await ProgressRow.Revive();

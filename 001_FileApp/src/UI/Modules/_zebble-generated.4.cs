@@ -365,8 +365,8 @@ namespace UI.Modules
             #pragma warning restore
             public string Text => this.Item.Type switch
             {
-                Domain.FriendNotificationType.Following => Item.Name + " is following you.",
-                Domain.FriendNotificationType.Banned => Item.Name + " rejected your invitation.",
+                Domain.FriendNotificationType.Followed => Item.Name + " is following you.",
+                Domain.FriendNotificationType.Rejected => Item.Name + " rejected your invitation.",
                 _ => throw new ArgumentOutOfRangeException(nameof(Item.Type))
             };
 

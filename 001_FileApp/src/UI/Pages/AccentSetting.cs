@@ -43,7 +43,7 @@ namespace UI.Pages
             // Any title other than "British" is stored as "us".
             Save(u => u.Voice = accent == "British" ? "gb" : "us");
             // The sample URL is built from the voice just saved and the pronouncer's gender.
-            var url = $"{SolveRio.ConfiguredEndpoints.Of("media", "https://media.example")}/audio/sample/{User.Current.Voice}-{Pronouncer.GetGender()}.mp3";
+            var url = $"{SolveRio.ConfiguredEndpoints.Of("media", "https://media.example")}/audio/sample/{User.Current.Voice}-{UserSession.GetGender()}.mp3";
             // Playback errors are ignored, so a failed sample does not interrupt the setting
             // change.
             await Zebble.Device.Audio.DefaultPlayer.Play(url, OnError.Ignore);

@@ -1,5 +1,6 @@
 using Domain;
 using VM.Pages;
+using Zebble.Services.Css;
 
 namespace UI.Pages
 {

@@ -24,6 +24,11 @@ namespace UI.Pages
 
         public Challenge() => Instance = this;
 
+        /// <summary>
+        /// Goes back to the previous page, or opens the challenge when there is none.
+        /// </summary>
+        public static Task BackOrLaunch() => ViewModel.CanGoBack() ? ViewModel.Back() : ViewModel.Forward<VM.Pages.Challenge>();
+
         protected override async Task InitializeFromMarkup()
         {
             await base.InitializeFromMarkup();

@@ -34,6 +34,7 @@ namespace UI.Pages
     using VM.Pages;
     using Domain;
 	using static Domain.Scenarios;
+	using Stack = Zebble.Stack;
 
     [Css.SourceCode("Views/Practice/A1/ContextLessons.zbl")]
     [EscapeGCop("Auto-generated")]
@@ -147,7 +148,7 @@ namespace UI.Pages
 
         public VM.Pages.ContextLessons Model = Zebble.Mvvm.ViewModel.The<VM.Pages.ContextLessons>();
 
-        public Zebble.Stack CarouselContainer = new Zebble.Stack();
+        public Stack CarouselContainer = new Stack();
 
         [Css.SourceCode("Views/Practice/A1/ContextLessons.zbl")]
         [EscapeGCop("Auto-generated")]

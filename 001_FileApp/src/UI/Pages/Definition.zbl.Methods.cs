@@ -133,7 +133,7 @@ partial class Definition : UI.Templates.NavbarPageEmpty
             await ContinueButton.IgnoredAsync();
             await ContinueAnimation.IgnoredAsync(false);
 
-            if (Purpose is DefinitionVisitPurpose.AccessFromReviewChallengeCorrectAnswer) ContinueAnimation.File = "Review/check-mark.json";
+            if (Purpose is DefinitionVisitPurpose.Correct) ContinueAnimation.File = "Review/check-mark.json";
             else ContinueAnimation.File = "Review/cross-mark.json";
 
             footer = new UI.Modules.ScheduleNextReview(Word.Learning());

@@ -265,14 +265,14 @@ namespace UI.Pages
 
         void ShowAbove()
         {
-            Triangle.Path("Images/Icons/" + "black".WhetherTheme("white") + "/point-down.png");
+            Triangle.Path("Images/Icons/" + UIContext.WhetherTheme("white", "black") + "/point-down.png");
             TooltipContainer.Y(TargetPosition.Y - TooltipContainer.ActualHeight - 20);
             Triangle.Y(TooltipContainer.ActualY + TooltipContainer.ActualHeight - 8);
         }
 
         void ShowBelow()
         {
-            Triangle.Path("Images/Icons/" + "black".WhetherTheme("white") + "/point-up.png");
+            Triangle.Path("Images/Icons/" + UIContext.WhetherTheme("white", "black") + "/point-up.png");
             TooltipContainer.Y(TargetPosition.Y + TargetSize.Height + 20);
             Triangle.Y(TooltipContainer.ActualY - 12);
         }

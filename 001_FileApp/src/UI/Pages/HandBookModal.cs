@@ -1,5 +1,4 @@
 using System;
-using Controls;
 using Zebble;
 using Zebble.Services.Css;
 using System.Threading.Tasks;

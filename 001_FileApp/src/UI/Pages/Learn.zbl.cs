@@ -46,7 +46,7 @@ namespace UI.Pages
 			{
 				// The deck is rebuilt on each show or revisit only when an EmptyCard exists and is
 				// on screen.
-				if (AllDescendants<EmptyCard>().FirstOrDefault()?.IsVisibleOnScreen() ?? false)
+				if (AllDescendants<UI.Modules.EmptyCard>().FirstOrDefault()?.IsVisibleOnScreen() ?? false)
 					Deck.Recreate();
 			});
 		}

@@ -76,7 +76,7 @@ namespace UI.Pages
 
             // The link is kept in a field so that sharing can pass it along without another
             // lookup.
-            GeneratedLink.Text(Link = await Referral.GetOrCreate());
+            GeneratedLink.Text(Link = await Referral.GetOrCreateCode());
 
             // The click count is fetched over the network only once the popup is on screen, so the
             // placeholder loading text shows until then.

@@ -96,7 +96,7 @@ namespace UI.Pages
             {
                 // A translation already stored for the word means no edit pop-up is shown.
                 if (SenseTranslation.Get(Model.Word).HasValue()) return;
-                await TranslationEditPopUp.Launch(Model.Sense);
+                await VM.Pages.TranslationEditPopUp.Launch(Model.Sense);
                 // Refresh re-reads the translation so an edit made in the pop-up shows
                 // immediately.
                 Model.Translation.Refresh();

@@ -16,6 +16,11 @@ namespace UI.Pages
     {
         public VM.Pages.Practice Model = Zebble.Mvvm.ViewModel.The<VM.Pages.Practice>();
 
+        /// <summary>
+        /// The pages of this namespace open the practice tab by this name.
+        /// </summary>
+        public static Task Launch() => VM.Pages.Practice.Launch();
+
         protected override async Task InitializeFromMarkup()
         {
             await base.InitializeFromMarkup();

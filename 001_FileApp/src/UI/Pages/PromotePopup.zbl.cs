@@ -208,11 +208,11 @@ namespace UI.Pages
 				// either way.
 				if (!Referral.IsGenerated())
 					await Waiting.Show();
-				await Referral.GetOrCreate();
+				await Referral.GetOrCreateCode();
 				GenerateLink.Text("Your unique invitation link");
 				// The link itself becomes the button's caption, so the Create button now shows the
 				// link instead of a "Create" action.
-				CreateButton.Text(await Referral.GetOrCreate());
+				CreateButton.Text(await Referral.GetOrCreateCode());
 				return true;
             }
             catch

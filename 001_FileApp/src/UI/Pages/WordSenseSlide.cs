@@ -6,6 +6,7 @@ using Olive;
 using Zebble;
 using Zebble.Plugin;
 using Zebble.Services.Css;
+using UI.Modules;
 
 namespace UI.Pages
 {

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Domain;
+using static Olive.LocalTime;
 using Zebble;
 using UI.Templates;
 

@@ -12,7 +12,7 @@ namespace UI.Pages
     [CacheView]
     [Olive.EscapeGCop("Auto-generated")]
     [Zebble.Services.Css.SourceCode("Views/WordLists/WordsList.zbl")]
-    class WordsList : NavBarPage, ITemplate<VM.Pages.WordsList>
+    class WordsList : UI.NavBarPage, ITemplate<VM.Pages.WordsList>
     {
         public VM.Pages.WordsList Model = Zebble.Mvvm.ViewModel.The<VM.Pages.WordsList>();
         public Icon MenuIcon = new Icon { Of = "more" };

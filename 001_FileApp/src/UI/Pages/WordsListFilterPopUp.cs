@@ -27,16 +27,16 @@ namespace UI.Pages
 			// Each toggle binds IsSelected to SelectedSortType with its own enum value, so exactly
 			// the button matching the current sort is highlighted and the others clear when it
 			// changes.
-			await Content.AddRange(new global::UI.Controls.PrimaryToggleButton
+			await Content.AddRange(new global::PrimaryToggleButton
 			{
 				Text = "Alphabetic",
 				Translate = true
-			}.Bind("IsSelected", () => Model.SelectedSortType, x => x == global::VM.Pages.WordsListFilterPopUp.SortTypes.Alphabetic).On(v => v.Tapped, () => Model.TapAlphabetic()), new global::UI.Controls.PrimaryToggleButton
+			}.Bind("IsSelected", () => Model.SelectedSortType, x => x == global::VM.Pages.WordsListFilterPopUp.SortTypes.Alphabetic).On(v => v.Tapped, () => Model.TapAlphabetic()), new global::PrimaryToggleButton
 			{
 				// Only this middle button gets top and bottom margins, spacing the three evenly.
 				Text = "Hardest First",
 				Translate = true
-			}.Bind("IsSelected", () => Model.SelectedSortType, x => x == global::VM.Pages.WordsListFilterPopUp.SortTypes.HighestRank).On(v => v.Tapped, () => Model.TapHighestRank()).Set(x => x.Style.Margin.Top(7.5f)).Set(x => x.Style.Margin.Bottom(7.5f)), new global::UI.Controls.PrimaryToggleButton
+			}.Bind("IsSelected", () => Model.SelectedSortType, x => x == global::VM.Pages.WordsListFilterPopUp.SortTypes.HighestRank).On(v => v.Tapped, () => Model.TapHighestRank()).Set(x => x.Style.Margin.Top(7.5f)).Set(x => x.Style.Margin.Bottom(7.5f)), new global::PrimaryToggleButton
 			{
 				Text = "Easiest First",
 				Translate = true

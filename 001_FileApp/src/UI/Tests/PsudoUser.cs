@@ -12,10 +12,10 @@ namespace UI.Tests
     {
         public static void Initialize()
         {
-            Domain.User.Current.LanguageLevel = "Fluent";
+            Domain.User.Current.LanguageLevel = LanguageLevels.Fluent;
             Domain.User.Current.CompletedIntro = true;
             Domain.User.Current.CompletedAssessment = true;
-            Pages.Guide.DismissAll = true;
+            Session.DismissAllGuides = true;
 
             var words = GetAssessmentData();
 
@@ -23,8 +23,8 @@ namespace UI.Tests
             {
                 var assesmentWord = Words.ById(word.Key);
                 if (word.Value == UserWordChoice.Knew)
-                    UserKnowledge.AddToKnew(assesmentWord, clickedEvent: false);
-                else UserKnowledge.AddToLearn(assesmentWord, clickedEvent: false);
+                    UserSession.Knowledge.AddToKnew(assesmentWord);
+                else UserSession.Knowledge.AddToLearn(assesmentWord);
             }
         }
 

@@ -76,7 +76,7 @@ namespace UI.Tests
         /// </summary>
         static IEnumerable<UITest> GetTests() => Scope switch
         {
-            TestingScope.Intro => new IntroPageTest[] { new IntroPageTest() },
+            TestingScope.Onboarding => new IntroPageTest[] { new IntroPageTest() },
             TestingScope.Login => new LoginLogoutTest[] { new LoginLogoutTest() },
             _ => GetUserScenarios(),
         };

@@ -10,10 +10,17 @@ namespace UI.Tests
     /// </summary>
     public abstract class UITest : Zebble.UITest
     {
+        /// <summary>A question of the current game, with the texts the game shows for it.</summary>
         public class GameQuestionMock
         {
-            public string[] Choices;
-            public string CorrectAnswer;
+            readonly GameQuestion Question;
+            public GameQuestionMock(GameQuestion question) => Question = question;
+
+            public string[] Choices => Question.Choices;
+            public string CorrectAnswer => Question.Answer.ToString();
+            public string Definition => Question.Definition.ToString();
+            public string GetSaidWhatDefinition() => Definition;
+            public string GetSaidWhatCorrectAnswerChoice() => Question.Definition.GetReplacedWord();
         }
 
         /// <summary>The words of the practice deck, in the order the deck shows them.</summary>
@@ -22,7 +29,7 @@ namespace UI.Tests
         protected Word GetWordToPractice(int index) => WordsToPractice.ElementAt(index);
 
         protected List<GameQuestionMock> GetGameQuestions() =>
-            GameSession.Current.Questions.Select(x => new GameQuestionMock { Choices = x.Choices, CorrectAnswer = x.Answer.ToString() }).ToList();
+            GameSession.Current.Questions.Select(x => new GameQuestionMock(x)).ToList();
 
         protected List<string> GetGameUserAnswers() => GameSession.Current.Questions.Select(x => x.UserChoice).ToList();
     }

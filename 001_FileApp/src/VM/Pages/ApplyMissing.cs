@@ -1,4 +1,4 @@
-using Domain.Sync;
+using static Domain.Sync;
 using System.Threading.Tasks;
 using Zebble;
 using Zebble.Mvvm;

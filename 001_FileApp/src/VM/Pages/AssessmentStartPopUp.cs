@@ -6,7 +6,7 @@ namespace VM.Pages
 {
     class AssessmentStartPopUp : PopUpScreen<AssessmentStartPopUp, bool>
     {
-        readonly AnalyticsScope NavigationScope = AnalyticsScope.Learn;
+        readonly AnalyticsScope NavigationScope = Analytics.Navigation["Learn"];
 
         public static Task<bool> Launch() => ShowPopUpWithResult();
 

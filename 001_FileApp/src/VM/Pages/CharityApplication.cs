@@ -123,7 +123,7 @@ namespace VM.Pages
             if (log) Analytics.Record(Navigation, "Close");
             // With no page to return to, it falls back to home.
             if (CanGoBack()) return Back();
-            else return StartUp.GoHome();
+            else return VM.StartUp.GoHome();
         }
     }
 }

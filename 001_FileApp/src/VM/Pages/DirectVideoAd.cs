@@ -78,7 +78,7 @@ namespace VM.Pages
         {
             // Hearts are credited only when the ad is a heart ad and the page beneath is
             // EarnHearts; otherwise it just goes back.
-            if (Ad.Value.Type == AdType.Heart && Stack.TryPeek() is EarnHearts)
+            if (Ad.Value.Type == AdType.Rewarded && Stack.TryPeek() is EarnHearts)
                 return The<EarnHearts>().BackAndUpdate(HeartTransaction.Ad);
             else return Back();
         }

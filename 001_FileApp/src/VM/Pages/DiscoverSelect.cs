@@ -22,7 +22,7 @@ namespace VM.Pages
         /// Completed subjects list favourites first, then by name; outstanding ones keep the
         /// favourites order.
         /// </summary>
-        public CollectionViewModel<Item> Completed => SubjectCounts.Get(x => x.Where(s => s.IsCompleted).Select(v => v.Subject).OrderBy(a => a.IsFavorite.IsFalse()).ThenBy(b => b.Name));
+        public CollectionViewModel<Item> Completed => SubjectCounts.Get(x => x.Where(s => s.IsCompleted).Select(v => v.Subject).OrderBy(a => a.IsLiked.IsFalse()).ThenBy(b => b.Name));
         public Bindable<bool> HasCompleted => Completed.Get(x => x.Any());
         public Bindable<bool> HasSubjects => Subjects.Get(x => x.Any());
 

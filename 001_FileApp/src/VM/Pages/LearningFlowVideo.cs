@@ -58,8 +58,8 @@ namespace VM.Pages
             // Without a ready video the page is skipped and the flow continues exactly as Proceed
             // would.
             return UserSession.Current.IsFromEnterprise() ?
-              StartUp.GoHome() :
-              ReminderTimes.Launch(forTutorial: true, forPreferences: false);
+              VM.StartUp.GoHome() :
+              ReminderTimes.Launch();
         }
 
         public void WarmUp()
@@ -88,8 +88,8 @@ namespace VM.Pages
             Video.ForceStopped.Set(true);
 
             return User.IsFromEnterprise() ?
-                StartUp.GoHome() :
-                ReminderTimes.Launch(forTutorial: true, forPreferences: false);
+                VM.StartUp.GoHome() :
+                ReminderTimes.Launch();
         }
     }
 }

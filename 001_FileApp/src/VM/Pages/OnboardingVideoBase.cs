@@ -12,7 +12,7 @@ namespace VM.Pages
 
     abstract partial class OnboardingVideoBase : OnboardingBase
     {
-        public readonly AnalyticsScope OnboardingScope = new AnalyticsScope("OB21 | Learning Flow Video");
+        public readonly AnalyticsScope OnboardingScope = Analytics.Onboarding["OB21 | Learning Flow Video"];
         public readonly Bindable<string> SubtitlePath = new Bindable<string>();
         public readonly Bindable<string> SubtitleText = new Bindable<string>();
         public readonly Bindable<bool> CanContinue = new Bindable<bool>();

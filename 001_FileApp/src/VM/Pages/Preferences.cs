@@ -105,7 +105,7 @@ class Preferences : FullScreen
         SeeTranslations.Set(User.SeeTranslations);
         SeeHardWordBanner.Set(User.ShowHardWordBanner);
         Casing.Set(User.Casing);
-        VideoBackground.Set(User.CardBackground is CardBackgroundOption.Video);
+        VideoBackground.Set(User.CardBackground is CardBackgroundOption.VideoOrImage);
         VersionMessage.Set("SolveRio for " + Session.Platform + ", version " + Session.AppVersion);
     }
 

@@ -10,7 +10,7 @@ namespace VM.Pages
 
     partial class TopicSelection : SubjectSelectionBase
     {
-        public readonly AnalyticsScope OnboardingScope = new AnalyticsScope("OB12 | Topic Interests");
+        public readonly AnalyticsScope OnboardingScope = Analytics.Onboarding["OB12 | Topic Interests"];
 
         /// <summary>
         /// A null language level makes the comparison false, so an unknown level is not treated as

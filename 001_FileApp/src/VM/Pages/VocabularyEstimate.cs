@@ -10,7 +10,7 @@ namespace VM.Pages
 
     partial class VocabularyEstimate : OnboardingBase
     {
-        public readonly AnalyticsScope OnboardingScope = new AnalyticsScope("OB10 | Local Vocabulary Test");
+        public readonly AnalyticsScope OnboardingScope = Analytics.Onboarding["OB10 | Local Vocabulary Test"];
 
         public readonly Bindable<string> SizeText = new Bindable<string>();
         public readonly Bindable<string> Clarification = new Bindable<string>();

@@ -9,7 +9,6 @@ using SolveRio;
 using Zebble;
 using Zebble.Device;
 using Zebble.Mvvm;
-using Zebble.WebView;
 using Nav = Zebble.Nav;
 using View = Zebble.View;
 
@@ -55,7 +54,7 @@ namespace VM.Pages
         public WebHostBase(string pathOrUrl, string title = null)
         {
             if (Uri.IsWellFormedUriString(pathOrUrl, UriKind.Absolute)) OriginUrl.Set(pathOrUrl);
-            else OriginUrl.Set(pathOrUrl.GetHybridPageUrl(TCAToken, Domain.Session.IsDark));
+            else OriginUrl.Set(UrlDiscovery.GetHybridPageUrl(pathOrUrl, TCAToken, Domain.Session.IsDark));
             Title.Set(title);
         }
 
