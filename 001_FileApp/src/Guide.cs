@@ -40,7 +40,7 @@ public class Guide : Backstage, ITemplate<Guide_vm>
     {
         if (ViewModel.ActiveScreen is Loading) return;
 
-        BackgroundColor(SolveRioColors.Transparent).NoAutoFlash();
+        this.BackgroundColor(SolveRioColors.Transparent).NoAutoFlash();
 
         SpeakerIconWrapper.Bind(nameof(Ignored), comesFrom: () => Model.HasAudio, convert: x => !x);
         SpeakerIcon.Bind(nameof(SpeakerIcon.IsMuted), () => Model.IsMuted).On(x => x.Tapped, action: () => { Model.TapSpeaker(); });

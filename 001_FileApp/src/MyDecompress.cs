@@ -24,7 +24,7 @@ public class MyDecompress
         }
         catch (Exception ex)
         {
-            Zebble.Device.Log.Warning("Falied to extract binray-straem in Alternative Decommpress ... (" + ex.Message + ")");
+            Device.Log.Warning("Falied to extract binray-straem in Alternative Decommpress ... (" + ex.Message + ")");
             // Any failure, including corrupt or non-GZip input, is logged and turns into a null
             // result rather than an exception.
             return null;

@@ -37,17 +37,17 @@ public class NavBar : Row
         /// Absolute and full size, so the title overlays the bar, centred over the side content
         /// instead of pushing it aside.
         /// </summary>
-        public NavTitle() => Size(100.Percent()).Padding(all: 15).TextColor(SolveRioColors.Text).Translate().Absolute().Ignored(true);
+        public NavTitle() => this.Size(100.Percent()).Padding(all: 15).TextColor(SolveRioColors.Text).Translate().Absolute().Ignored(true);
     }
 
     public class NavImage : Icon
     {
-        public NavImage() => Size(100.Percent()).Stretch(Stretch.Default).Absolute().Ignored(true);
+        public NavImage() => this.Size(100.Percent()).Stretch(Stretch.Default).Absolute().Ignored(true);
     }
 
     public class NavBarContent : HSeparateBy<HGap>
     {
-        public NavBarContent() => Padding(horizontal: 15, vertical: 7.5f);
+        public NavBarContent() => this.Padding(horizontal: 15, vertical: 7.5f);
 
         public override async Task OnPreRender()
         {

@@ -52,7 +52,7 @@ static class TextExtensions
         => @this.NoAutoFlash().Opacity(enabled ? 1 : 0.35f);
 }
 
-public abstract class SolveRioTextView : TextView
+public class SolveRioTextView : TextView
 {
     public bool Italic { set => this.Italic(); }
     public bool Light { set => this.Light(); }
@@ -77,7 +77,7 @@ public abstract class SolveRioTextView : TextView
 
     public int AdjustFont { get; set; }
 
-    protected SolveRioTextView() => this.Default().TextColor(SolveRioColors.Text2);
+    public SolveRioTextView() => this.Default().TextColor(SolveRioColors.Text2);
 
     public float FontSize { set => this.Font(value); }
     public Color TextColor

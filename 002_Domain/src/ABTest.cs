@@ -99,7 +99,7 @@ namespace Domain
         static readonly string[] ReservedKeywords = new[] { "firebase_", "google_", "ga_" };
     }
 
-    public readonly struct AnalyticsScope
+    public readonly partial struct AnalyticsScope
     {
         public readonly AnalyticsStage Stage;
         internal readonly string Name;

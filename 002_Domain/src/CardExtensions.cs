@@ -79,6 +79,11 @@ namespace Domain
                 case ChallengeType.AnswerQuestionAIChat:
                     return false;
 
+                case ChallengeType.MultipleChoice:
+                case ChallengeType.Spelling:
+                case ChallengeType.Conversation:
+                    return false;
+
                 // Adding a ChallengeType without a case here throws when cards are created.
                 default: throw new NotSupportedException();
             }

@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using UI;
 
 namespace Domain;
 

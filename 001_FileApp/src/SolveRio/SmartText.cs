@@ -59,7 +59,7 @@ namespace SolveRio
             var otherWordAllForms = OtherWord?.GetAllForms().Except(mainWordAllForms).Except(Decoration).ToArray() ?? Array.Empty<string>();
 
 
-            var unknownWords = SourceText.OrEmpty().ExtractWords().Except(mainWordAllForms).Except(otherWordAllForms)
+            var unknownWords = Domain.WordHelper.ExtractWords(SourceText.OrEmpty()).Except(mainWordAllForms).Except(otherWordAllForms)
                 .Except(Decoration)
                 .Select(x => new { word = x, theWord = Domain.Words.ByAnyForm(x) }).Where(x => x.theWord is null)
                 .Where(x => Domain.UserSession.Knowledge.Of(x.theWord) == Domain.WordKnowledge.Unknown)
@@ -112,6 +112,20 @@ namespace SolveRio
             float TouchX;
             readonly float TouchY;
             readonly bool Center;
+
+            /// <summary>
+            /// Takes the view's text, font and inner width, and the touch point inside its padding.
+            /// </summary>
+            public TextMeasurer(TextView view, Point point)
+            {
+                SourceText = view.Text;
+                Font = view.Font;
+                Width = view.ActualWidth - view.Padding.Left.CurrentValue - view.Padding.Right.CurrentValue;
+                LineHeight = Font.GetTextHeight(Width, "A");
+                TouchX = point.X - view.Padding.Left.CurrentValue;
+                TouchY = point.Y - view.Padding.Top.CurrentValue;
+                Center = new[] { Alignment.Middle, Alignment.TopMiddle, Alignment.BottomMiddle }.Contains(view.TextAlignment);
+            }
 
             /// <summary>
             /// Maps a touch point to the word under it by rebuilding the wrapped lines with the

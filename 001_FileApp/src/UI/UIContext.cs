@@ -88,13 +88,13 @@ namespace UI
                 try { Device.OS.OpenHomeScreen(); }
                 catch
                 {
-                    await Dialogs.Current.Toast(text: "Oops. Please use the home button to close.");
+                    await Zebble.Dialogs.Current.Toast(text: "Oops. Please use the home button to close.");
                 }
             }
             else
             {
                 BackButtonPressedOnHome = DateTime.UtcNow;
-                await Dialogs.Current.Toast(text: "To exit, tap BACK again");
+                await Zebble.Dialogs.Current.Toast(text: "To exit, tap BACK again");
             }
         }
 

@@ -74,10 +74,10 @@ namespace Zebble
             return DoDecide(title, message, buttons);
         }
 
-        public virtual Task Toast(string message, bool showButton = false)
+        public virtual Task Toast(string text, bool showButton = false)
         {
-            Record("(toast) " + message);
-            return DoToast(message);
+            Record("(toast) " + text);
+            return DoToast(text);
         }
 
         public virtual Task ShowWaiting(bool block = true)

@@ -17,7 +17,8 @@ namespace Zebble
         public virtual Task OnRendered() => Task.CompletedTask;
         protected virtual Task OnChildAdded(View view) => Task.CompletedTask;
 
-        public async Task<TView> Add<TView>(TView child, bool awaitNative = false, bool render = true, bool requestLayout = true, bool awaitNativeAttachment = false, bool handleControlEvents = true) where TView : View
+        public async Task<TView> Add<TView>(TView child, bool awaitNative = false, bool render = true, bool requestLayout = true, bool awaitNativeAttachment = false, bool handleControlEvents = true,
+            bool awaitNativeAddition = false, bool retainParent = false, bool setFocus = false, int? setIndex = null, bool shiftReposition = false, bool awaitNativeSubviews = false) where TView : View
         {
             if (child is null) return null;
             return await AddAt(children.Count, child, awaitNative);
@@ -25,7 +26,7 @@ namespace Zebble
 
         public Task<TView> Add<TView>(TView child, AddOptions options) where TView : View => Add(child);
 
-        public async Task<TView> AddAt<TView>(int index, TView child, bool awaitNative = false) where TView : View
+        public async Task<TView> AddAt<TView>(int index, TView child, bool awaitNative = false, bool awaitNativeAddition = false) where TView : View
         {
             if (child is null) return null;
             if (IsDisposing) return child;

@@ -23,7 +23,7 @@ namespace Zebble.Device
             public Language Language { get; set; }
         }
 
-        public static Task Speak(string text, Settings settings = null) => Requests.Record("Speak " + text);
+        public static Task Speak(string text, Settings settings = null, OnError onError = OnError.Toast) => Requests.Record("Speak " + text);
 
         public static void Stop() => Requests.Record("Speech.Stop");
 

@@ -7,3 +7,10 @@ namespace Zebble
     /// <summary>A view that shows a view model of type TViewModel (ViewModel.Go/Forward/ShowPopUp build it through Templates).</summary>
     public interface ITemplate<TViewModel> : ITemplate { }
 }
+
+namespace Zebble
+{
+    /// <summary>Marks a page template whose view models are shown as pop-ups.</summary>
+    [System.AttributeUsage(System.AttributeTargets.Class, Inherited = true)]
+    public sealed class PopupPageAttribute : System.Attribute { }
+}

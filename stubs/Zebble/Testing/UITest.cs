@@ -56,14 +56,14 @@ namespace Zebble
         public T[] AllVisible<T>() where T : View => VisibleViews().OfType<T>().Reverse().ToArray();
 
         /// <summary>Checks that a view with this text (or id) is on screen, or that none is.</summary>
-        public void Expect(string text, bool shouldExist = true)
+        public void Expect(string expected, bool shouldExist = true)
         {
-            if (shouldExist) { WaitUntil(() => VisibleViews().FirstOrDefault(x => Matches(x, text)), text); return; }
+            if (shouldExist) { WaitUntil(() => VisibleViews().FirstOrDefault(x => Matches(x, expected)), expected); return; }
 
             var until = DateTime.UtcNow + TimeSpan.FromSeconds(1);
-            while (VisibleViews().Any(x => Matches(x, text)))
+            while (VisibleViews().Any(x => Matches(x, expected)))
             {
-                if (DateTime.UtcNow > until) throw new Exception("Should not be on the screen: " + text);
+                if (DateTime.UtcNow > until) throw new Exception("Should not be on the screen: " + expected);
                 System.Threading.Thread.Sleep(50);
             }
         }

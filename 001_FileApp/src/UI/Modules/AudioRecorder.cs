@@ -18,7 +18,7 @@ namespace UI.Modules
 
         public AudioRecorder()
         {
-            Size(32).Margin(5.00f, left: 0.00f);
+            this.Size(32).Margin(5.00f, left: 0.00f);
             Recording.File = PauseRecording;
 
             Add(Microphone); Add(Recording);

@@ -12,7 +12,7 @@ namespace UI.Modules
         {
             // Theme is read once in the constructor, so a later theme change does not recolour an
             // existing title.
-            Font(size: 18).TextAlignment(Alignment.Center).TextColor(Session.IsDark ? SolveRioColors.Turquoise : SolveRioColors.Grape2.WithAlpha(150));
+            this.Font(size: 18).TextAlignment(Alignment.Center).TextColor(Session.IsDark ? SolveRioColors.Turquoise : SolveRioColors.Grape2.WithAlpha(150));
         }
     }
 }

@@ -10,7 +10,7 @@ namespace UI.Modules
     {
         static readonly Regex UrlParser = new Regex(@"\b(?:https?://|www\.)\S+\b", RegexOptions.Compiled | RegexOptions.IgnoreCase);
 
-        public ChatMessage() => Padding(2).Font(15).TextAlignment(Alignment.Left)
+        public ChatMessage() => this.Padding(2).Font(15).TextAlignment(Alignment.Left)
             .On(x => x.Tapped, OnTapped);
 
         async Task OnTapped()
@@ -48,7 +48,7 @@ namespace UI.Modules
     {
         public ChatRow(View message)
         {
-            Padding(8).Margin(bottom: 10);
+            this.Padding(8).Margin(bottom: 10);
             Add(message);
         }
     }
@@ -62,7 +62,7 @@ namespace UI.Modules
 
         public LexiChatRow(View message) : base(message)
         {
-            Margin(left: 55, right: 55 + 10).BackgroundColor(SolveRioColors.Eggplant);
+            this.Margin(left: 55, right: 55 + 10).BackgroundColor(SolveRioColors.Eggplant);
             Add(PlayIcon);
         }
 
@@ -99,6 +99,6 @@ namespace UI.Modules
     class UserChatRow : ChatRow
     {
         public UserChatRow(View message) : base(message)
-            => Margin(left: 65, right: 65 + 10).BackgroundColor(SolveRioColors.Frame);
+            => this.Margin(left: 65, right: 65 + 10).BackgroundColor(SolveRioColors.Frame);
     }
 }

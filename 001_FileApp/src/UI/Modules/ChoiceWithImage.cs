@@ -29,7 +29,7 @@ namespace UI.Modules
         {
             await base.OnInitializing();
             
-            Padding(0).Margin(left: 5, right: 5, top: 10, bottom: 0);
+            this.Padding(0).Margin(left: 5, right: 5, top: 10, bottom: 0);
             IndexLetter.Absolute(visible: true).Size(24).BackgroundColor(SolveRioColors.Dark2).TextColor(SolveRioColors.Turquoise);
             ContentValue.Padding(7).Height.Set(Length.AutoStrategy.Content);
             // The image height is 80% of the width, but never more than a fifth of the screen

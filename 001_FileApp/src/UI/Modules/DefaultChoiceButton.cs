@@ -10,7 +10,7 @@ class DefaultChoiceButton : ChoiceButton
 {
     public DefaultChoiceButton()
     {
-        Height(60);
+        this.Height(60);
         ContentValue.Wrap().Height(Length.AutoStrategy.Container);
     }
 

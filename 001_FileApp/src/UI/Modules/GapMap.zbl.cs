@@ -190,7 +190,7 @@ await this.AddRange(__stack1, ContinueButton);
 					new[] { ProgressBar, Orange, Green }
 						.Do(x => x.BorderRadius(0f));
 
-				Height(40).Padding(horizontal: 0);
+				this.Height(40).Padding(horizontal: 0);
 
 				if (UIContext.IsDark())
 				{
@@ -255,7 +255,7 @@ await this.AddRange(__stack1, ContinueButton);
 
 					// The active row is 140 high to fit counts, arrow and button; other rows
 					// collapse to 40.
-					Height(140);
+					this.Height(140);
 				}
 				else
 				{
@@ -263,7 +263,7 @@ await this.AddRange(__stack1, ContinueButton);
 					TitleView.Margin(top: 0);
 					ProgressBar.Margin(top: 4);
 
-					Height(40);
+					this.Height(40);
 				}
 
 				// This state is what Refresh searches for to pick the scroll target.

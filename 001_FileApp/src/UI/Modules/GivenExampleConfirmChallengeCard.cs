@@ -20,7 +20,7 @@ namespace UI.Modules
             public Word Word { get=>Example.Word; set => Example.Word = value; }
             public string Text { get => Example.SourceText; set => Example.SourceText=value; }
 
-            public SmartWordExample() => Padding(15);
+            public SmartWordExample() => this.Padding(15);
 
             readonly Icon StartQuote = new Icon("quote").Sm();
             readonly Spacer ExampleWrapper = new Spacer();

@@ -8,7 +8,6 @@ using Zebble.Device;
 using System.Dynamic;
 using Olive.Entities;
 using Plugin.StoreReview;
-using Zebble.AppBoot;
 using Zebble.Services;
 using Domain;
 using VM.Pages;

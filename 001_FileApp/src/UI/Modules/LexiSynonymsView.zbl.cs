@@ -181,7 +181,7 @@ namespace UI.Modules
             
             public SynonymView(Comparison comparison)
             {
-                Padding(0).Padding(horizontal: 8).BorderRadius(10).TextAlignment(Alignment.Centered)
+                this.Padding(0).Padding(horizontal: 8).BorderRadius(10).TextAlignment(Alignment.Centered)
                     .Size(Length.Auto, 36)
                     .Font(size: 13).Margin(right: 5, bottom: 5)
                     .Set(x => x.AutoFlash = false);
@@ -196,7 +196,7 @@ namespace UI.Modules
             {
                 // Highlighted uses brand green with white text; otherwise the background follows
                 // the dark or light theme.
-                set => Background(value ? SolveRioColors.BrandGreen : DefaultBackground).TextColor(value ? SolveRioColors.White : SolveRioColors.Text);
+                set => this.Background(value ? SolveRioColors.BrandGreen : DefaultBackground).TextColor(value ? SolveRioColors.White : SolveRioColors.Text);
             }
         }
     }

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Zebble;
-using Zebble.Networking;
 using Olive;
 using Olive.GenericExtensions;
 using Zebble.IO;

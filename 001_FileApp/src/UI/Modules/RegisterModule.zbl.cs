@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Zebble;
-using Zebble.Networking;
 using Olive;
 using Olive.GenericExtensions;
 using Zebble.IO;

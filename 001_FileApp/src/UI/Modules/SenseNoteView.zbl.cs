@@ -7,8 +7,6 @@ using Zebble.Mvvm;
 using Zebble.Device;
 using System.Dynamic;
 using Olive.Entities;
-using Zebble.Mvvm.Authorization;
-using Zebble.AppBoot;
 using Zebble.Services;
 using Domain;
 using VM.Pages;

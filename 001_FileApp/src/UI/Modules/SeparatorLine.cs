@@ -11,7 +11,7 @@ namespace UI.Modules
         public SeparatorLine()
         {
             // Left margin only, so the line runs to the right edge.
-            Height(4).Background(SolveRioColors.TintedFrame).Margin(left: 15);
+            this.Height(4).Background(SolveRioColors.TintedFrame).Margin(left: 15);
         }
     }
 }

@@ -38,7 +38,7 @@ namespace UI.Modules
 
             SlideChanged.Handle(AdjustHeight);
 
-            Margin(horizontal: 12);
+            this.Margin(horizontal: 12);
 
             SlidesContainer.ClipChildren = false;
 

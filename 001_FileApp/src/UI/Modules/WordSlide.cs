@@ -3,10 +3,8 @@ using System.Threading.Tasks;
 using Zebble;
 using Zebble.Device;
 using Zebble.Plugin;
-using static Zebble.SlideDirection;
 using static UI.UIContext;
 using static Domain.SolverioColors;
-using static UI.Modules.VideoModule;
 
 namespace UI.Modules
 {

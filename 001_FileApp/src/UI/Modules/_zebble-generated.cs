@@ -3,20 +3,11 @@ using System.Collections.Generic;
 using System.IO;
 using Zebble;
 using Zebble.Device;
-using Zebble.Extensions;
-using Zebble.Services.CssRenderer;
-using Zebble.Services.CssRenderer.Specialized;
-using Zebble.Services.RuntimeRendering;
 using Zebble.Services.Css;
 using Zebble.Services;
-using Zebble.Services.Markup;
 using System.Threading.Tasks;
 using Olive;
-using Zebble.Services.StyleManager;
-using Zebble.Views;
-using Zebble.Services.StyleManager.Properties;
 using Font = Zebble.Font;
-using FontWeight = Zebble.FontWeight;
 
 namespace UI.Modules;
 

@@ -1,4 +1,4 @@
-using Zebble; using System; using System.Diagnostics.CodeAnalysis; using System.Threading.Tasks; using Olive; using static Olive.Luncher;
+using Zebble; using System; using System.Diagnostics.CodeAnalysis; using System.Threading.Tasks; using Olive;
 
 namespace UI.Pages
 {

@@ -3,12 +3,10 @@ using Domain;
 using Olive;
 using Zebble;
 using System;
-using static Domain.Chain;
-using System.Diagnostics.CodeAnalysis; using static Olive.Luncher;
+using System.Diagnostics.CodeAnalysis;
 using System.Collections.Generic;
 using UI.Services;
 using System.Linq;
-using UIStrings = UI.Strings;
 using System.Collections.Concurrent;
 using System.Reflection;
 

@@ -4,16 +4,11 @@ using Zebble; using static Domain.Pronouncer;
 using Domain;
 using static Domain.Session;
 using static Domain.WordExtensions;
-using static UI.Strings.CompactTerms;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Collections.Concurrent;
 using UI.Services;
 using System.Diagnostics.CodeAnalysis; 
-using static Olive.Luncher;
-using static Domain.Chain;
-using static UI.Strings.CtaTerms;
-using LearningServices = Domain.Services.Learning;
 using AdSelector = UI.Services.AdSelector;
 
 namespace UI.Pages

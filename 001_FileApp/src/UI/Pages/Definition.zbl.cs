@@ -1,4 +1,4 @@
-using Zebble; using System.Threading.Tasks; using Domain; using System.Diagnostics.CodeAnalysis; using Olive; using static Domain.Chain; using System; using static Olive.Luncher;
+using Zebble; using System.Threading.Tasks; using Domain; using System.Diagnostics.CodeAnalysis; using Olive; using System;
 using Zebble.Services.Css;
 
 namespace UI.Pages
@@ -13,7 +13,7 @@ internal partial class Definition
     public TextView SubTitleView = new TextView();
     public PrimaryButton ContinueButton = new PrimaryButton();
     public Lottie ContinueAnimation = new Lottie();
-    public OffensiveBadge Insult = new OffensiveBadge();
+    public OffensiveWarning Insult = new OffensiveWarning();
     public UI.Modules.WordSensesCarousel Senses = new UI.Modules.WordSensesCarousel();
     public Stack TheList = new Stack();
     

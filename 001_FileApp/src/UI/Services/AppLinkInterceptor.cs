@@ -156,7 +156,7 @@ namespace UI.Services
             // The name is everything after "customList=", up to the end of the link name.
             var name = data.Name.Substring(data.Name.IndexOf("customList=", StringComparison.Ordinal)).Remove("customList=");
             // The cache is refused so the list is always fetched fresh.
-            return await Api.Get<CustomWordList>(UrlDiscovery.GetCustomListUrl(handle, name) ?? string.Empty, ApiResponseCache.Refuse);
+            return await BaseApi.Get<CustomWordList>(UrlDiscovery.GetCustomListUrl(handle, name) ?? string.Empty, ApiResponseCache.Refuse);
         }
 
         static async Task AddCustomList(CustomWordList list)

@@ -34,7 +34,7 @@ namespace UI.Services
         /// </summary>
         static async Task OnRegistered(string registrationToken)
         {
-            var result = await Api.Post(UrlDiscovery.GetAuthPushNotificationRegisterUrl(),
+            var result = await BaseApi.Post(UrlDiscovery.GetAuthPushNotificationRegisterUrl(),
                 new
                 {
                     userID = UserSession.Current.UserId,
@@ -51,7 +51,7 @@ namespace UI.Services
         static async Task OnUnRegistered()
         {
             // The device is identified to the server by its installation token.
-            var result = await Api.Post(UrlDiscovery.GetAuthPushNotificationUnregisterUrl(UIRuntime.GetInstallationToken()));
+            var result = await BaseApi.Post(UrlDiscovery.GetAuthPushNotificationUnregisterUrl(UIRuntime.GetInstallationToken()));
 
             if (!result)
                 Log.Error("The server failed to un-register this device from receiving push notifications.");
@@ -62,7 +62,7 @@ namespace UI.Services
         /// </summary>
         public static async Task Logout()
         {
-            var result = await Api.Post(UrlDiscovery.GetAuthPushNotificationLogOutUrl(UIRuntime.GetInstallationToken()));
+            var result = await BaseApi.Post(UrlDiscovery.GetAuthPushNotificationLogOutUrl(UIRuntime.GetInstallationToken()));
 
             if (!result)
                 Log.Error("The server failed to logout this device.");

@@ -27,7 +27,7 @@ namespace Zebble.Billing
                 var arg = BillingContext.Current.GetProducts().ToDictionary(p => p.Id, p => $"OP:{p.LocalOriginalPrice}_DP:{p.LocalDiscountedPrice}");
                 arg.Add("Cntry", UserSession.Current.CountryCode);
                 arg.Add("Pltfrm", BillingContext.PaymentAuthority);
-                Analytics.Record(PriceObserver, result, data: arg);
+                Analytics.Record(PriceObserver, result, @params: arg);
             }
             catch (Exception ex) { Log.For(typeof(PriceChangeObserver)).LogError(ex, "Failed to observe price changes. Result: " + result + ", Error: " + ex.Message); }
         }

@@ -6,6 +6,7 @@ using System.Threading.Tasks;
 using UI;
 using UI.Modules;
 using UI.Pages;
+using NotificationBanner = UI.Modules.NotificationBanner;
 using static Zebble.BorderRadius;
 using static Zebble.Colors;
 using static Zebble.Font;

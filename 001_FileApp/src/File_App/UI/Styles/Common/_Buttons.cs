@@ -3,6 +3,8 @@ using System.Threading.Tasks;
 using Zebble;
 using Zebble.Services;
 using UI.Modules;
+using ChallengeCard = UI.Modules.ChallengeCard;
+using EmptyCard = UI.Modules.EmptyCard;
 using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Json;
