@@ -162,7 +162,7 @@ public class Guide : Backstage, ITemplate<Guide_vm>
             await base.Show();
             IsActualShowing = false;
 
-            await Model.TryToSpeak(fromUser: false);
+            await Model.TryToSpeak(isForced: false);
         });
     }
 

@@ -193,6 +193,15 @@ class SpeakerIcon : Icon
 	/// </summary>
 	public bool IsMuted { set => this.Of("speaker" + "-silent".OnlyWhen(value)); }
 	public SpeakerIcon() => this.Of("speaker");
+
+	/// <summary>
+	/// The word of the card or slide now shown, which the speaker says.
+	/// </summary>
+	public static Domain.Word Word { get; set; }
+
+	public static void Set(Domain.Word word) => Word = word;
+
+	public static void Speak(Domain.Word word) => Domain.AudioContext.Play(word).RunInParallel();
 }
 
 class CaretIcon : Icon

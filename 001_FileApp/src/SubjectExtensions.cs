@@ -38,7 +38,7 @@ static class SubjectExtensions
                     await Feature.CustomLists.Peek();
                     return;
                 }
-                await MyWordList.Launch(new CustomWordList(), isNew: false);
+                await MyWordList.Launch(new CustomWordList(), addWordsMode: false);
             }
             else await PickFavoritesPage.Launch(subject.ParentCategory.Type);
         }
@@ -49,7 +49,7 @@ static class SubjectExtensions
             else
             {
                 var ids = await subject.GetPeopleIds();
-                await PickFavoritesPage.Launch(whatToPick: CategoryType.WordsFromAllGroups, ids);
+                await PickFavoritesPage.Launch(CategoryType.WordsFromAllGroups, ids);
             }
         }
         else if (subject.IsPerson())

@@ -70,7 +70,7 @@ class UiLangSelection : OnboardingPage
     /// </summary>
     public static Task Launch(bool isFromOnboarding = true)
     {
-        if (UiLanguage.ContainSupportLanguages())
+        if (UITranslations.ContainSupportLanguages())
             return Nav.Forward<UiLangSelection>(new { IsFromOnboarding = isFromOnboarding });
         else if (isFromOnboarding)
         {
@@ -91,7 +91,7 @@ class UiLangSelection : OnboardingPage
 
         UserSession.Current.TranslationReminderShown = true;
         // Empty when no supported language applies, so the native row shows no label.
-        NativeTextView.Text = UiLanguage.ContainSupportLanguages() ? UserSession.Current.NativeLanguage?.Name : string.Empty;
+        NativeTextView.Text = UITranslations.ContainSupportLanguages() ? UserSession.Current.NativeLanguage?.Name : string.Empty;
     }
 
     public override async Task OnPreRender()

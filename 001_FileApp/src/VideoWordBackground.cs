@@ -79,7 +79,7 @@ class VideoWordBackground : WordBackground
 
     class FitVideo : Canvas
     {
-        public string Path { set => Video.Path = value; }
+        public string Path { get => Video.Path; set => Video.Path = value; }
         readonly VideoPlayer Video = new VideoPlayer { AutoPlay = true, Loop = true, IsMuted = true, BackgroundImageStretch = Stretch.Fill }
                .Size(100.Percent());
 

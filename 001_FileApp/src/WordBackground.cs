@@ -28,7 +28,7 @@ internal class WordBackground : Canvas
         if (x == null) return EmptyImage();
 
         // An AI image takes priority over a verified one.
-        var imagePath = x.GetAiImageUrl().Or(WordImages.GetVerifiedImageUrl(x));
+        var imagePath = x.GetAiImageUrl().Or(Domain.Services.WordImages.GetVerifiedImageUrl(x));
 
         if (imagePath == null)
             return EmptyImage();

@@ -2,7 +2,7 @@ using Domain;
 class WordRank : Floating
 {
     Bindable<string> ItemType => Item.Get(x => x?.Type.ToString().ToLower());
-    Bindable<string> RankText => Item.Get(x => x?.RankText());
+    Bindable<string> RankText => Item.Get(x => x?.DefaultRankText());
     /// <summary>
     /// Without an entry in the user's ranks, the default value is what gets formatted as an
     /// ordinal.

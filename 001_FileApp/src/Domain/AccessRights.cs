@@ -11,5 +11,8 @@ namespace Domain
         public static RestrictedSection[] Table { get; private set; } = new RestrictedSection[0];
 
         public static void LoadTable() => Table = Milestones.GetAllAccessibleSections().Distinct().ToArray();
+
+        /// <summary>Whether the user may open the section: with Pro, or where an achieved milestone unlocks it.</summary>
+        public static bool HasAccess(this Zebble.Billing.BillingContext billing, RestrictedSection section) => billing.HasPro() || Table.Contains(section);
     }
 }

@@ -75,6 +75,11 @@ namespace Domain
             }
         }
 
+        /// <summary>
+        /// Logs an event of the given name, with no parameters.
+        /// </summary>
+        public static void LogEvent(string name) => DoLogEvent(AnalyticsEvent.Create(default, null, null, null, custom_name: name));
+
         public static void DoLogEvent(AnalyticsEvent @event)
         {
             try

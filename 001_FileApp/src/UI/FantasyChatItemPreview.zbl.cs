@@ -84,7 +84,7 @@ namespace UI
             protected override async Task InitializeFromMarkup()
             {
                 await base.InitializeFromMarkup();
-                On(v => v.Tapped,
+                this.On(v => v.Tapped,
                () => Model.Tap());
                 Zebble.ViewPropertySetterExtensions.Bottom(Style.Padding, 7.5f);
                 var frame = new BorderedFrame();

@@ -195,7 +195,7 @@ namespace UI
 
 				// Free lessons open for everyone; others need a pro subscription, else the
 				// purchase flow starts.
-				if (Source.Value.IsFree || Domain.BillingContextExtensions.HasPro(BillingContext.Current))
+				if (Source.Value.IsFree || BillingContext.Current.HasPro())
 					return VM.Pages.ContextLessons.Launch(Source.Value);
 
 				return Domain.Feature.Lessons.Buy();

@@ -4,8 +4,15 @@ namespace Zebble
     using System;
     using System.Globalization;
 
-    public partial class Color
+    public partial class Color : Olive.IBindable
     {
+        /// <summary>A colour binds as a value that never changes.</summary>
+        event Action Olive.IBindable.Changed { add { } remove { } }
+        object Olive.IBindable.GetValue() => this;
+
+        /// <summary>This colour (read where a colour is bound as a bindable).</summary>
+        public Color Value => this;
+
         public Color(byte red, byte green, byte blue, byte alpha = 255) { Red = red; Green = green; Blue = blue; Alpha = alpha; }
 
         public Color(string text)

@@ -18,7 +18,8 @@ namespace Zebble
 
     public partial class ListViewItem<TSource> : ListViewItem
     {
-        public TSource Item { get; set; }
+        /// <summary>The data item the row shows; bindings on it follow the row when it is given another item.</summary>
+        public Olive.Bindable<TSource> Item { get; } = new();
     }
 
     public partial class ListView : Stack
@@ -68,7 +69,7 @@ namespace Zebble
         protected virtual TRowTemplate CreateItem(TSource item)
         {
             var view = new TRowTemplate();
-            if (view is ListViewItem<TSource> li) li.Item = item;
+            if (view is ListViewItem<TSource> li) li.Item.Set(item);
             else if (view is IListViewItem<TSource> i) i.Item = item;
             else SetItem(view, item);
             return view;

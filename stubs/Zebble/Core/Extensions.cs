@@ -12,23 +12,33 @@ namespace Zebble
 
     public static partial class ViewExtensions
     {
-        public static TView On<TView>(this TView view, Func<TView, AsyncEvent> @event, Func<Task> handler, [CallerFilePath] string file = null, [CallerLineNumber] int line = 0) where TView : View
-        { @event(view).Handle(handler); return view; }
+        public static TView On<TView>(this TView view, Func<TView, AsyncEvent> @event, Func<Task> action, [CallerFilePath] string file = null, [CallerLineNumber] int line = 0) where TView : View
+        { @event(view).Handle(action); return view; }
 
-        public static TView On<TView>(this TView view, Func<TView, AsyncEvent> @event, Action handler, [CallerFilePath] string file = null, [CallerLineNumber] int line = 0) where TView : View
-        { @event(view).Handle(handler); return view; }
+        public static TView On<TView>(this TView view, Func<TView, AsyncEvent> @event, Action action, [CallerFilePath] string file = null, [CallerLineNumber] int line = 0) where TView : View
+        { @event(view).Handle(action); return view; }
 
-        public static TView On<TView, TArgs>(this TView view, Func<TView, AsyncEvent<TArgs>> @event, Func<Task> handler, [CallerFilePath] string file = null, [CallerLineNumber] int line = 0) where TView : View
-        { @event(view).Handle(handler); return view; }
+        public static TView On<TView, TArgs>(this TView view, Func<TView, AsyncEvent<TArgs>> @event, Func<Task> action, [CallerFilePath] string file = null, [CallerLineNumber] int line = 0) where TView : View
+        { @event(view).Handle(action); return view; }
 
-        public static TView On<TView, TArgs>(this TView view, Func<TView, AsyncEvent<TArgs>> @event, Action handler, [CallerFilePath] string file = null, [CallerLineNumber] int line = 0) where TView : View
-        { @event(view).Handle(handler); return view; }
+        public static TView On<TView, TArgs>(this TView view, Func<TView, AsyncEvent<TArgs>> @event, Action action, [CallerFilePath] string file = null, [CallerLineNumber] int line = 0) where TView : View
+        { @event(view).Handle(action); return view; }
 
-        public static TView On<TView, TArgs>(this TView view, Func<TView, AsyncEvent<TArgs>> @event, Func<TArgs, Task> handler, [CallerFilePath] string file = null, [CallerLineNumber] int line = 0) where TView : View
-        { @event(view).Handle(handler); return view; }
+        public static TView On<TView, TArgs>(this TView view, Func<TView, AsyncEvent<TArgs>> @event, Func<TArgs, Task> action, [CallerFilePath] string file = null, [CallerLineNumber] int line = 0) where TView : View
+        { @event(view).Handle(action); return view; }
 
-        public static TView On<TView, TArgs>(this TView view, Func<TView, AsyncEvent<TArgs>> @event, Action<TArgs> handler, [CallerFilePath] string file = null, [CallerLineNumber] int line = 0) where TView : View
-        { @event(view).Handle(handler); return view; }
+        public static TView On<TView, TArgs>(this TView view, Func<TView, AsyncEvent<TArgs>> @event, Action<TArgs> action, [CallerFilePath] string file = null, [CallerLineNumber] int line = 0) where TView : View
+        { @event(view).Handle(action); return view; }
+
+        /// <summary>The form the generated files use, naming the place of the call themselves.</summary>
+        public static TView On<TView>(this TView view, Func<TView, AsyncEvent> @event, Func<Task> action, string filePath, int? lineNumber) where TView : View
+        { @event(view).Handle(action); return view; }
+
+        public static TView On<TView, TArgs>(this TView view, Func<TView, AsyncEvent<TArgs>> @event, Func<Task> action, string filePath, int? lineNumber) where TView : View
+        { @event(view).Handle(action); return view; }
+
+        public static TView On<TView, TArgs>(this TView view, Func<TView, AsyncEvent<TArgs>> @event, Action action, string filePath, int? lineNumber) where TView : View
+        { @event(view).Handle(action); return view; }
 
         /// <summary>Sets the named property from the value the source gives, again whenever that value (a bindable) changes.</summary>
         public static TView Bind<TView>(this TView view, string propertyName, Func<object> source) where TView : View
@@ -57,6 +67,27 @@ namespace Zebble
 
         public static TView Bind<TView, TSource, TProperty>(this TView view, Expression<Func<TView, TProperty>> property, Func<Bindable<TSource>> source, Func<TSource, TProperty> converter) where TView : View
             => BindCore(view, PropertyName(property), source, x => converter(x is TSource s ? s : default));
+
+        public static TView Bind<TView, TProperty>(this TView view, Expression<Func<TView, TProperty>> property, IBindable source) where TView : View
+            => BindCore(view, PropertyName(property), () => source, x => x);
+
+        public static TView Bind<TView, TSource, TProperty>(this TView view, Expression<Func<TView, TProperty>> property, Bindable<TSource> source, Func<TSource, TProperty> converter) where TView : View
+            => BindCore(view, PropertyName(property), () => source, x => converter(x is TSource s ? s : default));
+
+        /// <summary>The source first, then the property it sets.</summary>
+        public static TView Bind<TView, TProperty>(this TView view, Func<object> source, Expression<Func<TView, TProperty>> property) where TView : View
+            => BindCore(view, PropertyName(property), source, x => x);
+
+        /// <summary>Handles the Tapped event of the view with the given handler.</summary>
+        public static TView Tapped<TView>(this TView view, Action<TView> handler) where TView : View { view.Tapped.Handle(() => handler(view)); return view; }
+        public static TView Tapped<TView>(this TView view, Func<TView, Task> handler) where TView : View { view.Tapped.Handle(() => handler(view)); return view; }
+
+        /// <summary>A length request that follows this view's width / height through the expression.</summary>
+        public static Length.BindingLengthRequest Width(this View view, Func<float, float> expression) => new(view.Width, expression);
+        public static Length.BindingLengthRequest Height(this View view, Func<float, float> expression) => new(view.Height, expression);
+
+        /// <summary>Sets the least value of the length (the fluent form of MinLimit = value).</summary>
+        public static Length MinLimit(this Length length, float value) { length.MinLimit = value; return length; }
 
         public static TView NoAutoFlash<TView>(this TView view) where TView : View { view.AutoFlash = false; return view; }
 
@@ -271,6 +302,15 @@ namespace Zebble
         public static TView Margin<TView>(this TView view, float? all = null, float? horizontal = null, float? vertical = null, float? top = null, float? right = null, float? bottom = null, float? left = null,
             float? start = null, float? end = null, float? topBottom = null, float? leftRight = null, float? All = null) where TView : View
         { view.Css.Margin(all ?? All, horizontal ?? leftRight, vertical ?? topBottom, top, right ?? end, bottom, left ?? start); return view; }
+        /// <summary>Margins that follow other lengths (e.g. Root.Height(a => a / 6)).</summary>
+        public static TView Margin<TView>(this TView view, Length.BindingLengthRequest top = null, Length.BindingLengthRequest right = null, Length.BindingLengthRequest bottom = null, Length.BindingLengthRequest left = null) where TView : View
+        {
+            if (top != null) view.Margin.Top.Set(top);
+            if (right != null) view.Margin.Right.Set(right);
+            if (bottom != null) view.Margin.Bottom.Set(bottom);
+            if (left != null) view.Margin.Left.Set(left);
+            return view;
+        }
         public static TView CenterAlign<TView>(this TView view, bool value = true) where TView : View { view.Css.HorizontalCentered = value; return view; }
         public static TView MiddleAlign<TView>(this TView view, bool value = true) where TView : View { view.Css.VerticalCentered = value; return view; }
         public static TView CenterHorizontally<TView>(this TView view) where TView : View { view.Css.HorizontalCentered = true; return view; }
@@ -374,6 +414,13 @@ namespace System
         /// <summary>Runs the change on the object and returns it, for fluent set-up. Called by its full name: not an
         /// extension, so that x.Set(...) reaches the app's own Set extension without ambiguity.</summary>
         public static T Set<T>(T item, Action<T> change)
+        {
+            change?.Invoke(item);
+            return item;
+        }
+
+        /// <summary>Runs a change that hands back the object (x => { ...; return x; }) and returns the object.</summary>
+        public static T Set<T>(this T item, Func<T, T> change)
         {
             change?.Invoke(item);
             return item;

@@ -133,8 +133,9 @@ namespace Zebble
 
         float? minLimit, maxLimit;
 
-        public Length MinLimit(float min) { minLimit = min; Update(); return this; }
-        public Length MaxLimit(float max) { maxLimit = max; Update(); return this; }
+        /// <summary>The least value this length takes, whatever its request gives (null: none).</summary>
+        public float? MinLimit { get => minLimit; set { minLimit = value; Update(); } }
+        public float? MaxLimit { get => maxLimit; set { maxLimit = value; Update(); } }
 
         /// <summary>Recalculates this length whenever any of the events is raised.</summary>
         public Length UpdateOn(params Olive.AsyncEvent[] events)

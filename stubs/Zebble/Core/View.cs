@@ -6,7 +6,7 @@ namespace Zebble
     using System.Linq;
     using System.Threading.Tasks;
 
-    public partial class View : IDisposable
+    public partial class View : IDisposable, System.Collections.IEnumerable
     {
         readonly List<View> children = new();
         string cssClass, pseudoCssState;
@@ -49,8 +49,10 @@ namespace Zebble
         public Gap Padding => Css.Padding;
         public Gap Margin => Css.Margin;
 
-        public Length Width { get; private set; }
-        public Length Height { get; private set; }
+        Length width, height;
+        /// <summary>Assigning a length sets this view's width to its request.</summary>
+        public Length Width { get => width; set { if (width is null) width = value; else width.Set(value); } }
+        public Length Height { get => height; set { if (height is null) height = value; else height.Set(value); } }
         public Length X { get; private set; }
         public Length Y { get; private set; }
 
@@ -115,7 +117,7 @@ namespace Zebble
         public bool Absolute { get => Css.Absolute ?? false; set => Css.Absolute = value; }
 
         /// <summary>Whether the view and all its parents are visible and not ignored.</summary>
-        public bool IsVisibleOnScreen => WithAllParents().All(x => x.Visible && !x.Ignored && x.Opacity > 0);
+        public bool IsVisibleOnScreen() => WithAllParents().All(x => x.Visible && !x.Ignored && x.Opacity > 0);
 
         public IEnumerable<View> AllChildren => children.ToArray();
         public IEnumerable<View> CurrentChildren => children.Where(x => !x.IsDisposing).ToArray();
@@ -147,6 +149,9 @@ namespace Zebble
         public View FindParentByCssClass(string cssClass) => Services.CssEngine.FindParentByCssClass(this, cssClass);
         public string TransformOrigin { get => Css.TransformOrigin; set => Css.TransformOrigin = value; }
         public Page Page => WithAllParents().OfType<Page>().FirstOrDefault();
+
+        /// <summary>The children, so that a view tree can be written with collection initializers (new Row { a, b }).</summary>
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => children.ToList().GetEnumerator();
 
         public override string ToString() => GetType().Name + (!string.IsNullOrEmpty(Id) ? "#" + Id : "");
     }

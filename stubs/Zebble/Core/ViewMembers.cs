@@ -137,7 +137,11 @@ namespace Zebble
         public EasingFactor EasingFactor { get; set; }
         public int Repeats { get; set; }
         public Action Change { get; set; }
-        public readonly AsyncEvent OnCompleted = new();
+        readonly AsyncEvent completed = new();
+
+        /// <summary>Runs the handler when the animation has run.</summary>
+        public Animation OnCompleted(Action handler) { completed.Handle(handler); return this; }
+        public Animation OnCompleted(Func<Task> handler) { completed.Handle(handler); return this; }
 
         public static Animation Create<TView>(TView view, TimeSpan duration, Action<TView> change) where TView : View
             => new() { View = view, Duration = duration, Change = () => change?.Invoke(view) };
@@ -154,7 +158,7 @@ namespace Zebble
         {
             View ??= view;
             Change?.Invoke();
-            await OnCompleted.Raise();
+            await completed.Raise();
         }
     }
 

@@ -18,10 +18,12 @@ namespace Zebble
         protected virtual Task OnChildAdded(View view) => Task.CompletedTask;
 
         public async Task<TView> Add<TView>(TView child, bool awaitNative = false, bool render = true, bool requestLayout = true, bool awaitNativeAttachment = false, bool handleControlEvents = true,
-            bool awaitNativeAddition = false, bool retainParent = false, bool setFocus = false, int? setIndex = null, bool shiftReposition = false, bool awaitNativeSubviews = false) where TView : View
+            bool awaitNativeAddition = false, bool retainParent = false, bool setFocus = false, int? setIndex = null, bool shiftReposition = false, bool awaitNativeSubviews = false,
+            bool animate = true, bool setParent = true, Action<TView> preAddAction = null) where TView : View
         {
             if (child is null) return null;
-            return await AddAt(children.Count, child, awaitNative);
+            preAddAction?.Invoke(child);
+            return await AddAt(setIndex ?? children.Count, child, awaitNative);
         }
 
         public Task<TView> Add<TView>(TView child, AddOptions options) where TView : View => Add(child);
@@ -58,6 +60,12 @@ namespace Zebble
             var index = children.IndexOf(sibling);
             return AddAt(index < 0 ? children.Count : index + 1, child);
         }
+
+        /// <summary>Adds the view to this view's parent, just before this view.</summary>
+        public Task<TView> AddBefore<TView>(TView view) where TView : View => parent is null ? Task.FromResult(view) : parent.AddBefore(this, view);
+
+        /// <summary>Adds the view to this view's parent, just after this view.</summary>
+        public Task<TView> AddAfter<TView>(TView view) where TView : View => parent is null ? Task.FromResult(view) : parent.AddAfter(this, view);
 
         public async Task AddRange<TView>(IEnumerable<TView> items) where TView : View
         {

@@ -28,7 +28,7 @@ namespace Zebble
 
         /// <summary>The views on screen, the top pop-up or page first.</summary>
         static View[] VisibleViews() => OnUI(() =>
-            View.Root?.AllDescendents().Where(x => x.IsVisibleOnScreen).Reverse().ToArray() ?? Array.Empty<View>());
+            View.Root?.AllDescendents().Where(x => x.IsVisibleOnScreen()).Reverse().ToArray() ?? Array.Empty<View>());
 
         static bool Matches(View view, string idOrText) =>
             view.Id == idOrText || (view is TextView text && text.Text?.Trim() == idOrText?.Trim());
@@ -68,7 +68,7 @@ namespace Zebble
             }
         }
 
-        public void WaitFor(View view) => WaitUntil(() => view != null && OnUI(() => view.IsVisibleOnScreen) ? view : null, view?.ToString());
+        public void WaitFor(View view) => WaitUntil(() => view != null && OnUI(() => view.IsVisibleOnScreen()) ? view : null, view?.ToString());
 
         public void WaitFor(string idOrText) => Expect(idOrText);
 

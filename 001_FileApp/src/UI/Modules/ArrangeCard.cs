@@ -187,7 +187,7 @@ namespace UI.Modules
         /// </summary>
         Point GetSourcePosition(DraggableWord word)
         {
-            var source = ((View)word?.Shadow ?? word ?? this);
+            var source = ((View)word?.Shadow ?? (View)word ?? this);
             return new Point(source.CalculateAbsoluteX() - CalculateAbsoluteX(), source.CalculateAbsoluteY() - CalculateAbsoluteY());
         }
 

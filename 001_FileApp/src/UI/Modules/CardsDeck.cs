@@ -72,7 +72,7 @@ public abstract class CardsDeck<TCards> : Canvas where TCards : Cards
         {
             // A new card whose word is already known or marked uncertain rebuilds the whole deck
             // instead of moving on.
-            if (UserKnowledge.CertainlyIncludes(card.Info.Learning) || UserKnowledge.IsUncertain(card.Info.Learning))
+            if (UserSession.Knowledge.CertainlyIncludes(card.Info.Learning) || UserSession.Knowledge.IsUncertain(card.Info.Learning))
             {
                 Recreate();
                 return;

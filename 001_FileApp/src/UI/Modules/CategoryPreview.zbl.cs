@@ -91,7 +91,7 @@ namespace UI.Modules
 			return SubjectExtensions.Launch(subject);
 		}
 
-		protected virtual Task OnMoreTapped() => UI.Pages.PickFavoritesPage.Launch(Category.Type);
+		protected virtual Task OnMoreTapped() => VM.Pages.PickFavoritesPage.Launch(Category.Type);
 
 		public Bold CategoryHeader = new();
 		public Zebble.Grid<CategoryGridDataSource, CategoryTemplate> LikedSubjectsList = new();

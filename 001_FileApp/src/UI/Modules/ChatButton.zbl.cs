@@ -33,6 +33,6 @@ namespace UI.Modules
 		/// <summary>
 		/// Word is interpolated into the prompt text, so its string form is what the learner sees.
 		/// </summary>
-		public Task ChatButtonTapped() => UI.Pages.QuestionChatPage.Launch(Word, $"Got a question about {Word}?");
+		public Task ChatButtonTapped() => VM.Pages.QuestionChatPage.Launch(Word, $"Got a question about {Word}?");
 	}
 }

@@ -50,7 +50,7 @@ namespace UI.Modules
                 Percentage = Learning.GetLearntPercentage();
                 // The badge is hidden once the user already knows the word, so it only shows for
                 // words still being learnt.
-                Visible = UserKnowledge.Lacks(Learning);
+                Visible = UserSession.Knowledge.Lacks(Learning);
             }
 
             // Snaps to the nearest tenth to choose one of eleven images, e.g. 47 gives 50 and 44
@@ -69,7 +69,7 @@ namespace UI.Modules
                 message += "You've never properly looked it up in SolveRio.";
             else
             {
-                message += "You first learnt about it " + Learning.DateFirstExposed.ToTimeDifferenceString();
+                message += "You first learnt about it " + Learning.DateFirstExposed().ToTimeDifferenceString();
                 if (learning.LookUpCount > 1)
                     message += ", and then reviewed it " + (learning.LookUpCount - 1).ToTimesString() + " more later";
                 message += ".";

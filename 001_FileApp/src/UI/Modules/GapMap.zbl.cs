@@ -187,7 +187,7 @@ await this.AddRange(__stack1, ContinueButton);
 				// https://github.com/zebble/zebble/issues/75
 				// Fixes the rounded corners issue on Android
 				if (Device.OS.Platform == Zebble.DevicePlatform.Android)
-					new[] { ProgressBar, Orange, Green }
+					new View[] { ProgressBar, Orange, Green }
 						.Do(x => x.BorderRadius(0f));
 
 				this.Height(40).Padding(horizontal: 0);

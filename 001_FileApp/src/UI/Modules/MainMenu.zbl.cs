@@ -192,7 +192,7 @@ namespace UI.Modules
 
             // Known words are merged into the knowledge store before upload, so the uploaded file
             // includes them.
-            foreach (var word in UserSession.Current.Known.Words)
+            foreach (var word in UserSession.Current.Known.Words())
                 UserSession.Knowledge.AddToKnew(word);
 
             // The steps run in order: upload local progress, apply the sync, refresh billing for

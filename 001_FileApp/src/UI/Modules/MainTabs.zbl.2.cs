@@ -36,7 +36,7 @@ public class SolveRioLearningTab : SolveRioTab
         set { }
     }
 
-    protected override Task HandleTapped() => UI.Pages.Challenge.Launch();
+    protected override Task HandleTapped() => VM.Pages.Challenge.Launch();
 
     /// <summary>
     /// Due learnings with a value that are available, plus the AI chat count only when some AI chat

@@ -86,7 +86,7 @@ namespace UI.Modules
             // The session cache is cleared before relaunching, so that the new subscription state
             // is picked up.
             await Domain.Session.ClearCache();
-            await Pages.Challenge.Launch();
+            await VM.Pages.Challenge.Launch();
         }
 
         async Task WebsiteTapped()

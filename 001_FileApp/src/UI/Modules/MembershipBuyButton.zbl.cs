@@ -212,7 +212,7 @@ namespace UI.Modules
         static async Task<Product> GetProduct(string productId)
         {
             if (productId.IsEmpty()) return null;
-            return await BillingContext.Current.GetProduct(productId);
+            return BillingContext.Current.GetProduct(productId);
         }
 
         string SimplePrice(string price)

@@ -41,12 +41,12 @@ namespace UI.Modules
 			{
 				
 			};
-			var smartText = new global::SmartText { }.Bind("Word", ()=>Word).Bind("SourceText", ()=>News, (x)=>x.Description)
+			var smartText = new global::SolveRio.SmartText { }.Bind("Word", ()=>Word).Bind("SourceText", ()=>News, (x)=>x.Description)
 			;
 			var info = new global::Info { Sm = true
 			}.Bind("Text", ()=>Domain)
 			;
-			var optionsBar = new global::OptionsBar {
+			var optionsBar = new global::UI.Modules.OptionsBar {
 				
 			}.Bind("Word", ()=>Word).Bind("Example", ()=>News);
 			

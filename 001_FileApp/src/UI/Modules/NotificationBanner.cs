@@ -14,9 +14,9 @@ class NotificationBanner : Banner
     /// <summary>
     /// Title and action text are translated on every read; Notification must be set first.
     /// </summary>
-    public override string Title => UiLanguage.Translate(Notification.Text);
+    public override string Title => UITranslations.Translate(Notification.Text);
 
-    public override string Action => UiLanguage.Translate(Notification.ActionText);
+    public override string Action => UITranslations.Translate(Notification.ActionText);
 
     protected override Task OnDismissTapped()
     {

@@ -43,7 +43,7 @@ namespace UI.Modules
 
             WordImage.Id = "WordImage";
             WordImage.Stretch = Stretch.Fill;
-            WordImage.Bind(nameof(ImageView.Path), () => Item, x => x.Word.ImageUrl());
+            WordImage.Bind(nameof(ImageView.Path), () => Item, x => x.Word.ImageUrl);
 
             BlackHighlight.Id = "BlackHighlight";
 

@@ -125,7 +125,7 @@ partial class SubjectsPreview : Stack
     public Task OnExploreTapped()
     {
         if (Category == null) return Task.CompletedTask;
-        return PickFavoritesPage.Launch(Category.Type);
+        return VM.Pages.PickFavoritesPage.Launch(Category.Type);
     }
 
     public class SlideTemplate : RecyclerCarouselSlide<WordListCardVM>

@@ -76,7 +76,7 @@ namespace UI.Modules
             RaiseGesturesOnUIThread(true);
         }
 
-        string GetPhonetic(Learning item) => item.Word.Phonetic.ToString().WithWrappers("/", "/");
+        string GetPhonetic(Learning item) => item.Word.Phonetic().ToString().WithWrappers("/", "/");
 
         async Task Item_Changed()
         {
@@ -87,7 +87,7 @@ namespace UI.Modules
 
 			// Words the user certainly knows are dimmed to 0.15, the same opacity DeleteWord fades
 			// a removed word to.
-			Opacity = UserKnowledge.CertainlyIncludes(Item.Value.Word) ? 0.15f : 1;
+			Opacity = UserSession.Knowledge.CertainlyIncludes(Item.Value.Word) ? 0.15f : 1;
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace UI.Modules
         {
             var learning = GetLearning();
 
-            RememberedText.Value = learning.DateLastRemembered == LocalTime.UtcToday ? "Remembered today" : learning.DateLastRemembered?.ToTimeDifferenceString(1).WithPrefix("Remembered ");
+            RememberedText.Value = learning.DateLastRemembered() == LocalTime.UtcToday ? "Remembered today" : learning.DateLastRemembered()?.ToTimeDifferenceString(1).WithPrefix("Remembered ");
             ProgressView.SpannableText = learning.VisualizeProgress();
         }
 
@@ -286,10 +286,10 @@ namespace UI.Modules
         {
             var learning = GetLearning();
 
-            var result = "Started learning: " + learning.DateFirstExposed.ToTimeDifferenceString(1) + Environment.NewLine;
+            var result = "Started learning: " + learning.DateFirstExposed().ToTimeDifferenceString(1) + Environment.NewLine;
             // Words with no real first-exposure date, marked by BigBang, omit the "Started
             // learning" line.
-            if (learning.DateFirstExposed == Learning.BigBang) result = "";
+            if (learning.DateFirstExposed() == Learning.BigBang) result = "";
             result += learning.LookUpCount.ToTimesString().WithWrappers("Looked up: ", ".\n");
             result += learning.RememberCount.ToTimesString().WithWrappers("Remembered: ", ".\n");
             result += $"\nNever forgetting chance: {learning.GetLearntPercentage()}%.";

@@ -99,7 +99,7 @@ class OffensiveWarning : HSpacer
 	protected override async Task InitializeFromMarkup() 
 	{
 		await base.InitializeFromMarkup();
-		On(x=> x.Tapped, ()=>TapDismiss() );
+		this.On(x=> x.Tapped, ()=>TapDismiss() );
 		Style.Padding.Right = 45;
 		Style.Padding.Left = 45;
 		Style.ZIndex = 1;

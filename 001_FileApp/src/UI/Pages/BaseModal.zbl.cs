@@ -13,7 +13,7 @@ namespace UI.Pages
 			
 			// Runs after rendering, so a title set during initialization is shown translated once
 			// the view is on screen.
-			Title.Value = Domain.UiLanguage.Translate(Title.Value);
+			Title.Value = Domain.UITranslations.Translate(Title.Value);
 		}
 
 		public void SetIcon(string iconName)

@@ -20,7 +20,7 @@ namespace UI.Pages
             await base.InitializeFromMarkup();
             new Center
             {
-                await new Lottie { File = "milestone/gift-box.json" }.Set(x => x.Style.Height = 230).Set(x => x.Style.Width = 226)
+                new Lottie { File = "milestone/gift-box.json" }.Set(x => x.Style.Height = 230).Set(x => x.Style.Width = 226)
             }.Set(x => x.Style.Margin.Bottom(15)).AddTo(Content);
            
             new Spacer
@@ -30,7 +30,7 @@ namespace UI.Pages
                     // The icon source and description are bound to the model, so one cached popup
                     // can show any milestone gift. Unlike the other labels, the button text is not
                     // translated.
-                    await new Icon { Xl = true, Circle = true, }.Bind("Of", () => Model.ImageSource)
+                    new Icon { Xl = true, Circle = true, }.Bind("Of", () => Model.ImageSource)
                 },
                 new Bold { TextAlignment = Alignment.Center }.Bind(nameof(Bold.Text), () => Model.Description).Set(x => x.Style.Margin.Top(7.5f)).Set(x => x.Style.Margin.Bottom(7.5f)),
 

@@ -31,10 +31,10 @@ namespace UI.Pages
 		{
 			await base.InitializeFromMarkup();
 
-			var ContextBanner = new TypedContextBanner<VM.Pages.ContextAnswers>().Bind(on: "Context", () => Model.Question, d => d.Context)
-					 .Bind(on: "Title", () => Model.Question, d => d.Question)
-					 .Bind(on: "Subtitle", () => Model.Question, d => d.Translation)
-					 .Bind(on: "Person", () => Model.Question, d => d.Asker);
+			var ContextBanner = new TypedContextBanner<VM.Pages.ContextAnswers>().Bind("Context", () => Model.Question, d => d.Context)
+					 .Bind("Title", () => Model.Question, d => d.Question)
+					 .Bind("Subtitle", () => Model.Question, d => d.Translation)
+					 .Bind("Person", () => Model.Question, d => d.Asker);
 			var Gap0 = new VGap { };
 
 			CarouselContainer.Id = "CarouselContainer";
@@ -155,19 +155,19 @@ namespace UI.Pages
 					Alignment = Alignment.Left
 				}.Bind(x => x.Path, () => (Item), x => x.Person.ImageUrl()).Set(x => x.Style.Height = 160).Set(x => x.Style.Width = 50.Percent());
 
-				await CenterHolder.Add(RepeatPractice, setIndex: false);
+				await CenterHolder.Add(RepeatPractice);
 
 				await EmptySpace.AddRange(Gap4, Button1, Gap5, Button2);
 
 				await GivenAnswer.AddRange(AllDone, CenterHolder);
 
-				await Background.Add(NumberText, setIndex: false);
+				await Background.Add(NumberText);
 
 				await ThisRow.AddRange(EmptySpace, GivenAnswer, AvatarImage);
 
 				await ContentFrame1.AddRange(Background, Gap1, Heading, Gap2, TranslateAnswer, Gap3, ThisRow);
 
-				await Add(ContentFrame1, setIndex: false);
+				await Add(ContentFrame1);
 			}
 
 			static Domain.Scenarios.Knowledge Knowledge => UserSession.Current.ScenariosKnowledge;

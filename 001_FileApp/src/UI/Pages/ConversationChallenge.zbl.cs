@@ -1,37 +1,24 @@
 using System;
-using Xamarin.Essentials;
 using System.Threading.Tasks;
 using Zebble.IO;
 using Zebble;
 using Zebble.Device;
-using static Zebble.Services.Css.StylesheetPropertyExtensions;
 using static Zebble.Animation;
-using static Zebble.StreamExtensions;
 using static Zebble.ViewExtensions;
-using static System.Collections.Generic.ListExtensions;
-using static Zebble.OverflowMode;
 using System.Collections.Generic;
 using Olive;
 using static Olive.OliveExtensions;
-using static Zebble.ControlsExtensions;
-using static Zebble.ImageVibes;
-using static Zebble.IO.DataFormats;
-using System.Json;
 using System.Net.Http;
-using static Zebble.IAnimationExtensions;
-using static Zebble.Notification;
 using static Zebble.UIWorkBatch;
 using static System.Math;
 using System.Net.Http.Headers;
 using Zebble.Mvvm;
 using Zebble.Services.Css;
-using static Zebble.Services.Css.StylesheetPropertyExtensions;
 
 namespace UI.Pages
 {
     using VM.Pages;
     using Domain;
-	using Zebble.Plugin.WordSpellChecker;
 	using static Domain.Scenarios;
 
 

@@ -76,12 +76,12 @@ namespace UI.Pages
             /// Selection changes only the 1-unit border colour; unselected it matches the
             /// background, so no border shows.
             /// </summary>
-            public bool Selected { set => Border(1, color: value ? SolveRioColors.Turquoise : SolveRioColors.Frame3); }
+            public bool Selected { set => this.Border(1, color: value ? SolveRioColors.Turquoise : SolveRioColors.Frame3); }
 
             public Choice()
             {
                 // Clipping keeps the icon inside the rounded corners.
-                BackgroundColor(SolveRioColors.Frame3).BorderRadius(5).Set(x => x.ClipChildren = true);
+                this.BackgroundColor(SolveRioColors.Frame3).BorderRadius(5).Set(x => x.ClipChildren = true);
             }
 
             /// <summary>

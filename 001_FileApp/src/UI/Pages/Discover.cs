@@ -3,6 +3,7 @@ namespace UI.Pages
     using System.Threading.Tasks;
     using Domain;
     using Olive;
+    using SolveRio;
     using UI.Modules;
     using Zebble;
 

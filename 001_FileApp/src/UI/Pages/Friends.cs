@@ -26,7 +26,7 @@ namespace UI.Pages
         /// Entries from this page are recorded under the onboarding scope, not under a scope of its
         /// own.
         /// </summary>
-        static readonly AnalyticsScope OnboardingScope = "Onboarding".Named(nameof(Onboarding));
+        static readonly AnalyticsScope OnboardingScope = new AnalyticsScope("Onboarding", nameof(Analytics.Onboarding));
 
         /// <summary>
         /// The event is logged on each initialisation, so every visit to the page counts as one

@@ -46,7 +46,7 @@ namespace UI.Pages
             await UIWorkBatch.Run(async () =>
             {
                 await recorder.MoveTo(CurrentChat);
-                recorder.BackgroundImageAlignment = Alignment.Centre;
+                recorder.Style.BackgroundImageAlignment = Alignment.Centre;
                 recorder.Height(75).X(5).Width(Length.AutoStrategy.Content);
                 recorder.FindDescendent<TextInput>()?.Width.Update();
             });

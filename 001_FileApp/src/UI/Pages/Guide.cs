@@ -84,7 +84,7 @@ namespace UI.Pages
             if (Pending.Any(v => v.Key == key))
                 return;
 
-            Pending.Add(new HelpTask { Help = UiLanguage.Translate(text), Key = key, Target = view, IsTargetTouchable = isTargetTouchable });
+            Pending.Add(new HelpTask { Help = UITranslations.Translate(text), Key = key, Target = view, IsTargetTouchable = isTargetTouchable });
 
             // One overlay is created on first use, kept at the back, and polled every 150 ms to
             // show the next queued guide.

@@ -73,8 +73,8 @@ class LinkedInFollowPopup : BaseModal
 
         Header.Margin(left: 10.0f);
 
-        Background(SolveRioColors.Grey2.WhetherTheme(Colors.Transparent));
-        BigHeader.TextColor(SolveRioColors.DarkJ.WhetherTheme(SolveRioColors.Eggplant));
+        this.Background(UIContext.WhetherTheme(SolveRioColors.Grey2, Colors.Transparent));
+        BigHeader.TextColor(UIContext.WhetherTheme(SolveRioColors.DarkJ, SolveRioColors.Eggplant));
     }
 
     public override async Task OnPreRender()

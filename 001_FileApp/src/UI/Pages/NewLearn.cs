@@ -17,8 +17,8 @@ namespace UI.Pages
         /// Both scopes record the same events, so every navigation step is counted under "Learn"
         /// and "Onboarding" alike, whichever flow opened the page.
         /// </summary>
-        static AnalyticsScope NavigationScope = Anal("Learn");
-        static AnalyticsScope OnboardingScope = Anal("Onboarding");
+        static AnalyticsScope NavigationScope = new AnalyticsScope("Learn");
+        static AnalyticsScope OnboardingScope = new AnalyticsScope("Onboarding");
         public new VM.Pages.NewLearn Model = Zebble.Mvvm.ViewModel.The<VM.Pages.NewLearn>();
         /// <summary>
         /// Separate flags because AnimateOut runs in parallel with the next AnimateIn; TapBack and

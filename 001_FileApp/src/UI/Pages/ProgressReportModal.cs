@@ -102,7 +102,7 @@ namespace UI.Pages
         public override async Task OnInitializing()
         {
             await base.OnInitializing();
-            Title.Set(Domain.UiLanguage.Translate("Progress Report"));
+            Title.Set(Domain.UITranslations.Translate("Progress Report"));
             SetIcon("mail");
             // The stored state is shown on open and also seeds ProgressReportType. If the modal is
             // closed without a tap, that stored value is saved back unchanged.

@@ -201,7 +201,7 @@ namespace UI.Pages
             var radioCaseTextView = (TextView)radioCase.FindDescendent<TextView>();
             // Appends to the row's existing label, so calling this twice on one row would append
             // the suffix twice.
-            radioCaseTextView.Text += " " + UiLanguage.GetTranslatedText("(recommended)");
+            radioCaseTextView.Text += " " + UITranslations.Translate("(recommended)");
             ActiveReviewType = radioCase.Id;
             // Removing rows changes the children RadioTapped walks, so removed options can no
             // longer be styled or chosen.

@@ -7,7 +7,7 @@ namespace UI.Pages
     [Zebble.CacheViewAttribute]
     [Olive.EscapeGCopAttribute("Auto-generated")]
     [Zebble.Services.Css.SourceCodeAttribute("Views/Misc/Search.zbl")]
-    partial class Search : NavBarPage, Zebble.ITemplate<VM.Pages.Search>
+    partial class Search : UI.NavBarPage, Zebble.ITemplate<VM.Pages.Search>
     {
         /// <summary>
         /// Row template for one search result, created per item by the CollectionView; its height

@@ -101,29 +101,29 @@ class SubscriptionComparison : UI.NavBarPage, ITemplate<VM.Pages.SubscriptionCom
 
     public class Table : Stack
     {
-        public Table() => BackgroundColor(SolveRioColors.Frame3).Padding(10);
+        public Table() => this.BackgroundColor(SolveRioColors.Frame3).Padding(10);
 
     } 
 
     public class Column : Center
     {
-        public Column() => Width(50).Height(Length.AutoStrategy.Container).BackgroundColor(SolveRioColors.Eggplant6.OrIfDark(SolveRioColors.Black3, file: "/Users/builder/clone/App.UI/Views/Pro/SubscriptionComparison.zbl.cs", line: 26)).Margin(left: 5);
+        public Column() => this.Width(50).Height(Length.AutoStrategy.Container).BackgroundColor(SolveRioColors.Eggplant6.OrIfDark(SolveRioColors.Black3, file: "/Users/builder/clone/App.UI/Views/Pro/SubscriptionComparison.zbl.cs", line: 26)).Margin(left: 5);
 
     } 
 
     public class FeatureName : ListTitle
     {
-        public FeatureName() => TextColor(SolveRioColors.Text).Size(Length.AutoStrategy.Container).Translate().Padding(5);
+        public FeatureName() => this.TextColor(SolveRioColors.Text).Size(Length.AutoStrategy.Container).Translate().Padding(5);
 
     } 
 
     public class Header : FeatureName
     {
-        public Header() => Xs().Width(Length.AutoStrategy.Content);
+        public Header() => this.Xs().Width(Length.AutoStrategy.Content);
     } 
 
     public class CheckMark : Icon
     {
-        public CheckMark() => Size(24).Padding(3).Of("check");
+        public CheckMark() => this.Size(24).Padding(3).Of("check");
     } 
 } 

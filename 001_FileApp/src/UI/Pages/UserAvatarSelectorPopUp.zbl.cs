@@ -2,6 +2,7 @@ using Zebble.Services.Css;
 namespace UI.Pages
 {
     using VM.Pages;
+    using SolveRio;
 
     [EscapeGCop("Auto-generated")]
     [CacheView]

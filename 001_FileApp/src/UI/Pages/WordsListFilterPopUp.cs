@@ -5,7 +5,7 @@ using Olive;
 using Olive.Entities;
 using Olive.Entities.Data;
 using Zebble.Mvvm;
-using static Zebble.ZebbleExtensions;
+using static System.ZebbleExtensions;
 using O = Zebble.ViewExtensions;
 using VM.Pages;
 

@@ -64,7 +64,7 @@ namespace UI.Pages
 			{
 				Text = "Try Again",
 				Translate = true
-			}.Tapped(v => Model.Fetch()).Width(Lengths.Auto);
+			}.On(v => v.Tapped, () => Model.Fetch()).Width(Lengths.Auto);
 			var grey4 = new Grey
 			{
 				Text = "Or"
@@ -73,7 +73,7 @@ namespace UI.Pages
 			{
 				Text = "Start Over",
 				Translate = true
-			}.Tapped(v => Model.TapStartOver()).Width(Lengths.Auto);
+			}.On(v => v.Tapped, () => Model.TapStartOver()).Width(Lengths.Auto);
 			var filler2 = new Filler();
 			// Shown only when items exist: the counter, the current suggestion and its reason, and
 			// navigation.
@@ -129,19 +129,19 @@ namespace UI.Pages
 			{
 				Text = "Previous",
 				Translate = true
-			}.Bind(a => a.Enabled, () => Model.HasPrevious).Tapped(a => Model.TapPrevious());
+			}.Bind(a => a.Enabled, () => Model.HasPrevious).On(a => a.Tapped, () => Model.TapPrevious());
 			var primaryButton1 = new PrimaryButton
 			{
 				Text = "Next",
 				Translate = true
-			}.Bind(a => a.Enabled, () => Model.HasNext).Tapped(a => Model.TapNext());
+			}.Bind(a => a.Enabled, () => Model.HasNext).On(a => a.Tapped, () => Model.TapNext());
 			var vGap7 = new VGap();
 			var center4 = new Center();
 			var hyperlink3 = new Hyperlink
 			{
 				Text = "Start Over",
 				Translate = true
-			}.Tapped(v => Model.TapStartOver()).Width(Lengths.Auto);
+			}.On(v => v.Tapped, () => Model.TapStartOver()).Width(Lengths.Auto);
 			// Containers are filled from the innermost out, and stack1 is added to Body last.
 			await formRow1.AddRange(formLabel1, regular1);
 			await row1.AddRange(formRow1, solveRioImage2);

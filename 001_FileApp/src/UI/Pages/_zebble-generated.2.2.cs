@@ -76,7 +76,7 @@ namespace UI.Pages
 			var __stack1=new Zebble.Stack();
 			Message.Id = "Message";
 			var __center1=new Zebble.Center();
-			var __primarybutton1=new Zebble.PrimaryButton(contentId:null){Text = "OK"}.On(x=>x.Tapped,CloseTouched);
+			var __primarybutton1=new Zebble.PrimaryButton(null){Text = "OK"}.On(x=>x.Tapped,CloseTouched);
 			await __center1.Add(__primarybutton1);
 			await __stack1.AddRange(new View[] { Message, __center1 });
 

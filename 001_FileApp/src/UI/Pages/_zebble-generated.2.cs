@@ -9,10 +9,8 @@ namespace UI.Pages
     using Olive;
     using VM.Pages;
     using Zebble.Services.Css;
-    using Zebble.Transitions;
     using UI;
     using Zebble.Plugin;
-  using Change = Zebble.Services.Css.Change;
 
     [CacheView]
     [Olive.EscapeGCop("Auto-generated")]
@@ -39,7 +37,7 @@ namespace UI.Pages
 
             // The flow layout sits inside a 200-high sticky scroll so a long chip list scrolls
             // instead of growing the pop-up.
-            await __vStickyScroll1.Add(Translations, waitUntilRendered: false);
+            await __vStickyScroll1.Add(Translations);
             await Content.AddRange(__vStickyScroll1, __solveRioTextInput1, __primaryButton1);
         }
 
@@ -79,7 +77,7 @@ namespace UI.Pages
                 foreach (var i in Model.Items.Value)
                 {
                     var view = new ItemView() { Model = i };
-                    await Translations.Add(view, waitUntilRendered: false);
+                    await Translations.Add(view);
                     // Styles are applied after Add, using the item's own background colour so each
                     // chip keeps its colour.
                     SetStyles(view);

@@ -50,7 +50,7 @@ namespace UI.Pages
     {
         public TextView BigHeader = new TextView();
         public ImageView LinkedinImage = new ImageView();
-        public SecondaryButton NoButton = new SecondaryButton(null);
+        public SecondaryButton NoButton = new SecondaryButton();
         public Row BlankSpace = new Row();
         public PrimaryButton YesButton = new PrimaryButton(null);
 

@@ -28,7 +28,7 @@ namespace UI.Pages
                 // The row body has a fixed height of 85, and the row adds 15 of bottom padding, so
                 // each row takes about 100. This matches the list's ItemSize.
                 RowContent.Bind(x => x.BackgroundColor, () => Model.RowContentBackground).Set(x => x.Style.Height = 85).Set(x => x.Style.Padding(10f)).Set(x => x.Style.BorderRadius = 5);
-                var __fittedMiddle1 = new UI.Pages.FittedMiddle();
+                var __fittedMiddle1 = new FittedMiddle();
                 // The image, target text and reward text share the same Opacity and PlayAnimation
                 // bindings, so all three fade in together when the model starts the animation.
                 var __animator1 = new Animator<Icon>{Animation=x=>x.Opacity(1)}.Bind(x => x.Opacity, () => Model.Opacity).Bind(x => x.Play, () => 
@@ -50,7 +50,7 @@ namespace UI.Pages
                 RewardText.Id = "RewardText";
                 RewardText.Sm =  true;
                 RewardText.Bind(x => x.Text, () => Model.Reward).Bind(x => x.TextColor, () => Model.RewardTextColor);
-                var __fittedMiddle2 = new UI.Pages.FittedMiddle();
+                var __fittedMiddle2 = new FittedMiddle();
                 QuestionImage.Id = "QuestionImage";
                 QuestionImage.Sm =  true;
                 QuestionImage.Of = "QuestionIcon";
@@ -93,7 +93,7 @@ namespace UI.Pages
         {
             await base.InitializeFromMarkup();
             var __center1 = new Center();
-            var __primaryButton1 = new UI.Pages.PrimaryButton{Text="Start Now",Translate=true}.On(x => x.Tapped, ()
+            var __primaryButton1 = new PrimaryButton{Text="Start Now",Translate=true}.On(x => x.Tapped, ()
                         => Model.TapClose());
             await __center1.Add(new Icon{Xl=true,Circle=true}.Bind(x => x.Of, () => Model.ImageSource), false);
             await Content.AddRange(new Zebble.View[]{__center1, new Bold(){TextAlignment=Zebble.Alignment.Center}.Bind(x => x.Text, () => Model.Description).Set(x => x.Style.Margin.Top(15f)).Set(x => x.Style.Margin.Bottom(15f)),__primaryButton1});

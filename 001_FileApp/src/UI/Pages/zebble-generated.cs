@@ -219,10 +219,10 @@ namespace UI.Pages
 		class BulletText : Zebble.Row
 		{
 			/// <summary>
-			/// Both setters are write-only and act on controls created with the row, so they may be
+			/// Both setters act on controls created with the row, so they may be
 			/// set in an object initializer before OnInitializing runs.
 			/// </summary>
-			public Zebble.Color Color { set { Bullet.Background(value); Label.TextColor(value); } }
+			public Zebble.Color Color { get => Label.TextColor; set { Bullet.Background(value); Label.TextColor(value); } }
 			public string Text { set => Label.Text(value); }
 			/// <summary>
 			/// A size of 10 with radius 10 makes the square canvas fully rounded, giving a circular

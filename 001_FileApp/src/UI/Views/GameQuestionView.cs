@@ -22,7 +22,7 @@ public abstract class GameQuestionView : Stack
 
     public Word Answer => Question.Value?.Answer;
 
-    public async Task SubmitAnswer(Button button, string userChoice = null)
+    public async Task SubmitAnswer(TextView button, string userChoice = null)
     {
         // IsBusy is static, so only one answer can be submitted at a time across every question
         // view; other taps are dropped until this one finishes.
@@ -48,7 +48,7 @@ public abstract class GameQuestionView : Stack
         }
     }
 
-    protected virtual async Task ApplyVisualFeedback(Button button)
+    protected virtual async Task ApplyVisualFeedback(TextView button)
     {
         if (button == null)
             return;

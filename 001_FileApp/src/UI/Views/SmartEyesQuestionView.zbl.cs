@@ -91,7 +91,7 @@ namespace UI.Views
 
         SmartEyesGameView GameView => Page as SmartEyesGameView;
 
-        protected override Task ApplyVisualFeedback(Button button)
+        protected override Task ApplyVisualFeedback(TextView button)
         {
             // Status is read after SubmitAnswer has set UserChoice, so it reflects the tapped
             // answer.

@@ -151,7 +151,7 @@ class MyWordListVM : ViewModel
             _ => SolveRioColors.Turquoise,
         });
 
-        public Bindable<string> RankText => Source.Get(x => x.RankText());
+        public Bindable<string> RankText => Source.Get(x => x.DefaultRankText());
 
         /// <summary>
         /// The forms matching the query come first, then shorter forms, cut to 30 characters.

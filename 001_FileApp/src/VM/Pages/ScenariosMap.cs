@@ -61,7 +61,7 @@ namespace VM.Pages
 
         public async Task TapBack()
         {
-            await StartUp.GoHome();
+            await VM.StartUp.GoHome();
         }
 
         public class CategoryItem : ViewModel<Domain.Scenarios.Category>

@@ -2,7 +2,6 @@ using Olive;
 using System.Threading.Tasks;
 using Zebble;
 using Zebble.Mvvm;
-using Zebble.Mvvm.Navigation;
 
 namespace VM.Pages
 {

@@ -380,7 +380,7 @@ namespace File_App.UI.Styles.Common
 		{
 			// The ad view must have a #SlidesContainer above it, and that container must itself
 			// lie under a Practice page.
-			view = CssEngine.FindParentByType<global::UI.Modules.GoogleAdView>(view); if (view == null) return false;
+			view = CssEngine.FindParentByType<global::Zebble.AdMob.GoogleAdView>(view); if (view == null) return false;
 			view = CssEngine.FindParentById(view, "SlidesContainer"); if (view == null) return false;
 			view = CssEngine.FindParentByType<global::UI.Pages.Practice>(view); if (view == null) return false;
 			return true;
