@@ -16,3 +16,7 @@ namespace FenvoNia { }
 namespace SolveRio.Apis { }
 
 namespace UI.Modules.Learn { }
+
+namespace SolveRio.Abstractions.Resources { }
+
+namespace Auth { }

@@ -56,8 +56,8 @@ namespace Zebble
         public static TView Bind<TView, TSource, TProperty>(this TView view, string propertyName, Bindable<TSource> source, Func<TSource, TProperty> converter) where TView : View
             => BindCore(view, propertyName, () => source, x => converter(x is TSource s ? s : default));
 
-        public static TView Bind<TView, TSource, TProperty>(this TView view, string propertyName, Func<Bindable<TSource>> source, Func<TSource, TProperty> converter) where TView : View
-            => BindCore(view, propertyName, source, x => converter(x is TSource s ? s : default));
+        public static TView Bind<TView, TSource, TProperty>(this TView view, string propertyName, Func<Bindable<TSource>> comesFrom, Func<TSource, TProperty> convert) where TView : View
+            => BindCore(view, propertyName, comesFrom, x => convert(x is TSource s ? s : default));
 
         public static TView Bind<TView, TProperty>(this TView view, Expression<Func<TView, TProperty>> property, Func<Bindable<TProperty>> source) where TView : View
             => BindCore(view, PropertyName(property), source, x => x);
@@ -88,6 +88,23 @@ namespace Zebble
 
         /// <summary>Sets the least value of the length (the fluent form of MinLimit = value).</summary>
         public static Length MinLimit(this Length length, float value) { length.MinLimit = value; return length; }
+
+        /// <summary>Runs the change (as an animation, which completes at once), then the final state.</summary>
+        public static async Task Animate<TView>(this TView view, TimeSpan duration, AnimationEasing? easing = null, Action<TView> change = null, Action<TView> action = null,
+            Action<TView> setValue = null, Action<TView> finalize = null, AnimationEasing? style = null) where TView : View
+        {
+            await view.Animate(Animation.Create(view, duration, easing ?? style ?? AnimationEasing.Linear, v => { change?.Invoke(v); action?.Invoke(v); setValue?.Invoke(v); }));
+            finalize?.Invoke(view);
+        }
+
+        /// <summary>Sets the initial state, then animates to the target state.</summary>
+        public static Task Animate<TView>(this TView view, TimeSpan duration, Action<TView> initialState, Action<TView> targetState) where TView : View
+        {
+            initialState?.Invoke(view);
+            return view.Animate(Animation.Create(view, duration, targetState));
+        }
+
+        public static Task Animate<TView>(this TView view, Action<TView> change) where TView : View => view.Animate(Animation.Create(view, change));
 
         public static TView NoAutoFlash<TView>(this TView view) where TView : View { view.AutoFlash = false; return view; }
 
@@ -234,17 +251,22 @@ namespace Zebble
         public static TView Y<TView>(this TView view, double value) where TView : View => view.Y((float)value);
         public static TView ImageData<TView>(this TView view, byte[] imageData) where TView : ImageView { view.ImageData = imageData; return view; }
         public static TView FailedPlaceholderImagePath<TView>(this TView view, string path) where TView : ImageView { view.FailedPlaceholderImagePath = path; return view; }
-        public static TView X<TView>(this TView view, float value) where TView : View { view.X.Set(value); return view; }
-        public static TView Y<TView>(this TView view, float value) where TView : View { view.Y.Set(value); return view; }
+        public static TView X<TView>(this TView view, float value = 0) where TView : View { view.X.Set(value); return view; }
+        public static TView Y<TView>(this TView view, float value = 0) where TView : View { view.Y.Set(value); return view; }
         public static TView X<TView>(this TView view, Length.LengthRequest value) where TView : View { view.X.Set(value); return view; }
         public static TView Y<TView>(this TView view, Length.LengthRequest value) where TView : View { view.Y.Set(value); return view; }
-        public static TView Opacity<TView>(this TView view, float value) where TView : View { view.Opacity = value; return view; }
-        public static TView Scale<TView>(this TView view, float value) where TView : View { view.ScaleX = view.ScaleY = value; return view; }
+        public static TView Opacity<TView>(this TView view, float value = 1) where TView : View { view.Opacity = value; return view; }
+        public static TView Scale<TView>(this TView view, float value = 1) where TView : View { view.ScaleX = view.ScaleY = value; return view; }
         public static TView Scale<TView>(this TView view, float x, float y) where TView : View { view.ScaleX = x; view.ScaleY = y; return view; }
         public static TView ScaleX<TView>(this TView view, float value) where TView : View { view.ScaleX = value; return view; }
         public static TView ScaleY<TView>(this TView view, float value) where TView : View { view.ScaleY = value; return view; }
-        public static TView Rotation<TView>(this TView view, float value) where TView : View { view.Rotation = value; return view; }
-        public static TView Absolute<TView>(this TView view, bool value = true) where TView : View { view.Css.Absolute = value; return view; }
+        public static TView Rotation<TView>(this TView view, float value = 0) where TView : View { view.Rotation = value; return view; }
+        public static TView Absolute<TView>(this TView view, bool value = true, bool? visible = null) where TView : View
+        {
+            view.Css.Absolute = value;
+            if (visible.HasValue) view.Visible = visible.Value;
+            return view;
+        }
         public static TView Ignored<TView>(this TView view, bool value = true) where TView : View { view.Ignored = value; return view; }
         public static TView Visible<TView>(this TView view, bool value = true) where TView : View { view.Visible = value; return view; }
         public static TView Enabled<TView>(this TView view, bool value = true) where TView : View { view.Enabled = value; return view; }
@@ -260,9 +282,9 @@ namespace Zebble
             return view;
         }
         public static TView BackgroundImagePath<TView>(this TView view, string path) where TView : View { view.Css.BackgroundImagePath = path; return view; }
-        public static TView BackgroundImageStretch<TView>(this TView view, Stretch value) where TView : View { view.Css.BackgroundImageStretch = value; return view; }
+        public static TView BackgroundImageStretch<TView>(this TView view, Stretch value = Zebble.Stretch.Fill) where TView : View { view.Css.BackgroundImageStretch = value; return view; }
         public static TView TextColor<TView>(this TView view, Color value) where TView : View { view.Css.TextColor = value; return view; }
-        public static TView TextAlignment<TView>(this TView view, Alignment value) where TView : View { view.Css.TextAlignment = value; return view; }
+        public static TView TextAlignment<TView>(this TView view, Alignment value = Zebble.Alignment.Center) where TView : View { view.Css.TextAlignment = value; return view; }
         public static TView Font<TView>(this TView view, float? size = null, bool? bold = null, bool? italic = null, string name = null, Color color = null) where TView : View
         {
             if (color != null) view.Css.TextColor = color;
@@ -286,9 +308,14 @@ namespace Zebble
             if (radius.HasValue) view.Css.BorderRadius = radius.Value;
             return view;
         }
-        public static TView BorderRadius<TView>(this TView view, float? all = null, float? topLeft = null, float? topRight = null, float? bottomRight = null, float? bottomLeft = null) where TView : View
+        public static TView BorderRadius<TView>(this TView view, float? all = null, float? topLeft = null, float? topRight = null, float? bottomRight = null, float? bottomLeft = null,
+            float? top = null, float? right = null, float? bottom = null, float? left = null) where TView : View
         {
             var radius = view.Css.BorderRadius;
+            if (top.HasValue) radius.TopLeft = radius.TopRight = top.Value;
+            if (bottom.HasValue) radius.BottomLeft = radius.BottomRight = bottom.Value;
+            if (left.HasValue) radius.TopLeft = radius.BottomLeft = left.Value;
+            if (right.HasValue) radius.TopRight = radius.BottomRight = right.Value;
             if (all.HasValue) radius.TopLeft = radius.TopRight = radius.BottomRight = radius.BottomLeft = all.Value;
             if (topLeft.HasValue) radius.TopLeft = topLeft.Value;
             if (topRight.HasValue) radius.TopRight = topRight.Value;
@@ -311,6 +338,23 @@ namespace Zebble
             if (left != null) view.Margin.Left.Set(left);
             return view;
         }
+        /// <summary>Border widths given side by side (all, top, right, bottom, left) and the colour.</summary>
+        public static TView Border<TView>(this TView view, float? all, float? top, float? right, float? bottom, float? left, Color color) where TView : View
+            => view.Border(all, color, null, top, right, bottom, left);
+
+        /// <summary>Centres the view in its container, both ways.</summary>
+        public static TView Center<TView>(this TView view) where TView : View { view.Css.HorizontalCentered = view.Css.VerticalCentered = true; return view; }
+
+        /// <summary>Rounds the corners: by the radius, or to a circle (half the smaller side).</summary>
+        public static TView Round<TView>(this TView view, float? radius = null) where TView : View
+        {
+            view.Css.BorderRadius = radius ?? Math.Min(view.Width.CurrentValue, view.Height.CurrentValue) / 2;
+            return view;
+        }
+
+        /// <summary>Awaiting a view (new X { ... } inside an initializer) gives the view itself.</summary>
+        public static System.Runtime.CompilerServices.TaskAwaiter<TView> GetAwaiter<TView>(this TView view) where TView : View => Task.FromResult(view).GetAwaiter();
+
         public static TView CenterAlign<TView>(this TView view, bool value = true) where TView : View { view.Css.HorizontalCentered = value; return view; }
         public static TView MiddleAlign<TView>(this TView view, bool value = true) where TView : View { view.Css.VerticalCentered = value; return view; }
         public static TView CenterHorizontally<TView>(this TView view) where TView : View { view.Css.HorizontalCentered = true; return view; }
@@ -347,6 +391,9 @@ namespace Zebble
         public static Length.LengthRequest Percent(this float value) => new Length.PercentageLengthRequest(value);
         public static Length.LengthRequest Percent(this int value) => new Length.PercentageLengthRequest(value);
         public static Length.LengthRequest Percent(this double value) => new Length.PercentageLengthRequest((float)value);
+
+        /// <summary>The automatic length (sized by the content).</summary>
+        public static Length.LengthRequest Auto(this int value) => Length.Auto;
 
         public static Stylesheet Font(this Stylesheet style, float? size = null, bool? bold = null, bool? italic = null, string name = null, Color color = null)
         {

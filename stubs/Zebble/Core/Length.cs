@@ -129,6 +129,9 @@ namespace Zebble
         public Length BindTo(Length source1, Length source2, Length source3, Func<float, float, float, float> expression) => Set(new BindingLengthRequest(source1, source2, source3, expression));
         public Length BindTo(Length source1, Length source2, Length source3, Length source4, Func<float, float, float, float, float> expression)
             => Set(new BindingLengthRequest(new[] { source1, source2, source3, source4 }, v => expression(v[0], v[1], v[2], v[3])));
+        public Length BindTo(Length source1, Length source2, Length source3, Length source4, Func<float[], float> expression)
+            => Set(new BindingLengthRequest(new[] { source1, source2, source3, source4 }, expression));
+        public Length BindTo(Length[] sources, Func<float[], float> expression) => Set(new BindingLengthRequest(sources, expression));
         public Length BindTo(Length source1, Length source2, Length source3, Func<float[], float> expression) => Set(new BindingLengthRequest(new[] { source1, source2, source3 }, expression));
 
         float? minLimit, maxLimit;

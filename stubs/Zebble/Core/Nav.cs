@@ -10,6 +10,7 @@ namespace Zebble
 
     public partial class NavigationEventArgs : EventArgs
     {
+        public NavigationEventArgs() { }
         public NavigationEventArgs(Page from, Page to) { From = from; To = to; }
         public Page From { get; }
         public Page To { get; }
@@ -188,6 +189,9 @@ namespace Zebble
         }
 
         public static Task HidePopUp() => HidePopUp<object>(null);
+
+        /// <summary>Closes the top pop-up with no (default) result of the type.</summary>
+        public static Task HidePopUp<TResult>() => HidePopUp<TResult>(default);
 
         /// <summary>Hides the top pop-up, giving the result to whoever awaits it.</summary>
         public static async Task HidePopUp<TResult>(TResult result)

@@ -108,6 +108,9 @@ namespace Zebble
         public Length Bottom { get => bottom; set { if (bottom is null) bottom = value; else bottom.Set(value); } }
         public Length Left { get => left; set { if (left is null) left = value; else left.Set(value); } }
 
+        /// <summary>Sets all four sides to the value.</summary>
+        public Gap SetAll(float value) { Top = Right = Bottom = Left = value; return this; }
+
         public float Vertical() => Top.CurrentValue + Bottom.CurrentValue;
         public float Horizontal() => Left.CurrentValue + Right.CurrentValue;
 

@@ -35,7 +35,7 @@ namespace Zebble
             return Task.CompletedTask;
         }
 
-        public Task IgnoredAsync(bool value = true, bool restorePreviousAnimationValues = false) { Ignored = value; return Task.CompletedTask; }
+        public Task IgnoredAsync(bool ignore = true, bool restorePreviousAnimationValues = false) { Ignored = ignore; return Task.CompletedTask; }
 
         public Task Hide() { Visible = false; return Task.CompletedTask; }
         public Task Show() { Visible = true; return Task.CompletedTask; }
@@ -70,6 +70,9 @@ namespace Zebble
             await handler();
             OnPageRevisited(handler);
         }
+
+        /// <summary>The form whose handler takes the navigation (null for the first run).</summary>
+        public Task NowAndOnPageRevisiting(Func<NavigationEventArgs, Task> handler) => NowAndOnPageRevisiting(() => handler(null));
 
         public Task NowAndOnPageRevisiting(Action handler) => NowAndOnPageRevisiting(() => { handler(); return Task.CompletedTask; });
 
@@ -146,8 +149,9 @@ namespace Zebble
         public static Animation Create<TView>(TView view, TimeSpan duration, Action<TView> change) where TView : View
             => new() { View = view, Duration = duration, Change = () => change?.Invoke(view) };
 
-        public static Animation Create<TView>(TView view, TimeSpan duration, AnimationEasing easing, Action<TView> change) where TView : View
-            => new() { View = view, Duration = duration, Easing = easing, Change = () => change?.Invoke(view) };
+        /// <summary>An animation to the state that change (or start) sets.</summary>
+        public static Animation Create<TView>(TView view, TimeSpan duration, AnimationEasing easing, Action<TView> change = null, Action<TView> start = null) where TView : View
+            => new() { View = view, Duration = duration, Easing = easing, Change = () => (change ?? start)?.Invoke(view) };
 
         public static Animation Create<TView>(TView view, Action<TView> change) where TView : View => Create(view, DefaultDuration, change);
 

@@ -19,7 +19,7 @@ namespace Zebble
 
         public async Task<TView> Add<TView>(TView child, bool awaitNative = false, bool render = true, bool requestLayout = true, bool awaitNativeAttachment = false, bool handleControlEvents = true,
             bool awaitNativeAddition = false, bool retainParent = false, bool setFocus = false, int? setIndex = null, bool shiftReposition = false, bool awaitNativeSubviews = false,
-            bool animate = true, bool setParent = true, Action<TView> preAddAction = null) where TView : View
+            bool animate = true, bool setParent = true, Action<TView> preAddAction = null, bool absoluteAdd = false, bool absoluteParent = false, bool waitUntilRendered = false) where TView : View
         {
             if (child is null) return null;
             preAddAction?.Invoke(child);
@@ -28,7 +28,9 @@ namespace Zebble
 
         public Task<TView> Add<TView>(TView child, AddOptions options) where TView : View => Add(child);
 
-        public async Task<TView> AddAt<TView>(int index, TView child, bool awaitNative = false, bool awaitNativeAddition = false) where TView : View
+        public Task<TView> AddAt<TView>(int index, TView view, bool awaitNative = false, bool awaitNativeAddition = false) where TView : View => InsertAt(index, view, awaitNative);
+
+        async Task<TView> InsertAt<TView>(int index, TView child, bool awaitNative) where TView : View
         {
             if (child is null) return null;
             if (IsDisposing) return child;
@@ -99,9 +101,11 @@ namespace Zebble
 
         public Task RemoveSelf() => parent?.Remove(this) ?? Task.CompletedTask;
 
-        public async Task ClearChildren(bool awaitNative = false)
+        /// <summary>Removes (and so disposes) the children, and with includingSelf this view too.</summary>
+        public async Task ClearChildren(bool awaitNative = false, bool includingSelf = false, bool disposeChildren = true, bool disposeCurrentChildren = true)
         {
             foreach (var child in children.ToArray()) await Remove(child);
+            if (includingSelf) await RemoveSelf();
         }
 
         /// <summary>Runs the initialization of this view and of the children it then holds.</summary>

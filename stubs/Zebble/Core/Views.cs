@@ -99,7 +99,7 @@ namespace Zebble
         public readonly Olive.AsyncEvent ScrollEnded = new();
         public readonly Olive.AsyncEvent ContentSizeChanged = new();
 
-        public void SetEnableScrolling(bool value) => EnableScrolling = value;
+        public Task SetEnableScrolling(bool value) { EnableScrolling = value; return Task.CompletedTask; }
 
         public Task ScrollTo(float? y = null, float? x = null, bool animate = false)
         {

@@ -34,7 +34,7 @@ abstract class ChatChallengeModule : FantasyChatModule, ITextControl
     public async Task AssignRandomPerson()
     {
         var peopleCategory = Category.Of(CategoryType.People);
-        await peopleCategory.Load(load: false);
+        await Category.Load(peopleCategory, fullyLoad: false);
         Person = UserSession.Current.Subjects.Liked(CategoryType.People).Or(peopleCategory.GetSubjects()).PickRandom();
     }
 

@@ -413,7 +413,7 @@ abstract class ChatModule<TConversation> : ChatModule where TConversation : AICo
     /// </summary>
     protected virtual async Task FetchMessage()
     {
-        var response = await Conversation.FetchMessage(returnDefinitions: false);
+        var response = await Conversation.FetchMessage(false);
 
         if (response == null)
             await Dialogs.Current.Toast("Server connection failed… 🙁");

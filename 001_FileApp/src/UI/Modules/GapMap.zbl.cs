@@ -221,7 +221,7 @@ await this.AddRange(__stack1, ContinueButton);
 					var fromPoint = new Point(Orange.ActualX + TitleView.ActualWidth - arrowOffset, y: 7);
 					var toPoint = new Point(x: UncoverRange.ActualWidth / 2 + 30, y: ArrowDrawer.ActualHeight / 2 - 5);
 
-					ArrowDrawer.DrawArrow(from: fromPoint, to: toPoint, color: ProgressBar.BackgroundColor, thickness: 2).RunInParallel();
+					ArrowDrawer.DrawArrow(fromPoint, toPoint, ProgressBar.BackgroundColor, 2).RunInParallel();
 				}
 			}
 
@@ -231,7 +231,7 @@ await this.AddRange(__stack1, ContinueButton);
 
 			async Task UpdateState()
 			{
-				Title.Value = Range.MinimalTitle(full: false);
+				Title.Value = Range.MinimalTitle(false);
 				Completed.Set(Range.Uncertain == 0);
 
 				Green.Width(Percent(Range.Known));

@@ -14,7 +14,7 @@ namespace UI.Modules
     /// Carousel of word senses whose height follows the tallest sense card seen so far, so swiping
     /// never makes the page jump.
     /// </summary>
-    class WordSensesCarousel : RecyclerCarousel<WordSense, SenseView>
+    class WordSensesCarousel : RecyclerCarousel<WordSense, UI.Pages.WordSenseSlide>
     {
         /// <summary>
         /// Running maximum of card heights; only ever grows until UpdateDataSource clears it to
@@ -60,9 +60,9 @@ namespace UI.Modules
             await WhenShown(AdjustHeight);
         }
 
-        void AdjustHeight()
+        public void AdjustHeight()
         {
-            SenseView[] matchedAxes = this.AllDescendents().OfType<SenseView>().ToArray();
+            UI.Pages.WordSenseSlide[] matchedAxes = this.AllDescendents().OfType<UI.Pages.WordSenseSlide>().ToArray();
             // With no sense views yet, height is 0 and the 300 floor below applies.
             var height = matchedAxes.MaxOrNull(v => v.ActualHeight) ?? default(float);
             // Never below 300 and never shrinks: cards of 280 and 420 give 420, and a later 350

@@ -89,7 +89,7 @@ namespace VM.Pages
         public Task TapContinue()
         {
             Analytics.Record(OnboardingScope, "continue");
-            return NewLearn.Launch(Selected.Value.Word, isFromOnboarding: true);
+            return NewLearn.Launch(Selected.Value.Word, fromOnboarding: true);
         }
 
         public Task TapSkip()
