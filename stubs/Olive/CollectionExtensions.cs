@@ -185,6 +185,16 @@ namespace Olive
 
         public static TValue TryGet<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key) => dictionary.GetOrDefault(key);
 
+        /// <summary>The value of the key; where there is none, the one made by the factory, which is added first.</summary>
+        public static TValue GetOrAdd<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, Func<TValue> valueFactory)
+        {
+            lock (dictionary)
+            {
+                if (dictionary.TryGetValue(key, out var existing)) return existing;
+                return dictionary[key] = valueFactory();
+            }
+        }
+
         /// <summary>The values of the pairs (of a dictionary), as a snapshot.</summary>
         public static IEnumerable<TValue> GetAllValues<TKey, TValue>(this IEnumerable<KeyValuePair<TKey, TValue>> pairs)
             => pairs.OrEmpty().Select(x => x.Value).ToArray();

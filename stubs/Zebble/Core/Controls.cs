@@ -401,8 +401,16 @@ namespace Zebble
     public partial class NavigationBar : Stack
     {
         public readonly Stack Left = new(RepeatDirection.Horizontal) { Id = "Left" };
-        public readonly TextView Title = new() { Id = "Title" };
         public readonly Stack Right = new(RepeatDirection.Horizontal) { Id = "Right" };
+        readonly TitleText title = new() { Id = "Title" };
+
+        /// <summary>The title view; assigning a text (NavBar.Title = "...") sets its text.</summary>
+        public TitleText Title { get => title; set => title.Text = value?.Text; }
+
+        public partial class TitleText : TextView
+        {
+            public static implicit operator TitleText(string text) => new() { Text = text };
+        }
 
         public NavigationBar() : base(RepeatDirection.Horizontal) { }
 

@@ -282,7 +282,7 @@ namespace Zebble
             return view;
         }
         public static TView BackgroundImagePath<TView>(this TView view, string path) where TView : View { view.Css.BackgroundImagePath = path; return view; }
-        public static TView BackgroundImageStretch<TView>(this TView view, Stretch value = Zebble.Stretch.Fill) where TView : View { view.Css.BackgroundImageStretch = value; return view; }
+        public static TView BackgroundImageStretch<TView>(this TView view, Stretch value) where TView : View { view.Css.BackgroundImageStretch = value; return view; }
         public static TView TextColor<TView>(this TView view, Color value) where TView : View { view.Css.TextColor = value; return view; }
         public static TView TextAlignment<TView>(this TView view, Alignment value = Zebble.Alignment.Center) where TView : View { view.Css.TextAlignment = value; return view; }
         public static TView Font<TView>(this TView view, float? size = null, bool? bold = null, bool? italic = null, string name = null, Color color = null) where TView : View
@@ -355,6 +355,10 @@ namespace Zebble
         /// <summary>Awaiting a view (new X { ... } inside an initializer) gives the view itself.</summary>
         public static System.Runtime.CompilerServices.TaskAwaiter<TView> GetAwaiter<TView>(this TView view) where TView : View => Task.FromResult(view).GetAwaiter();
 
+        /// <summary>Sets the direction of the stack's children.</summary>
+        public static TStack Direction<TStack>(this TStack stack, RepeatDirection direction) where TStack : Stack { stack.Direction = direction; return stack; }
+        public static TStack HorizontalAlignment<TStack>(this TStack stack, HorizontalAlignment alignment) where TStack : Stack { stack.HorizontalAlignment = alignment; return stack; }
+
         public static TView CenterAlign<TView>(this TView view, bool value = true) where TView : View { view.Css.HorizontalCentered = value; return view; }
         public static TView MiddleAlign<TView>(this TView view, bool value = true) where TView : View { view.Css.VerticalCentered = value; return view; }
         public static TView CenterHorizontally<TView>(this TView view) where TView : View { view.Css.HorizontalCentered = true; return view; }
@@ -369,7 +373,7 @@ namespace Zebble
         /// <summary>Runs the action on the view (seen as the given type) and returns it.</summary>
         public static TView Perform<TView>(this TView view, Action<TView> action) { action?.Invoke(view); return view; }
 
-        public static TView Stretch<TView>(this TView view, Stretch value) where TView : ImageView { view.Stretch = value; return view; }
+        public static TView Stretch<TView>(this TView view, Stretch value = Zebble.Stretch.Fill) where TView : ImageView { view.Stretch = value; return view; }
 
         public static Gap Top(this Gap gap, float value) { gap.Top = value; return gap; }
         public static Gap Right(this Gap gap, float value) { gap.Right = value; return gap; }

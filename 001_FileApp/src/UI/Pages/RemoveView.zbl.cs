@@ -42,7 +42,7 @@ namespace UI.Pages
 
         async Task KnowItTapped()
         {
-            Domain.UserKnowledge.AddToKnew(Word);
+            Domain.UserSession.Knowledge.AddToKnew(Word);
 
             await CloseTouched(true);
         }

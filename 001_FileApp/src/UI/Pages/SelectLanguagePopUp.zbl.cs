@@ -26,7 +26,7 @@ namespace UI.Pages
 	[global::Zebble.Services.Css.SourceCodeAttribute("Views/Onboarding/NewFlow/SelectLanguagePopUp.zbl")]
 	internal class SelectLanguagePopUp : BaseModal
 	{
-		static readonly AnalyticsScope OnboardingScope = AnalyticsScope.Onboarding;
+		static readonly AnalyticsScope OnboardingScope = Analytics.Onboarding[nameof(SelectLanguagePopUp)];
 		/// <summary>
 		/// Static, so only one callback and one selection exist across all instances. Launch resets
 		/// both each time it opens the popup.

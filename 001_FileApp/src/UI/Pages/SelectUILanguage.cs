@@ -17,7 +17,7 @@ namespace UI.Pages
 			var customRadio1 = new CustomRadio
 			{
 				Text = "English"
-			}.Bind(x => x.Checked, () => Model.UseEnglish).On(x => x.Tapped, () =>
+			}.Bind("Checked", () => Model.UseEnglish).On(x => x.Tapped, () =>
 			{
 				Model.TapEnglish();
 			});
@@ -27,7 +27,7 @@ namespace UI.Pages
 			};
 			// The second option's label is the learner's native language name, read from the
 			// model.
-			var customRadio2 = new CustomRadio().Bind(x => x.Checked, () => Model.UseNative).Bind(x => x.Text, () => Model.NativeLanguageName).On(x => x.Tapped, () =>
+			var customRadio2 = new CustomRadio().Bind("Checked", () => Model.UseNative).Bind("Text", () => Model.NativeLanguageName).On(x => x.Tapped, () =>
 			{
 				Model.TapNative();
 			});
