@@ -18,9 +18,10 @@ class Animator<T> : Stack where T : View
 
     public bool Play
     {
+        get => play;
         set
         {
-            if (!value) return;
+            if (!(play = value)) return;
             if (Animation == null) return;
 
             // Only true starts the one-second animation; it is not awaited. Change acts on the
@@ -32,4 +33,5 @@ class Animator<T> : Stack where T : View
             }).GetAwaiter();
         }
     }
+    bool play;
 }

@@ -10,13 +10,13 @@ abstract class Mark : Row
 	protected readonly Info Info = UIExtensions.Translate(new Info()).Padding(left: 3).TextAlignment(Alignment.Left);
 	protected readonly Stack TextContainer = new();
 
-	public string Text { set => Label.Text(value); }
+	public string Text { get => Label.Text; set => Label.Text(value); }
 	public string Detail { set => Info.Text(value); }
 
 	/// <summary>
 	/// Hiding the tick icon leaves only the background, so the mark reads as unchecked.
 	/// </summary>
-	public virtual bool Checked { set => Icon.Ignored(!value); }
+	public virtual bool Checked { get => !Icon.Ignored; set => Icon.Ignored(!value); }
 
 	public Mark()
 	{

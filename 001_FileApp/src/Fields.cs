@@ -49,6 +49,7 @@ class Toggle : SwitchGroup
     /// </summary>
     public bool Checked
     {
+        get => On.Checked;
         set
         {
             Off.Checked = !value;
@@ -75,7 +76,8 @@ class Switch : SolveRioButton
     /// </summary>
     public bool Sm { set { if (value) this.Font(size: 10).Padding(0, horizontal: 5); } }
 
-    public virtual bool Checked { set => this.TextColor(value ? SolveRioColors.White : SolveRioColors.FaintText2).BackgroundColor(value ? SolveRioColors.Turquoise : SolveRioColors.Shade2); }
+    public virtual bool Checked { get => isChecked; set => this.TextColor((isChecked = value) ? SolveRioColors.White : SolveRioColors.FaintText2).BackgroundColor(value ? SolveRioColors.Turquoise : SolveRioColors.Shade2); }
+    bool isChecked;
 }
 
 class OnSwitch : Switch
@@ -105,7 +107,8 @@ class IconSwitch : Icon
 {
     public IconSwitch() => this.Width(42).Height(30).Padding(horizontal: 8).NoAutoFlash();
 
-    public bool Checked { set => this.BackgroundColor(value ? SolveRioColors.Turquoise : SolveRioColors.Shade2); }
+    public bool Checked { get => isChecked; set => this.BackgroundColor((isChecked = value) ? SolveRioColors.Turquoise : SolveRioColors.Shade2); }
+    bool isChecked;
 }
 
 public class Gap : Canvas

@@ -191,7 +191,8 @@ class SpeakerIcon : Icon
 	/// <summary>
 	/// True gives "speaker-silent", false gives "speaker".
 	/// </summary>
-	public bool IsMuted { set => this.Of("speaker" + "-silent".OnlyWhen(value)); }
+	public bool IsMuted { get => isMuted; set => this.Of("speaker" + "-silent".OnlyWhen(isMuted = value)); }
+	bool isMuted;
 	public SpeakerIcon() => this.Of("speaker");
 
 	/// <summary>

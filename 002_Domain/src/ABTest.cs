@@ -158,7 +158,7 @@ namespace Domain
         /// </summary>
         public string ToTrackString() => Stage.TrackName + " " + Name;
     }
-    public readonly struct AnalyticsStage
+    public readonly partial struct AnalyticsStage
     {
         public readonly string Name, TrackName;
         public readonly Func<User, bool> Predicate;

@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 
 namespace Domain
 {
-    public class Learning
+    public partial class Learning
     {
         /// <summary>
         /// Day zero for all stored day numbers; only its date part is used.

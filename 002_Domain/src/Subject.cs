@@ -8,7 +8,7 @@ namespace Domain
     using Newtonsoft.Json;
     using Olive;
     using SolveRio;
-    public class Subject
+    public partial class Subject
     {
         /// <summary>
         /// Id of the public subject; its details-based word list is capped at 1500 words in

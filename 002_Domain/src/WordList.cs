@@ -7,7 +7,7 @@ namespace Domain
     /// <summary>
     /// Base list with share reports against the current user's knowledge.
     /// </summary>
-    public class WordList
+    public partial class WordList
     {
         public string Name { get; set; }
 

@@ -10,7 +10,7 @@ namespace Domain
     /// <summary>
     /// Central analytics: named stages, Firebase logging, consent and A/B test event fan-out.
     /// </summary>
-    static class Analytics
+    static partial class Analytics
     {
         /// <summary>
         /// Onboarding events are kept only for users without email or registered today.

@@ -426,17 +426,24 @@ namespace Zebble
             => (location == ButtonLocation.Left ? Left : Right).Add(button);
     }
 
-    /// <summary>A page with a navigation bar above a scrollable body.</summary>
+    /// <summary>A page with a navigation bar above a scrollable body, and a back button (or a menu icon on a root page).</summary>
     public partial class NavBarPage : Page
     {
         public readonly NavigationBar NavBar = new() { Id = "NavBar" };
         public readonly Canvas NavBarBackground = new() { Id = "NavBarBackground" };
+        public readonly Canvas BodyScrollerWrapper = new() { Id = "BodyScrollerWrapper" };
         public readonly ScrollView BodyScroller = new() { Id = "BodyScroller" };
         public readonly Stack Body = new() { Id = "Body" };
+
+        /// <summary>The view that holds the page's content.</summary>
+        protected virtual View Wrapper => this;
 
         public override async Task OnInitializing()
         {
             await AddViews();
+            // A page that lays out its own views leaves the wrapper out: it then stands for the scroller's area.
+            if (BodyScrollerWrapper.Parent is null) BodyScrollerWrapper.Height.BindTo(BodyScroller.Height);
+            await AddBackOrMenu();
             await base.OnInitializing();
         }
 
@@ -444,22 +451,46 @@ namespace Zebble
         {
             await Add(NavBarBackground);
             await Add(NavBar);
-            await Add(BodyScroller);
+            await Add(BodyScrollerWrapper);
+            await BodyScrollerWrapper.Add(BodyScroller);
             await BodyScroller.Add(Body);
         }
+
+        /// <summary>Adds a back button when there is a page to go back to, else the menu icon (if the page has one).</summary>
+        protected virtual async Task AddBackOrMenu()
+        {
+            if (Nav.CanGoBack())
+            {
+                var back = CreateBackButton();
+                back.Tapped.Handle(() => Nav.Back());
+                await NavBar.AddButton(ButtonLocation.Left, back);
+            }
+            else if (CreateMenuIcon() is View menu) await NavBar.AddButton(GetMenuLocation(), menu);
+        }
+
+        protected virtual View CreateBackButton() => new ImageView { Id = "BackButton", CssClass = "back" };
+
+        protected virtual View CreateMenuIcon() => null;
+
+        protected virtual ButtonLocation GetMenuLocation() => ButtonLocation.Left;
+
+        /// <summary>Runs when the menu icon is tapped; a page with a menu shows it here.</summary>
+        protected virtual Task OnMenuTapped() => Task.CompletedTask;
     }
 
-    /// <summary>A navigation bar page with a shared tab bar at the bottom.</summary>
+    /// <summary>A navigation bar page with a shared tab bar (at the bottom, or at the top when ShowTabsAtTheTop).</summary>
     public partial class NavBarTabsPage<TTabs> : NavBarPage where TTabs : Tabs, new()
     {
         public static TTabs Tabs { get; private set; }
 
-        protected override async Task AddViews()
+        protected virtual bool ShowTabsAtTheTop() => false;
+
+        public override async Task OnInitializing()
         {
-            await base.AddViews();
+            await base.OnInitializing();
             Tabs ??= new TTabs();
             if (Tabs.parent != null) await Tabs.parent.RemoveWithoutDispose(Tabs);
-            await Add(Tabs);
+            if (ShowTabsAtTheTop()) await AddAt(0, Tabs); else await Add(Tabs);
         }
     }
 

@@ -392,9 +392,9 @@ namespace Zebble
     /// <summary>Setters of a view's style values (view.Css / view.Style).</summary>
     public static partial class StylesheetPropertyExtensions
     {
-        public static Length.LengthRequest Percent(this float value) => new Length.PercentageLengthRequest(value);
-        public static Length.LengthRequest Percent(this int value) => new Length.PercentageLengthRequest(value);
-        public static Length.LengthRequest Percent(this double value) => new Length.PercentageLengthRequest((float)value);
+        public static Length.PercentageLengthRequest Percent(this float value) => new(value);
+        public static Length.PercentageLengthRequest Percent(this int value) => new(value);
+        public static Length.PercentageLengthRequest Percent(this double value) => new((float)value);
 
         /// <summary>The automatic length (sized by the content).</summary>
         public static Length.LengthRequest Auto(this int value) => Length.Auto;
@@ -406,6 +406,19 @@ namespace Zebble
             if (italic.HasValue) style.Font.Italic = italic.Value;
             if (name != null) style.Font.Name = name;
             if (color != null) style.TextColor = color;
+            return style;
+        }
+
+        /// <summary>Border widths given side by side (all, top, right, bottom, left) and the colour.</summary>
+        public static Stylesheet Border(this Stylesheet style, float? all = null, float? top = null, float? right = null, float? bottom = null, float? left = null, Color color = null)
+        {
+            var border = style.Border;
+            if (all.HasValue) border.Width = border.Top = border.Right = border.Bottom = border.Left = all.Value;
+            if (top.HasValue) border.Top = top.Value;
+            if (right.HasValue) border.Right = right.Value;
+            if (bottom.HasValue) border.Bottom = bottom.Value;
+            if (left.HasValue) border.Left = left.Value;
+            if (color != null) border.Color = color;
             return style;
         }
 

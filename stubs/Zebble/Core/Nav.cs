@@ -127,9 +127,13 @@ namespace Zebble
         }
 
         /// <summary>Goes back to the latest page of the given type on the stack, or shows a new one when there is none.</summary>
-        public static async Task GoBack<TPage>(PageTransition transition = PageTransition.SlideBack) where TPage : Page, new()
+        public static Task GoBack<TPage>(PageTransition transition = PageTransition.SlideBack) where TPage : Page, new() => GoBack<TPage>(null, transition);
+
+        /// <summary>Goes back to the latest page of the type, giving it the new navigation parameters (when any).</summary>
+        public static async Task GoBack<TPage>(object navParams, PageTransition transition = PageTransition.SlideBack) where TPage : Page, new()
         {
-            if (!Stack.Any(x => x is TPage)) { await Go<TPage>(pageTransition: transition); return; }
+            if (!Stack.Any(x => x is TPage)) { await Go<TPage>(navParams, transition); return; }
+            if (navParams != null) Stack.OfType<TPage>().First().NavParams = ToParams(navParams);
             while (Stack.TryPeek(out var top) && top is not TPage) DisposeIfNotCached(Stack.Pop());
             await Back(transition);
         }

@@ -18,12 +18,18 @@ namespace Zebble
 
     public interface ITextControl { string Text { get; set; } }
 
-    public partial class TextView : View, ITextControl
+    /// <summary>A view that shows a text.</summary>
+    public abstract partial class TextControl : View, ITextControl
+    {
+        public abstract string Text { get; set; }
+    }
+
+    public partial class TextView : TextControl
     {
         string text;
         public TextView() { }
         public TextView(string text) => this.text = text;
-        public virtual string Text { get => text; set { if (text == value) return; text = value; OnTextChanged(); } }
+        public override string Text { get => text; set { if (text == value) return; text = value; OnTextChanged(); } }
         public bool? Wrap { get; set; }
         public bool AutoSizeWidth { get; set; }
         public Font Font { get => Css.Font; set => Css.Font = value; }
@@ -48,6 +54,13 @@ namespace Zebble
     public partial class Button : TextView
     {
         public Button() { }
+    }
+
+    /// <summary>A button that is selected or not (shown by the "selected" pseudo state).</summary>
+    public partial class ToggleButton : Button
+    {
+        bool isSelected;
+        public bool IsSelected { get => isSelected; set { isSelected = value; SetPseudoCssState("selected", value); } }
     }
 
     public partial class TextInput : TextView

@@ -95,9 +95,9 @@ namespace UI.Pages
             Title.Bind(Word, x => x.ToString());
         }
 
-        string LearnText(Word word) => (Learning.Of(word).IsEverLearnt() ? "Learning" : "To learn") + Check(UserKnowledge.Lacks);
+        string LearnText(Word word) => (Learning.Of(word).IsEverLearnt() ? "Learning" : "To learn") + Check(UserSession.Knowledge.Lacks);
 
-        string KnewText(Word word) => "Knew" + Check(UserKnowledge.CertainlyIncludes);
+        string KnewText(Word word) => "Knew" + Check(UserSession.Knowledge.CertainlyIncludes);
 
         /// <summary>
         /// The checkmark is appended only when the condition holds for the current word; on Android
@@ -110,7 +110,7 @@ namespace UI.Pages
             ShouldLearn.PushBounce();
             // The choice is saved only when the caller asked for autoSave; the result is still
             // returned either way.
-            if (AutoSave) UserKnowledge.AddToLearn(Word);
+            if (AutoSave) UserSession.Knowledge.AddToLearn(Word);
             // Refreshing re-runs LearnText and KnewText so the checkmark moves to the chosen
             // option before the pop-up hides.
             Word.Refresh();
@@ -124,7 +124,7 @@ namespace UI.Pages
         async Task AlreadyKnewTapped()
         {
             AlreadyKnew.PushBounce();
-            if (AutoSave) UserKnowledge.AddToKnew(Word);
+            if (AutoSave) UserSession.Knowledge.AddToKnew(Word);
             Word.Refresh();
 
             Waiting?.TrySetResult(UserWordChoice.Knew);
@@ -153,7 +153,7 @@ namespace UI.Pages
                     await Offensive.IgnoredAsync(Words.Offensive.Lacks(Word.Value.Text));
                     // The close button is hidden unless the user's knowledge of the word is
                     // uncertain.
-                    await Close.IgnoredAsync(UserKnowledge.IsUncertain(Word));
+                    await Close.IgnoredAsync(UserSession.Knowledge.IsUncertain(Word));
                 });
 
                 // Senses load in the background without the cache; the carousel is updated on the

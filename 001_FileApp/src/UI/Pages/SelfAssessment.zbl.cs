@@ -68,8 +68,8 @@ namespace UI.Pages
 				var lastCard = CurrentCard?.Word;
 				// A word the user already answered with certainty is applied automatically, so the
 				// card follows the stored knowledge.
-				if (lastCard.NotNull() && !Domain.UserKnowledge.IsUncertain(lastCard))
-					CurrentCard.OnPeekDecisionSelected(Domain.UserKnowledge.Includes(lastCard) ? Domain.UserWordChoice.Knew : Domain.UserWordChoice.ToLearn);
+				if (lastCard.NotNull() && !Domain.UserSession.Knowledge.IsUncertain(lastCard))
+					CurrentCard.OnPeekDecisionSelected(Domain.UserSession.Knowledge.Includes(lastCard) ? Domain.UserWordChoice.Knew : Domain.UserWordChoice.ToLearn);
 			});
 
 			if(Batch is AssessmentBatch)
@@ -195,8 +195,8 @@ namespace UI.Pages
 			// Words with no Status were never answered and are skipped, so they stay out of both
 			// lists.
 			foreach (var word in Words.Where(x => x.Status.HasValue))
-				if (word.Status == Domain.UserWordChoice.Knew) Domain.UserKnowledge.AddToKnew(word);
-				else Domain.UserKnowledge.AddToLearn(word);
+				if (word.Status == Domain.UserWordChoice.Knew) Domain.UserSession.Knowledge.AddToKnew(word);
+				else Domain.UserSession.Knowledge.AddToLearn(word);
 
 			if (Batch is AssessmentBatch && Batch.IsCompleted())
 				Domain.User.Current.CompletedAssessment = true;

@@ -216,7 +216,7 @@ namespace UI.Pages
             }
 
             // Only words the user lacks are passed on, in the order they are heard in the film.
-            await Nav.Forward<WordSummaryInfo>((words.Items.Where(v => UserKnowledge.Lacks(v.Word)).
+            await Nav.Forward<WordSummaryInfo>((words.Items.Where(v => UserSession.Knowledge.Lacks(v.Word)).
                 OrderBy(v => v.StartMillisecond).ToArray(), Item.Value.Name));
         }
 

@@ -102,7 +102,7 @@ namespace UI.Pages
 	partial class ChallengeTypeSettings : UI.Templates.NoTabs
 	{
 		public Zebble.ContentFrame ChallengeTypes = new Zebble.ContentFrame();
-		public Zebble.PrimaryButton SaveButton = new Zebble.PrimaryButton(contentId:null);
+		public Zebble.PrimaryButton SaveButton = new Zebble.PrimaryButton(null);
 		
 		/// <summary>
 		/// Scope under which Save records one analytics event per toggle.

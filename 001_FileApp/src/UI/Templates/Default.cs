@@ -74,6 +74,7 @@ namespace UI.Templates
         }
 
         protected virtual bool CanShowUpgradeButton => true;
+        protected virtual bool ShowDailyProgress() => false;
         protected virtual bool? UpgradeButtonSideFlag => null;
         protected virtual int? UpgradeButtonAddAtIndex => null;
 

@@ -1,4 +1,5 @@
 using Zebble;
+using UI.Pages;
 
 // This is auto-generated code.
 namespace File_App.UI.Styles.Common

@@ -1,0 +1,33 @@
+using Olive;
+
+namespace Domain
+{
+    partial class WordList
+    {
+        /// <summary>
+        /// The list's image, where its icon is an image path or url (a bare icon name has none).
+        /// </summary>
+        public string IconUrl => IconName.OrEmpty().Contains("/") ? IconName : null;
+    }
+
+    partial class Subject
+    {
+        /// <summary>
+        /// The subject's words; setting a list loads its words into the subject's own list.
+        /// </summary>
+        [Newtonsoft.Json.JsonIgnore]
+        public WordList Words
+        {
+            get => WordsSense;
+            set => WordsSense.LoadWords(value?.Words);
+        }
+    }
+
+    public static class WordListExtensions
+    {
+        /// <summary>
+        /// Replaces the list's words.
+        /// </summary>
+        public static void LoadWords(this WordList @this, IEnumerable<Word> words) => @this.Words = words.OrEmpty().ToArray();
+    }
+}
