@@ -13,6 +13,11 @@ public class SafeArea : Stack
 
     public bool NoTopInset { set { noTopInset = value; UpdatePadding(); } }
 
+    /// <summary>
+    /// A thin line along the bottom edge, between the content and what lies below it.
+    /// </summary>
+    public bool WithBorder { set => this.Border(bottom: value ? 1 : 0, color: Domain.SolveRioColors.Shade1); }
+
     public SafeArea()
     {
         this.Size(Length.AutoStrategy.Container);

@@ -69,7 +69,7 @@ namespace Domain
         public int TotalUncovered() => user.Known.Count() + user.Unknown.Count();
     }
 
-    public class KnowledgeRange
+    public partial class KnowledgeRange
     {
         public const int RangeSize = 100;
 

@@ -4,7 +4,7 @@ using Olive;
 using System.Collections.Generic;
 using System.Linq;
 
-public class VocabSizeAssessment
+public partial class VocabSizeAssessment
 {
 	/// <summary>
 	/// Words listed here are dropped from every statement's Words, matched ignoring case, so

@@ -19,7 +19,7 @@ namespace Domain
         public WordList Words
         {
             get => WordsSense;
-            set => WordsSense.LoadWords(value?.Words);
+            set => WordsSense.LoadWords(value?.Words ?? new Word[0]);
         }
     }
 

@@ -22,6 +22,13 @@ namespace Olive
             foreach (var item in items.OrEmpty().ToArray()) action(item, index++);
         }
 
+        /// <summary>Runs the asynchronous action on each item with its index, one after another.</summary>
+        public static async Task DoAsync<T>(this IEnumerable<T> items, Func<T, int, Task> action)
+        {
+            var index = 0;
+            foreach (var item in items.OrEmpty().ToArray()) await action(item, index++);
+        }
+
         public static double AverageOrDefault<T>(this IEnumerable<T> items, Func<T, double> selector)
             => items.HasAny() ? items.Average(selector) : default;
 

@@ -20,3 +20,5 @@ namespace UI.Modules.Learn { }
 namespace SolveRio.Abstractions.Resources { }
 
 namespace Auth { }
+
+namespace SolveRio.Screens { }

@@ -108,16 +108,20 @@ namespace Zebble
         public TSource SelectedItem { get; private set; }
         public readonly Olive.AsyncEvent SelectionChanged = new();
 
+        /// <summary>The scroller that holds the cells.</summary>
+        public readonly ScrollView Scroller = new() { Id = "Scroller" };
+
         public async Task SetSource(IEnumerable<TSource> items)
         {
             source.Clear();
             source.AddRange(items);
-            await ClearChildren();
+            if (Scroller.Parent is null) await Add(Scroller);
+            await Scroller.ClearChildren();
             foreach (var item in source)
             {
                 var cell = new TCell { Item = item };
                 cell.Tapped.Handle(() => Select(item));
-                await Add(cell);
+                await Scroller.Add(cell);
             }
 
             SelectedItem = source.FirstOrDefault();
@@ -239,6 +243,8 @@ namespace Zebble
         public readonly Olive.AsyncEvent<NavigatingEventArgs> BrowserNavigating = new();
         public readonly Olive.AsyncEvent BrowserNavigated = new();
         public readonly Olive.AsyncEvent<string> LoadingError = new();
+        /// <summary>Raised when a page (an url or html) is loaded.</summary>
+        public readonly Olive.AsyncEvent LoadFinished = new();
 
         public WebView() { }
         public WebView(string url) => Url = url;
@@ -253,8 +259,8 @@ namespace Zebble
             public bool AllowsInlineMediaPlayback { get; set; }
             public bool MediaTypesRequiringUserActionForPlayback { get; set; } = true;
         }
-        public Task SetHtml(string html) { Html = html; return Task.CompletedTask; }
-        public Task SetUrl(string url) { Url = url; return Task.CompletedTask; }
+        public Task SetHtml(string html) { Html = html; return LoadFinished.Raise(); }
+        public Task SetUrl(string url) { Url = url; return LoadFinished.Raise(); }
         public string GetExecutableHtml() => Html;
         public Task<string> EvaluateJavaScriptFunction(string function, string[] args = null) => Task.FromResult("");
     }

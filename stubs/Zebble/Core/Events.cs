@@ -38,6 +38,8 @@ namespace Zebble
         public Point Point1 { get; }
         public Point Point2 { get; }
         public float Scale { get; }
+        /// <summary>The change of scale this pinch makes (the same as Scale).</summary>
+        public float ChangeScale => Scale;
     }
 
     public partial class View

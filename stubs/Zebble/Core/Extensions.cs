@@ -359,6 +359,14 @@ namespace Zebble
         public static TStack Direction<TStack>(this TStack stack, RepeatDirection direction) where TStack : Stack { stack.Direction = direction; return stack; }
         public static TStack HorizontalAlignment<TStack>(this TStack stack, HorizontalAlignment alignment) where TStack : Stack { stack.HorizontalAlignment = alignment; return stack; }
 
+        public static TView PlaceholderColor<TView>(this TView view, Color color) where TView : TextInput { view.PlaceholderColor = color; return view; }
+
+        /// <summary>The current size of the view.</summary>
+        public static Size Size(this View view) => new(view.ActualWidth, view.ActualHeight);
+
+        /// <summary>Applies several changes to the view as one update.</summary>
+        public static TView ChangeInBatch<TView>(this TView view, Action<TView> change) where TView : View { change?.Invoke(view); return view; }
+
         public static TView CenterAlign<TView>(this TView view, bool value = true) where TView : View { view.Css.HorizontalCentered = value; return view; }
         public static TView MiddleAlign<TView>(this TView view, bool value = true) where TView : View { view.Css.VerticalCentered = value; return view; }
         public static TView CenterHorizontally<TView>(this TView view) where TView : View { view.Css.HorizontalCentered = true; return view; }

@@ -8,6 +8,7 @@ namespace Zebble
         public Point(float x, float y) { X = x; Y = y; }
         public float X { get; set; }
         public float Y { get; set; }
+        public Point Add(Point other) => new(X + other.X, Y + other.Y);
         public override string ToString() => $"{X}, {Y}";
     }
 
@@ -24,6 +25,8 @@ namespace Zebble
         }
 
         public Size Scale(float ratio) => new(Width * ratio, Height * ratio);
+        /// <summary>Width divided by height.</summary>
+        public float AspectRatio() => Height == 0 ? 0 : Width / Height;
         public override string ToString() => $"{Width}x{Height}";
     }
 

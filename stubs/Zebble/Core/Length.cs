@@ -131,6 +131,10 @@ namespace Zebble
             => Set(new BindingLengthRequest(new[] { source1, source2, source3, source4 }, v => expression(v[0], v[1], v[2], v[3])));
         public Length BindTo(Length source1, Length source2, Length source3, Length source4, Func<float[], float> expression)
             => Set(new BindingLengthRequest(new[] { source1, source2, source3, source4 }, expression));
+        public Length BindTo(Length source1, Length source2, Length source3, Length source4, Length source5, Func<float[], float> expression)
+            => Set(new BindingLengthRequest(new[] { source1, source2, source3, source4, source5 }, expression));
+        public Length BindTo(Length source1, Length source2, Length source3, Length source4, Length source5, Length source6, Func<float[], float> expression)
+            => Set(new BindingLengthRequest(new[] { source1, source2, source3, source4, source5, source6 }, expression));
         public Length BindTo(Length[] sources, Func<float[], float> expression) => Set(new BindingLengthRequest(sources, expression));
         public Length BindTo(Length source1, Length source2, Length source3, Func<float[], float> expression) => Set(new BindingLengthRequest(new[] { source1, source2, source3 }, expression));
 
@@ -146,6 +150,9 @@ namespace Zebble
             foreach (var e in events) e?.Handle(Update);
             return this;
         }
+
+        /// <summary>Whether the length is sized automatically (no request, or an auto one).</summary>
+        public bool IsAuto() => Request is null or AutoLengthRequest;
 
         public Length Clear() => Set((LengthRequest)null);
 

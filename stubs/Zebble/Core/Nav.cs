@@ -194,11 +194,9 @@ namespace Zebble
 
         public static Task HidePopUp() => HidePopUp<object>(null);
 
-        /// <summary>Closes the top pop-up with no (default) result of the type.</summary>
-        public static Task HidePopUp<TResult>() => HidePopUp<TResult>(default);
 
         /// <summary>Hides the top pop-up, giving the result to whoever awaits it.</summary>
-        public static async Task HidePopUp<TResult>(TResult result)
+        public static async Task HidePopUp<TResult>(TResult result = default)
         {
             var popUp = PopUps.LastOrDefault();
             if (popUp is null) return;

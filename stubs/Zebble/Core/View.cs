@@ -119,7 +119,7 @@ namespace Zebble
         /// <summary>Whether the view and all its parents are visible and not ignored.</summary>
         public bool IsVisibleOnScreen() => WithAllParents().All(x => x.Visible && !x.Ignored && x.Opacity > 0);
 
-        public IEnumerable<View> AllChildren => children.ToArray();
+        public IList<View> AllChildren => children.ToArray();
         public IEnumerable<View> CurrentChildren => children.Where(x => !x.IsDisposing).ToArray();
 
         public IEnumerable<View> AllDescendents() => children.ToArray().SelectMany(c => new[] { c }.Concat(c.AllDescendents()));

@@ -139,6 +139,7 @@ namespace Zebble
         public AnimationEasing Easing { get; set; }
         public EasingFactor EasingFactor { get; set; }
         public int Repeats { get; set; }
+        public int Bounces { get; set; }
         public Action Change { get; set; }
         readonly AsyncEvent completed = new();
 

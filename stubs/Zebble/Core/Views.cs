@@ -12,6 +12,9 @@ namespace Zebble
         public Stack(RepeatDirection direction) => Direction = direction;
         public RepeatDirection Direction { get; set; }
         public HorizontalAlignment HorizontalAlignment { get; set; }
+
+        /// <summary>Brings the sizes and places of the children up to date.</summary>
+        public Task LayoutChildren() => TrySyncLayout();
     }
 
     public partial class Canvas : View { }
@@ -49,6 +52,8 @@ namespace Zebble
         public Alignment Alignment { get; set; }
         public string FailedPlaceholderImagePath { get; set; }
         public bool IsLazyLoaded { get; set; }
+        /// <summary>Whether the image is an animation (a GIF) to play.</summary>
+        public bool HasAnimatedBackgroundImage { get; set; }
     }
 
     public partial class Button : TextView
@@ -102,6 +107,9 @@ namespace Zebble
         public ScrollView(RepeatDirection direction) => Direction = direction;
         public RepeatDirection Direction { get; set; }
         public bool EnableScrolling { get; set; } = true;
+        Android.Views.ViewGroup native;
+        /// <summary>The native view group of the scroller.</summary>
+        public object Native => native ??= new Android.Views.ViewGroup(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer);
         public bool ShowHorizontalScrollBars { get; set; }
         public bool ShowVerticalScrollBars { get; set; }
         public float ScrollY { get; set; }

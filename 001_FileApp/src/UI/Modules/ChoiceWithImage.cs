@@ -45,7 +45,7 @@ namespace UI.Modules
 
             // The index must be within the challenge's choice list, because it is used to find the
             // word for this choice's image.
-            var word = (await this.Data<ChallengeCard>("Challenge").GetChoices())[index].Word;
+            var word = (await this.Data<Domain.ChallengeCard>("Challenge").GetChoices())[index].Word;
             Item.Set(word);
         }
     }

@@ -6,7 +6,6 @@ using Domain;
 using SolveRio.Abstractions.Resources;
 using Zebble;
 using Zebble.Mvvm;
-using Zebble.Utility;
 using Olive;
 
 /* Auto-generated */

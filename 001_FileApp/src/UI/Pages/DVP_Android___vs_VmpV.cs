@@ -4,7 +4,6 @@ namespace UI.Pages
 	using Zebble;
 	using Olive;
 	using Zebble.Mvvm;
-	using Zebble.Media;
 	using System;
 	using System.Linq.Expressions;
 	using System.Threading.Tasks;

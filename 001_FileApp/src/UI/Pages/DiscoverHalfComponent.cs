@@ -3,11 +3,9 @@ using Zebble.Services.Css;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Zebble.Serialization;
 using Olive;
 using System.Collections.Generic;
 using Zebble;
-using Zebble.Serialization;
 using VM.Pages;
 using Olive;
 

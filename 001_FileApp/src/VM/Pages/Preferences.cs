@@ -8,7 +8,6 @@ using Zebble;
 using Zebble.Billing;
 using Zebble.Device;
 using Zebble.Services;
-using Zebble.UI.Common;
 using Olive;
 using System.Threading.Tasks;
 using System;
@@ -16,7 +15,6 @@ using System.Linq;
 using Zebble.IO;
 using Zebble.Mvvm;
 using Zebble.Services;
-using Zebble.UI.Common;
 
 /// <summary>
 /// Settings screen view model. Every bindable mirrors a field of the current user and is reloaded
