@@ -45,7 +45,7 @@ class HeartsCount : Row
 
         await AddRange(HeartIcon, HeartText);
 
-        HeartTransaction.HeartsChanged.Handle(OnHeartsChanged);
+        HeartTransaction.HeartsChanged += () => OnHeartsChanged(HeartTransaction.GetTotalAvailable());
         BillingContext.SubscriptionRestored.Handle(Refresh);
         BillingContext.SubscriptionPurchased.Handle(Refresh);
 

@@ -16,7 +16,7 @@ public class SafeArea : Stack
     /// <summary>
     /// A thin line along the bottom edge, between the content and what lies below it.
     /// </summary>
-    public bool WithBorder { set => this.Border(bottom: value ? 1 : 0, color: Domain.SolveRioColors.Shade1); }
+    public bool WithBorder { set => this.Border(bottom: value ? 1 : 0, color: Colors.Silver); }
 
     public SafeArea()
     {

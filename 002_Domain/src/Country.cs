@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 
 namespace Domain
 {
-    public class Country : IEquatable<Country>
+    public partial class Country : IEquatable<Country>
     {
         private static Country[] all;
         /// <summary>

@@ -7,7 +7,7 @@ using static Olive.OliveExtensions;
 
 namespace Domain
 {
-    public class DailyPoints : ConcurrentDictionary<int, int>
+    public partial class DailyPoints : ConcurrentDictionary<int, int>
     {
         public DailyPoints(string points) : base(Extract(points)) { }
         public static readonly DateTime BigBang = new DateTime(2019, 1, 1);
@@ -165,7 +165,7 @@ namespace Domain
         /// </summary>
         public int UntilYesterdayPeriod(int fromDaysAgo) => ReportDaily(fromDaysAgo).OrEmpty().Except(x => x.Index == 0).Sum(x => x.Value);
 
-        public struct Period
+        public partial struct Period
         {
             public string Title;
             public string Subtitle;

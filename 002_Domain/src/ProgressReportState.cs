@@ -13,12 +13,12 @@ namespace Domain
         static readonly StringFlagFile Local = new("ProgressReport");
 
         /// <summary>
-        /// The choice stored on the phone; monthly until the user picks another.
+        /// The choice stored on the phone; none ("Never") until the user opts in.
         /// </summary>
         public static (bool Synced, string Type) GetLocal()
         {
             var parts = Local.IsSet() ? Local.Value().OrEmpty().Split('|') : new string[0];
-            return (parts.ElementAtOrDefault(1) == "synced", parts.FirstOrDefault().Or(Monthly));
+            return (parts.ElementAtOrDefault(1) == "synced", parts.FirstOrDefault().Or(Never));
         }
 
         /// <summary>
@@ -31,7 +31,8 @@ namespace Domain
             var status = await Authentication.ProgressReportStatus(UserSession.Current.UserId);
             if (status.IsEmpty()) return GetLocal();
 
-            var type = status.Trim('"').ContainsAny(new[] { "out", Never }, caseSensitive: false) ? Never : Monthly;
+            // The server answers the type the user opted in to, or "none".
+            var type = status.Trim('"').Equals(Monthly, caseSensitive: false) ? Monthly : Never;
             Local.Set(type + "|synced");
             return (true, type);
         }
@@ -41,7 +42,7 @@ namespace Domain
         /// </summary>
         public static async Task Set(string type, bool showAlert)
         {
-            type = type.Or(Monthly);
+            type = type.Or(Never);
             var synced = false;
 
             if (UserSession.IsRegistered())

@@ -10,19 +10,6 @@ namespace Domain
         public string IconUrl => IconName.OrEmpty().Contains("/") ? IconName : null;
     }
 
-    partial class Subject
-    {
-        /// <summary>
-        /// The subject's words; setting a list loads its words into the subject's own list.
-        /// </summary>
-        [Newtonsoft.Json.JsonIgnore]
-        public WordList Words
-        {
-            get => WordsSense;
-            set => WordsSense.LoadWords(value?.Words ?? new Word[0]);
-        }
-    }
-
     public static class WordListExtensions
     {
         /// <summary>

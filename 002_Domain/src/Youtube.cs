@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Domain
 {
-    public class Youtube : Example
+    public partial class Youtube : Example
     {
         public int ID { get; set; }
 

@@ -52,6 +52,14 @@ namespace Olive
             OnChanged();
         }
 
+        /// <summary>Takes its value from the source, converted, now and whenever the source changes.</summary>
+        public Bindable<TValue> Bind<TSource>(Bindable<TSource> source, Func<TSource, TValue> convert)
+        {
+            Set(convert(source.Value));
+            source.Changed += () => Set(convert(source.Value));
+            return this;
+        }
+
         /// <summary>Refreshes this value whenever any of the given ones changes.</summary>
         public Bindable<TValue> RefreshOn(params IBindable[] sources)
         {

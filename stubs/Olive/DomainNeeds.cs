@@ -44,6 +44,17 @@ namespace Olive
 
         public static void AddRange<T>(this HashSet<T> items, IEnumerable<T> toAdd) => items.UnionWith(toAdd.OrEmpty());
 
+        /// <summary>A short hash of the text: the first 10 hexadecimal digits of its SHA-1.</summary>
+        public static string ToSimplifiedSHA1Hash(this string text)
+            => Convert.ToHexString(System.Security.Cryptography.SHA1.HashData(System.Text.Encoding.UTF8.GetBytes(text ?? ""))).Substring(0, 10).ToLowerInvariant();
+
+        public static bool IsFalse(this bool value) => !value;
+
+        public static int DaysInMonth(this DateTime date) => DateTime.DaysInMonth(date.Year, date.Month);
+
+        /// <summary>Whether the two numbers differ by no more than the tolerance.</summary>
+        public static bool AlmostEquals(this float value, float other, float tolerance) => Math.Abs(value - other) <= tolerance;
+
         /// <summary>The later of the two times.</summary>
         public static DateTime Max(this DateTime time, DateTime other) => time > other ? time : other;
 

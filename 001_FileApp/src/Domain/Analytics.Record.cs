@@ -19,6 +19,12 @@ namespace Domain
         }
 
         /// <summary>
+        /// The same as scope.Record(action), for pages that import Analytics' members by
+        /// "using static" (which brings in no extension method as a plain call).
+        /// </summary>
+        public static void Record(AnalyticsScope scope, string action) => scope.Record(action, null);
+
+        /// <summary>
         /// Logs a failure or event of the audio/video players.
         /// </summary>
         public static void LogAudioVideoEvents(string message) => Log.For(typeof(Analytics)).Warning(message);

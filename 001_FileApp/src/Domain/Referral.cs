@@ -7,7 +7,7 @@ using Zebble;
 
 namespace Domain;
 
-public static class Referral
+public static partial class Referral
 {
     static string Code => ((UserInfo)User).InvitationCode;
 

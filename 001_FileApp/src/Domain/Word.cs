@@ -9,7 +9,7 @@ using SolveRio;
 
 namespace Domain
 {
-    public class Word : IEquatable<Word>
+    public partial class Word : IEquatable<Word>
     {
         public bool JuniorFriendly = true;
         string[] similars;

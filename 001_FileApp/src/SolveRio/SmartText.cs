@@ -168,7 +168,7 @@ namespace SolveRio
                     if (textProcessed.IsEmpty()) separator = "";
 
                     textProcessed += separator + item;
-                    var processedHeight = Font.GetTextHeight(Width, textProcessed).Round(0);
+                    var processedHeight = MathF.Round(Font.GetTextHeight(Width, textProcessed), 0);
 
                     // Same height within one device pixel means the word stayed on the current
                     // line; otherwise a new line starts and the finished line is kept.

@@ -54,7 +54,7 @@ namespace Zebble
 
             if (@this.Text == null) return @this;
 
-            var originFontSize = @this.Font.Size;
+            var originFontSize = (float)@this.Font.Size;
             // The first original size is cached in Data so repeated calls shrink from it rather
             // than from an already shrunk size.
             if (@this.Data.TryGetValue("origionFontSize", out var origionFontSize))

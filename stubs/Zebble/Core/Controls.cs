@@ -302,18 +302,19 @@ namespace Zebble
     /// <summary>A list that shows one template view per item of a bindable source, rebuilt when the source changes.</summary>
     public partial class CollectionView<TSource, TTemplate> : Stack where TTemplate : View, new()
     {
-        BindableCollection<TSource> source;
+        IEnumerable<TSource> source;
 
         public float? ItemSize { get; set; }
 
-        public BindableCollection<TSource> Source
+        /// <summary>The items; a bindable source (a BindableCollection, a collection view model) shows its changes.</summary>
+        public IEnumerable<TSource> Source
         {
             get => source;
             set
             {
-                if (source != null) source.Changed -= OnSourceChanged;
+                if (source is IBindable old) old.Changed -= OnSourceChanged;
                 source = value;
-                if (source != null) source.Changed += OnSourceChanged;
+                if (source is IBindable bindable) bindable.Changed += OnSourceChanged;
                 if (IsInitialized) OnSourceChanged();
             }
         }
@@ -324,7 +325,7 @@ namespace Zebble
         {
             if (IsDisposing) return;
             await ClearChildren();
-            foreach (var item in source?.Value ?? new List<TSource>())
+            foreach (var item in source?.ToArray() ?? new TSource[0])
             {
                 var view = new TTemplate();
                 ListView<TSource, TTemplate>.SetItem(view, item);
@@ -393,6 +394,15 @@ namespace Zebble
 
             public Tab() { }
             public Tab(string text) => Label.Text = text;
+
+            /// <summary>The page this tab opens, the navigation parameters it gives and whether it goes forward (else: go).</summary>
+            public virtual Type TargetPageType { get; set; }
+            public object NavParams { get; set; }
+            public bool UseNavForward { get; set; }
+
+            bool selected;
+            /// <summary>Whether this tab is the current one (shown by the "active" pseudo state).</summary>
+            public bool Selected { get => selected; set { selected = value; SetPseudoCssState("active", value); } }
 
             public override async Task OnInitializing()
             {

@@ -135,14 +135,20 @@ namespace Zebble
 
         public static Animation GetRunningAnimation(this View view) => null;
 
+        /// <summary>The form for a view still being added: applies once the add completes.</summary>
+        public static async Task<TView> RaiseGesturesOnUIThread<TView>(this Task<TView> adding) where TView : View
+        {
+            var view = await adding;
+            view?.RaiseGesturesOnUIThread();
+            return view;
+        }
+
         public static void RedrawNative(this View view) { }
 
         public static Point GetBottomRight(this View view) => new(view.CalculateAbsoluteX() + view.ActualWidth, view.CalculateAbsoluteY() + view.ActualHeight);
 
         public static float CalculateAbsoluteBottom(this View view) => view.CalculateAbsoluteY() + view.ActualHeight;
 
-        public static System.Collections.Generic.IEnumerable<View> CurrentDescendants(this View view)
-            => view.CurrentChildren.SelectMany(c => new[] { c }.Concat(c.CurrentDescendants()));
 
         public static T Data<T>(this View view, string key) => view.Data.TryGetValue(key, out var value) && value is T t ? t : default;
 
@@ -179,6 +185,11 @@ namespace Zebble
             }
             else SetProperty(view, propertyName, converter(value));
 
+            view.BindingRefreshers.Add(() =>
+            {
+                var current = source();
+                SetProperty(view, propertyName, converter(current is IBindable b ? b.GetValue() : current));
+            });
             return view;
         }
 
@@ -269,6 +280,9 @@ namespace Zebble
         }
         public static TView Ignored<TView>(this TView view, bool value = true) where TView : View { view.Ignored = value; return view; }
         public static TView Visible<TView>(this TView view, bool value = true) where TView : View { view.Visible = value; return view; }
+        /// <summary>Makes the view invisible / visible; the view is returned (and can be awaited).</summary>
+        public static TView Hide<TView>(this TView view) where TView : View { view.Visible = false; return view; }
+        public static TView Show<TView>(this TView view) where TView : View { view.Visible = true; return view; }
         public static TView Enabled<TView>(this TView view, bool value = true) where TView : View { view.Enabled = value; return view; }
         public static TView ZIndex<TView>(this TView view, int value) where TView : View { view.Css.ZIndex = value; return view; }
         public static TView ClipChildren<TView>(this TView view, bool value = true) where TView : View { view.ClipChildren = value; return view; }
@@ -360,12 +374,16 @@ namespace Zebble
         public static TStack HorizontalAlignment<TStack>(this TStack stack, HorizontalAlignment alignment) where TStack : Stack { stack.HorizontalAlignment = alignment; return stack; }
 
         public static TView PlaceholderColor<TView>(this TView view, Color color) where TView : TextInput { view.PlaceholderColor = color; return view; }
+        public static TView Placeholder<TView>(this TView view, string text) where TView : TextInput { view.Placeholder = text; return view; }
 
         /// <summary>The current size of the view.</summary>
         public static Size Size(this View view) => new(view.ActualWidth, view.ActualHeight);
 
         /// <summary>Applies several changes to the view as one update.</summary>
         public static TView ChangeInBatch<TView>(this TView view, Action<TView> change) where TView : View { change?.Invoke(view); return view; }
+
+        /// <summary>Runs the change on the view and returns it.</summary>
+        public static TView With<TView>(this TView view, Action<TView> change) where TView : View { change?.Invoke(view); return view; }
 
         public static TView CenterAlign<TView>(this TView view, bool value = true) where TView : View { view.Css.HorizontalCentered = value; return view; }
         public static TView MiddleAlign<TView>(this TView view, bool value = true) where TView : View { view.Css.VerticalCentered = value; return view; }

@@ -66,11 +66,11 @@ namespace Zebble
                 .ToDictionary(p => p.Name, p => p.GetValue(navParams));
         }
 
-        static TPage Create<TPage>() where TPage : Page, new()
+        static TPage Create<TPage>() where TPage : Page
         {
             if (typeof(TPage).GetCustomAttribute<CacheViewAttribute>(true) != null && Cache.TryGetValue(typeof(TPage), out var cached) && !cached.IsDisposed)
                 return (TPage)cached;
-            var page = new TPage();
+            var page = Activator.CreateInstance<TPage>();
             if (typeof(TPage).GetCustomAttribute<CacheViewAttribute>(true) != null) Cache[typeof(TPage)] = page;
             return page;
         }
@@ -81,7 +81,7 @@ namespace Zebble
         /// <summary>Initializes a page ahead of showing it.</summary>
         public static Task WarmUp(Page page) => page?.Initialize() ?? Task.CompletedTask;
 
-        public static async Task<TPage> Go<TPage>(object navParams = null, PageTransition pageTransition = PageTransition.Fade) where TPage : Page, new()
+        public static async Task<TPage> Go<TPage>(object navParams = null, PageTransition pageTransition = PageTransition.Fade) where TPage : Page
         {
             var page = Create<TPage>();
             await Go(page, navParams, pageTransition);
@@ -100,7 +100,7 @@ namespace Zebble
             return page;
         }
 
-        public static async Task<TPage> Forward<TPage>(object navParams = null, PageTransition transition = PageTransition.SlideForward) where TPage : Page, new()
+        public static async Task<TPage> Forward<TPage>(object navParams = null, PageTransition transition = PageTransition.SlideForward) where TPage : Page
         {
             var page = Create<TPage>();
             await Forward(page, navParams, transition);
@@ -127,10 +127,10 @@ namespace Zebble
         }
 
         /// <summary>Goes back to the latest page of the given type on the stack, or shows a new one when there is none.</summary>
-        public static Task GoBack<TPage>(PageTransition transition = PageTransition.SlideBack) where TPage : Page, new() => GoBack<TPage>(null, transition);
+        public static Task GoBack<TPage>(PageTransition transition = PageTransition.SlideBack) where TPage : Page => GoBack<TPage>(null, transition);
 
         /// <summary>Goes back to the latest page of the type, giving it the new navigation parameters (when any).</summary>
-        public static async Task GoBack<TPage>(object navParams, PageTransition transition = PageTransition.SlideBack) where TPage : Page, new()
+        public static async Task GoBack<TPage>(object navParams, PageTransition transition = PageTransition.SlideBack) where TPage : Page
         {
             if (!Stack.Any(x => x is TPage)) { await Go<TPage>(navParams, transition); return; }
             if (navParams != null) Stack.OfType<TPage>().First().NavParams = ToParams(navParams);
@@ -161,14 +161,14 @@ namespace Zebble
             return true;
         }
 
-        public static async Task<TPage> ShowPopUp<TPage>(object navParams = null, PageTransition transition = PageTransition.DropDown) where TPage : Page, new()
+        public static async Task<TPage> ShowPopUp<TPage>(object navParams = null, PageTransition transition = PageTransition.DropDown) where TPage : Page
         {
             var page = Create<TPage>();
             await ShowPopUp(page, navParams, transition);
             return page;
         }
 
-        public static Task<TResult> ShowPopUp<TPage, TResult>(object navParams = null, PageTransition transition = PageTransition.DropDown) where TPage : Page, new()
+        public static Task<TResult> ShowPopUp<TPage, TResult>(object navParams = null, PageTransition transition = PageTransition.DropDown) where TPage : Page
             => ShowPopUp<TPage, TResult>(Create<TPage>(), navParams, transition);
 
         /// <summary>Shows the pop-up and completes with the result given to HidePopUp.</summary>

@@ -31,8 +31,10 @@ namespace Zebble
             else setByCode.Add(name);
             field = value;
         }
-        public Gap Padding { get; }
-        public Gap Margin { get; }
+        Gap padding, margin;
+        /// <summary>Assigning a gap (e.g. a Spacing) copies its four sides.</summary>
+        public Gap Padding { get => padding; set { if (padding is null) padding = value; else padding.CopyFrom(value); } }
+        public Gap Margin { get => margin; set { if (margin is null) margin = value; else margin.CopyFrom(value); } }
         public Font Font { get; set; } = new Font();
 
         public Length.LengthRequest Width { get => owner.Width.Request; set => owner.Width.Set(value); }
@@ -108,6 +110,12 @@ namespace Zebble
         public Length Bottom { get => bottom; set { if (bottom is null) bottom = value; else bottom.Set(value); } }
         public Length Left { get => left; set { if (left is null) left = value; else left.Set(value); } }
 
+        internal void CopyFrom(Gap other)
+        {
+            if (other is null) return;
+            Top = other.Top; Right = other.Right; Bottom = other.Bottom; Left = other.Left;
+        }
+
         /// <summary>Sets all four sides to the value.</summary>
         public Gap SetAll(float value) { Top = Right = Bottom = Left = value; return this; }
 
@@ -116,6 +124,9 @@ namespace Zebble
 
         public override string ToString() => $"{Top} {Right} {Bottom} {Left}";
     }
+
+    /// <summary>A free-standing set of four sides (not tied to a view), to assign to a view's margin or padding.</summary>
+    public partial class Spacing : Gap { }
 
     public partial class Shadow
     {
@@ -160,7 +171,14 @@ namespace Zebble
         public static implicit operator BorderRadius(float all) => new BorderRadius(all);
     }
 
-    public partial class Font
+    /// <summary>A font that measures text.</summary>
+    public interface IFont
+    {
+        float GetTextHeight(float width, string text);
+        float GetTextWidth(string text);
+    }
+
+    public partial class Font : IFont
     {
         public Font() { }
         public Font(float size) => Size = size;

@@ -122,6 +122,8 @@ namespace Zebble
         public IList<View> AllChildren => children.ToArray();
         public IEnumerable<View> CurrentChildren => children.Where(x => !x.IsDisposing).ToArray();
 
+        public IEnumerable<View> CurrentDescendants() => CurrentChildren.SelectMany(c => new[] { c }.Concat(c.CurrentDescendants()));
+
         public IEnumerable<View> AllDescendents() => children.ToArray().SelectMany(c => new[] { c }.Concat(c.AllDescendents()));
         public IEnumerable<View> AllDescendants() => AllDescendents();
         public IEnumerable<T> AllDescendents<T>() where T : View => AllDescendents().OfType<T>();

@@ -9,7 +9,26 @@ namespace Zebble
 
     public partial class View
     {
-        public bool AutoFlash { get; set; }
+        public bool? AutoFlash { get; set; }
+
+        internal readonly List<Action> BindingRefreshers = new();
+
+        /// <summary>Sets again every bound property from its source.</summary>
+        public Task RefreshBindings()
+        {
+            foreach (var refresh in BindingRefreshers.ToArray()) refresh();
+            return Task.CompletedTask;
+        }
+
+        /// <summary>Lets the task run on without waiting for it (its failure is logged).</summary>
+        protected void RunInParallel(Task task) => task?.ContinueWith(t => Console.Error.WriteLine(t.Exception), TaskContinuationOptions.OnlyOnFaulted);
+
+        /// <summary>Moves this view (kept alive) under another parent.</summary>
+        public async Task MoveTo(View newParent)
+        {
+            if (parent != null) await parent.RemoveWithoutDispose(this);
+            await newParent.Add(this);
+        }
         public byte[] BackgroundImageData { get; set; }
 
         /// <summary>Brings sizes up to date (a stand-in has no layout pass to wait for).</summary>
@@ -37,8 +56,6 @@ namespace Zebble
 
         public Task IgnoredAsync(bool ignore = true, bool restorePreviousAnimationValues = false) { Ignored = ignore; return Task.CompletedTask; }
 
-        public Task Hide() { Visible = false; return Task.CompletedTask; }
-        public Task Show() { Visible = true; return Task.CompletedTask; }
 
         public Task BringToFront() { ZIndex = (parent?.AllChildren.Max(x => x.ZIndex) ?? 0) + 1; return Task.CompletedTask; }
         public Task SendToBack() { ZIndex = (parent?.AllChildren.Min(x => x.ZIndex) ?? 0) - 1; return Task.CompletedTask; }
@@ -151,8 +168,8 @@ namespace Zebble
             => new() { View = view, Duration = duration, Change = () => change?.Invoke(view) };
 
         /// <summary>An animation to the state that change (or start) sets.</summary>
-        public static Animation Create<TView>(TView view, TimeSpan duration, AnimationEasing easing, Action<TView> change = null, Action<TView> start = null) where TView : View
-            => new() { View = view, Duration = duration, Easing = easing, Change = () => (change ?? start)?.Invoke(view) };
+        public static Animation Create<TView>(TView view, TimeSpan duration, AnimationEasing easing, Action<TView> change = null, Action<TView> start = null, Action<TView> action = null) where TView : View
+            => new() { View = view, Duration = duration, Easing = easing, Change = () => (change ?? start ?? action)?.Invoke(view) };
 
         public static Animation Create<TView>(TView view, Action<TView> change) where TView : View => Create(view, DefaultDuration, change);
 

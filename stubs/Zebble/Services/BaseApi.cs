@@ -17,12 +17,15 @@ namespace Zebble
     {
         static readonly System.Collections.Concurrent.ConcurrentDictionary<string, string> Cache = new();
 
-        /// <summary>The absolute url: relative ones are resolved against the Endpoints.BaseUrl setting.</summary>
+        /// <summary>The base that relative urls are resolved against; where unset, the Endpoints.BaseUrl setting.</summary>
+        public static string BaseUrl { get; set; }
+
+        /// <summary>The absolute url: relative ones are resolved against BaseUrl.</summary>
         public static string ToAbsoluteUrl(string url)
         {
             if (Uri.TryCreate(url, UriKind.Absolute, out var absolute) && absolute.Scheme.StartsWith("http"))
                 return Device.Network.EnsureLocal(absolute).ToString();
-            var baseUrl = Config.Get("Endpoints.BaseUrl", "http://127.0.0.1:5080");
+            var baseUrl = BaseUrl ?? Config.Get("Endpoints.BaseUrl", "http://127.0.0.1:5080");
             return baseUrl.TrimEnd('/') + "/" + url.OrEmpty().TrimStart('/');
         }
 

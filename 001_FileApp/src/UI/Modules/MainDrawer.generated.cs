@@ -56,7 +56,7 @@ namespace UI.Modules
 		void OnSwiped(SwipedEventArgs args)
 		{
 			// Only a left swipe closes the drawer. Other directions are ignored.
-			if (args.Direction != Direction.Left) return;
+			if (args.Direction != Zebble.Direction.Left) return;
 			// Closing always goes through the model. IsExpanded then changes and
 			// OnIsExpandedChanged runs the animation.
 			Model.HideDrawer();

@@ -104,7 +104,7 @@ partial class Definition : UI.Templates.NavbarPageEmpty
         if (content.Usage.HasValue()) RemainingCards.Enqueue(new UI.Modules.LexiAnalysisView(Word, LexiAnalysis.Shorten(content.Usage, Word)));
         if (content.Comparisons.Any()) RemainingCards.Enqueue(new UI.Modules.LexiSynonymsView(Word));
 
-        foreach (var item in await Word.Data().GetExamples(content, withWoWs: true).ExceptNull())
+        foreach (var item in await Word.Data().GetExamples(content).ExceptNull())
             RemainingCards.Enqueue(item);
     }
 

@@ -155,7 +155,7 @@ Wait
 		async Task SyncUI()
 		{
 			// When an ad source reports ready, the inactive look set in markup is removed.
-			AdSource.Ready.Handle(() => WatchAds.PseudoCssState = null);
+			AdSource.Ready += () => WatchAds.PseudoCssState = null;
 		}
 		
 		Task UncoverTapped()

@@ -111,7 +111,7 @@ namespace UI.Pages
             if (await Session.IsOffline()) { Alert.Toast("Network is not available").RunInParallel(); return; }
 
             // Errors are shown as an alert so the user sees why the resend failed.
-            try { await Authentication.Claim(email, loging: !Registering); }
+            try { await Authentication.Claim(email, isLogin: !Registering); }
             catch (Exception ex) { await Alert.Show(ex.Message); }
         }
 
@@ -123,7 +123,7 @@ namespace UI.Pages
                 // "WrongPin".
                 if (Pin.Text.IsEmpty()) { Alert.Toast("Please enter the pin.").RunInParallel(); if (Registering) Analytics.Record(OnboardingScope, "WrongPin"); return; }
                 // A false result ends here with no message and no analytics.
-                if (!await Authentication.Login(txtEmail.Text, Pin.Text, loging: !Registering)) return;
+                if (!await Authentication.Login(txtEmail.Text, Pin.Text, isLogin: !Registering)) return;
                 // Marks the locally stored progress report state as done now that the user is
                 // signed in.
                 await ProgressReportState.Set(ProgressReportState.GetLocal().Item2, true);

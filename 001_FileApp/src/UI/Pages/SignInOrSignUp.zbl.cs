@@ -156,7 +156,7 @@ namespace UI.Pages
             if (await Domain.Session.IsOffline()) { Alert.Toast("Network is not available").RunInParallel(); return; }
 
             Domain.Analytics.Record(OnboardingScope, "Gmail");
-            try { await Domain.LoginService.LoginWithGoogle(); }
+            try { await Domain.LoginService.LoginWithGoogle(isLogin: false); }
             catch (Exception ex) { await ex.Report(); }
         }
     }

@@ -214,7 +214,7 @@ namespace UI.Pages
 
             if (Word.Value != null && PreGenerated.Lacks(Word.Value?.ID))
             {
-                await ContentUtil.GenerateImage(Item, includeEnglish: true).ConfigureAwait(false);
+                await ContentUtil.GenerateImage(Item).ConfigureAwait(false);
                 if (Image.IsDisposing) return;
             }
 
