@@ -8,7 +8,7 @@ using UI.Modules;
 using Zebble;
 using Zebble.Mvvm;
 
-internal class WordBackground : Canvas
+internal partial class WordBackground : Canvas
 {
     public string OverrideImageUrl;
     /// <summary>

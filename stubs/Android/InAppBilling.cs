@@ -30,6 +30,10 @@ namespace Plugin.InAppBilling
 
         public Task<IEnumerable<InAppBillingPurchase>> GetPurchasesAsync(ItemType itemType, IInAppBillingVerifyPurchase verifyPurchase = null) =>
             Task.FromResult(Purchases.Where(x => x.ItemType == itemType).ToArray().AsEnumerable());
+
+        /// <summary>No purchase is ever made here: the store answers that the user did not complete it.</summary>
+        public Task<InAppBillingPurchase> PurchaseAsync(string productId, ItemType itemType, IInAppBillingVerifyPurchase verifyPurchase = null) =>
+            Task.FromResult<InAppBillingPurchase>(null);
     }
 }
 
@@ -43,6 +47,7 @@ namespace Plugin.InAppBilling.Abstractions
         Task DisconnectAsync();
         Task<IEnumerable<InAppBillingProduct>> GetProductInfoAsync(ItemType itemType, params string[] productIds);
         Task<IEnumerable<InAppBillingPurchase>> GetPurchasesAsync(ItemType itemType, IInAppBillingVerifyPurchase verifyPurchase = null);
+        Task<InAppBillingPurchase> PurchaseAsync(string productId, ItemType itemType, IInAppBillingVerifyPurchase verifyPurchase = null);
     }
 
     public interface IInAppBillingVerifyPurchase { }

@@ -59,5 +59,13 @@ namespace Olive
         public static DateTime Max(this DateTime time, DateTime other) => time > other ? time : other;
 
         public static DateTime Min(this DateTime time, DateTime other) => time < other ? time : other;
+
+        /// <summary>Sets the value of the property or field on the object.</summary>
+        public static void SetValue(this System.Reflection.MemberInfo member, object target, object value)
+        {
+            if (member is System.Reflection.PropertyInfo property) property.SetValue(target, value);
+            else if (member is System.Reflection.FieldInfo field) field.SetValue(target, value);
+            else throw new ArgumentException($"{member?.Name} is neither a property nor a field.");
+        }
     }
 }

@@ -59,7 +59,7 @@ namespace Domain
             // rather than dividing by zero. For example, spend 150 with 4 sales gives 37.5,
             // rounded to 2 places. Rows are ordered by cost per sale, highest first.
             var data = result.Select(v => new { v.Country, Spend = v.Spend, Sales = purchasesByCountry.GetOrDefault(v.Country.Iso) })
-              .Select(v => new { v.Country, v.Spend, v.Sales, CostPerSales = (v.Sales == 0 ? 0 : (v.Spend / v.Sales)).Round(2) }).OrderByDescending(v => v.CostPerSales).ToArray();
+              .Select(v => new { v.Country, v.Spend, v.Sales, CostPerSales = Math.Round(v.Sales == 0 ? 0 : (v.Spend / v.Sales), 2) }).OrderByDescending(v => v.CostPerSales).ToArray();
 
             // Rows are CSV text in the same column order as the header line prepended below.
             var text = data.Select(v => v.Country.Iso + "," + v.Country.Text + "," + v.Sales + "," + v.Spend + ", " + v.CostPerSales).ToLinesString();

@@ -18,8 +18,22 @@ namespace Zebble
 
     public partial class ListViewItem<TSource> : ListViewItem
     {
-        /// <summary>The data item the row shows; bindings on it follow the row when it is given another item.</summary>
-        public Olive.Bindable<TSource> Item { get; } = new();
+        TSource item;
+
+        /// <summary>The data item the row shows.</summary>
+        public TSource Item { get => item; set { item = value; ItemAssigned(value); } }
+
+        /// <summary>Lets a row type keep another form of its item in step.</summary>
+        protected virtual void ItemAssigned(TSource value) { }
+    }
+
+    /// <summary>A recycled row holds its item as a bindable, so that its bindings follow when the row is given another item.
+    /// (This part sits beside ListViewItem, whose Item it follows.)</summary>
+    public partial class RecyclerListViewItem<TSource>
+    {
+        public new Olive.Bindable<TSource> Item { get; } = new();
+
+        protected override void ItemAssigned(TSource value) => Item.Set(value);
     }
 
     public partial class ListView : Stack
@@ -69,7 +83,7 @@ namespace Zebble
         protected virtual TRowTemplate CreateItem(TSource item)
         {
             var view = new TRowTemplate();
-            if (view is ListViewItem<TSource> li) li.Item.Set(item);
+            if (view is ListViewItem<TSource> li) li.Item = item;
             else if (view is IListViewItem<TSource> i) i.Item = item;
             else SetItem(view, item);
             return view;
@@ -344,39 +358,92 @@ namespace Zebble
     /// <summary>A list of options the user picks from (one, or several with MultiSelect).</summary>
     public partial class OptionsList : Stack
     {
+        public bool MultiSelect { get; set; }
+
+        /// <summary>The stack that holds the options (laid out in this list's direction).</summary>
+        public readonly Stack List = new() { Id = "List" };
+
+        /// <summary>Raised when the user selects or unselects an option.</summary>
+        public readonly AsyncEvent<Option> SelectedItemChanged = new();
+
+        public override async Task OnInitializing()
+        {
+            await base.OnInitializing();
+            List.Direction = Direction;
+            await Add(List);
+        }
+
+        /// <summary>Selects the tapped option (unselecting the others unless MultiSelect), or unselects it.</summary>
+        internal virtual async Task Toggle(Option option)
+        {
+            if (!MultiSelect) foreach (var other in List.AllChildren.OfType<Option>().Where(x => x != option)) other.Selected = false;
+            option.Selected = !option.Selected || !MultiSelect;
+            await SelectedItemChanged.Raise(option);
+        }
+
         public partial class Option : Stack
         {
+            public Option() => Tapped.Handle(() => FindParent<OptionsList>()?.Toggle(this) ?? Task.CompletedTask);
+
             public object Item { get; set; }
             public readonly TextView Label = new() { Id = "Label" };
-            public bool Selected { get; set; }
+            public string Text { get => Label.Text; set => Label.Text = value; }
+
+            bool selected;
+            public bool Selected { get => selected; set { selected = value; SetPseudoCssState("selected", value); } }
+            public bool IsSelected => Selected;
+            public void SelectOption() => Selected = true;
+
+            public override async Task OnInitializing()
+            {
+                await base.OnInitializing();
+                if (Label.Parent is null) await Add(Label);
+            }
+        }
+    }
+
+    /// <summary>Options made from data items.</summary>
+    public partial class OptionsDataSource
+    {
+        public partial class DataItem : OptionsList.Option
+        {
+            public DataItem(object item) { Item = item; Text = item?.ToString(); }
         }
     }
 
     public partial class OptionsList<TSource> : OptionsList
     {
-        public bool MultiSelect { get; set; }
-        public IEnumerable<TSource> Source { get; set; } = new List<TSource>();
+        IEnumerable<TSource> source = new List<TSource>();
+
+        /// <summary>The items offered; setting it (also after the list is shown) makes one option per item.</summary>
+        public IEnumerable<TSource> Source
+        {
+            get => source;
+            set { source = value ?? new List<TSource>(); if (IsInitialized) Thread.UI.Run(ShowOptions); }
+        }
+
         public List<TSource> SelectedItems { get; } = new();
         public readonly AsyncEvent<Option> SelectionChanged = new();
 
         public override async Task OnInitializing()
         {
             await base.OnInitializing();
-            foreach (var item in Source.ToArray())
-            {
-                var option = new Option { Item = item };
-                option.Label.Text = item?.ToString();
-                await option.Add(option.Label);
-                option.Tapped.Handle(() => Toggle(option));
-                await Add(option);
-            }
+            await ShowOptions();
         }
 
-        async Task Toggle(Option option)
+        async Task ShowOptions()
         {
-            if (!MultiSelect) { SelectedItems.Clear(); foreach (var o in AllChildren.OfType<Option>()) o.Selected = false; }
-            option.Selected = !option.Selected || !MultiSelect;
-            if (option.Selected) SelectedItems.Add((TSource)option.Item); else SelectedItems.Remove((TSource)option.Item);
+            await List.ClearChildren();
+            SelectedItems.Clear();
+            foreach (var item in source.ToArray())
+                await List.Add(new Option { Item = item, Text = item?.ToString() });
+        }
+
+        internal override async Task Toggle(Option option)
+        {
+            await base.Toggle(option);
+            SelectedItems.Clear();
+            SelectedItems.AddRange(List.AllChildren.OfType<Option>().Where(x => x.Selected).Select(x => (TSource)x.Item));
             await SelectionChanged.Raise(option);
         }
     }

@@ -12,6 +12,18 @@ namespace Zebble.Mvvm
     {
         static readonly Dictionary<Type, ViewModel> Instances = new();
 
+        /// <summary>Gives every bindable field that the view model declares without a value (Bindable, TwoWayBindable,
+        /// BindableCollection, CollectionViewModel) a new empty one, so that the view model can be used at once.</summary>
+        protected ViewModel()
+        {
+            for (var type = GetType(); type != null && type != typeof(ViewModel); type = type.BaseType)
+                foreach (var field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public |
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                    if (typeof(IBindable).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract && field.GetValue(this) is null
+                        && field.FieldType.GetConstructor(Type.EmptyTypes) != null)
+                        field.SetValue(this, Activator.CreateInstance(field.FieldType));
+        }
+
         /// <summary>The full screens under the current one, the latest on top.</summary>
         public static System.Collections.Generic.Stack<ViewModel> Stack { get; } = new();
 

@@ -9,7 +9,7 @@ namespace UI.Modules
     /// certain, or a pair of choice buttons when it is uncertain. Only one of the two rows is
     /// visible at a time.
     /// </summary>
-    class WordKnowledgeStatus : Spacer
+    partial class WordKnowledgeStatus : Spacer
     {
         /// <summary>
         /// Null when the current page does not implement the host interface, so each host call is
@@ -28,7 +28,7 @@ namespace UI.Modules
         protected Bindable<string> ActionText => Known.Get(x => x ? "Continue" : "Learn Now");
         Bindable<Color> ExistingKnowledgeTextColor => Known.Get<Bindable<Color>>(x => x ? Domain.SolveRioColors.Turquoise : Domain.SolveRioColors.Violet);
 
-        public virtual Bindable<bool> Compact => new Bindable<bool>(false);
+        public virtual Bindable<bool> Compact => new Bindable<bool>(CompactMode);
 
         public Bindable<bool> Hide => Compact.Get(x => !x);
 
@@ -43,7 +43,7 @@ namespace UI.Modules
         public PrimaryButton ShouldLearn = new PrimaryButton();
         public TertiaryButton AlreadyKnew = new TertiaryButton();
 
-        protected readonly Bindable<Domain.Word> Item = new Bindable<Domain.Word>();
+        public readonly Bindable<Domain.Word> Item = new Bindable<Domain.Word>();
 
         /// <summary>
         /// Every assignment to Word re-runs Reset, so the visible row always matches the new word's
@@ -173,6 +173,7 @@ namespace UI.Modules
             AnimateStatus(ActionsRow, CertainRow);
             // Subclasses can turn off the host reaction by overriding LearnReactionNeeded.
             if (LearnReactionNeeded) await (Host?.ShouldLearnTapped(Item)).OrCompleted();
+            await Answered.Raise();
         }
 
         /// <summary>
@@ -186,6 +187,7 @@ namespace UI.Modules
             if (Knowledge.AddToKnew(Item)) Domain.Recently.Progress.Add(Item);
             AnimateStatus(ActionsRow, CertainRow);
             await (Host?.AlreadyKnewTapped(Item)).OrCompleted();
+            await Answered.Raise();
         }
     }
 }

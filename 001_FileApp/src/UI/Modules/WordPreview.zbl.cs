@@ -61,7 +61,7 @@ namespace UI.Modules
 
             // On a nav bar page the info block is kept tall enough to fill the scroller minus 450
             // of reserved space.
-            if (Page is NavBarPage page)
+            if (Page is Zebble.NavBarPage page)
                 WordInfo.Height.MinLimit = page.BodyScroller.ActualHeight - 450;
 
             // Top margin is the leftover height, capped at 0 so it is never positive. Example: 800

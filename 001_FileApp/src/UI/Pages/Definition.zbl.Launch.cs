@@ -26,6 +26,12 @@ partial class Definition
         => Launch(word, DefinitionVisitPurpose.DefinitionPageFamiliarityPreview);
     public static Task Learn(Word word)
             => Launch(word, DefinitionVisitPurpose.ShowWordFromHome);
+    public static WordViewMode Mode;
+    public static Task Launch(Word word, WordViewMode mode)
+    {
+        Mode = mode;
+        return Launch(word, UserSession.Current.Knowledge.Lacks(word) ? DefinitionVisitPurpose.Learn : DefinitionVisitPurpose.Learnt);
+    }
     public static Task Launch(Word word, DefinitionVisitPurpose purpose)
     {
         // Nav does not expose its open pop-ups publicly, so they are read through reflection;

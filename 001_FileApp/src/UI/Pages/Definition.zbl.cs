@@ -13,7 +13,7 @@ internal partial class Definition
     public TextView SubTitleView = new TextView();
     public PrimaryButton ContinueButton = new PrimaryButton();
     public Lottie ContinueAnimation = new Lottie();
-    public OffensiveWarning Insult = new OffensiveWarning();
+    public UI.Modules.OffensiveWarning Insult = new UI.Modules.OffensiveWarning();
     public UI.Modules.WordSensesCarousel Senses = new UI.Modules.WordSensesCarousel();
     public Stack TheList = new Stack();
     
