@@ -46,23 +46,13 @@ class AssetOptions : ImageView
         Type = type;
     }
 
-    async Task OpenContextMenu()
+    void OpenContextMenu()
     {
-        var icon = Session.IsDark ? "white" : "black";
+        // A left-aligned icon opens the menu to its right, so the menu stays on screen.
+        var at = this.GetBottomRight();
+        if (AlignLeft) at = new Point(at.X + 150, at.Y);
 
-        var items = new System.Collections.Generic.List<ContextMenuItem> { new()
-        {
-            Text = $"Report {Type}",
-            ImageUrl = $"Images/Icons/{icon}/flag_contextmenu.png",
-            Tapped = ShowReport
-        }};
-
-        await new ContextMenu
-        {
-            Owner = this,
-            Offset = AlignLeft ? new Point(-150, 5) : new Point(5, 5),
-            Items = items.ToArray()
-        }.Open();
+        ViewModel.The<VM.Components.ContextMenu>().Open(at, new VM.Components.ContextMenu.ItemDto($"Report {Type}", "flag_contextmenu", ShowReport));
     }
 
     async Task ShowReport()

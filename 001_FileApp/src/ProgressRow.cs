@@ -49,6 +49,22 @@ class ProgressRow : Row
         }
     }
 
+    /// <summary>
+    /// Fills the bars from the subject's words: known, to learn and not yet uncovered.
+    /// </summary>
+    public Subject Subject
+    {
+        set
+        {
+            var words = value?.WordsSense;
+            if (words?.Words is null) return;
+            Total = words.Words.Length;
+            Known = words.Known().Count();
+            Learning = words.Unknown().Count();
+            Unknown = words.Uncertain().Count();
+        }
+    }
+
     readonly Bar KnownBar = new Bar().BackgroundColor(SolveRioColors.Turquoise),
              LearningBar = new Bar().BackgroundColor(SolveRioColors.Violet2),
               UnknownBar = new Bar().BackgroundColor(SolveRioColors.Violet);

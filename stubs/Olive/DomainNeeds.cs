@@ -48,6 +48,8 @@ namespace Olive
         public static string ToSimplifiedSHA1Hash(this string text)
             => Convert.ToHexString(System.Security.Cryptography.SHA1.HashData(System.Text.Encoding.UTF8.GetBytes(text ?? ""))).Substring(0, 10).ToLowerInvariant();
 
+        public static float Abs(this float value) => Math.Abs(value);
+
         public static bool IsFalse(this bool value) => !value;
 
         public static int DaysInMonth(this DateTime date) => DateTime.DaysInMonth(date.Year, date.Month);

@@ -62,6 +62,19 @@ namespace Zebble
 
             public void RunAction(Action action) => Run(action).GetAwaiter().GetResult();
 
+            /// <summary>On the UI thread, runs its queued work until the task completes, so that work which waits there
+            /// for the user (e.g. a dialog's answer) lets the user's taps be handled meanwhile. Elsewhere it only waits.</summary>
+            public void RunQueuedWorkUntil(Task task)
+            {
+                if (!IsRunning()) { task.Wait(); return; }
+                while (!task.IsCompleted)
+                {
+                    if (!queue.TryTake(out var work, 20)) continue;
+                    try { work.Callback(work.State); }
+                    catch (Exception ex) { Console.Error.WriteLine("UI thread error: " + ex); }
+                }
+            }
+
             sealed class Context : SynchronizationContext
             {
                 readonly UIDispatcher dispatcher;

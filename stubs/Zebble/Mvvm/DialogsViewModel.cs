@@ -3,9 +3,7 @@
 // give the user's answer at once, so they wait for it; on the UI thread they keep running its queued work
 // meanwhile, so that the user's tap on the dialog can be handled.
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.Threading;
 using System.Threading.Tasks;
 using Olive;
 
@@ -35,23 +33,8 @@ namespace Zebble.Mvvm
         static T Wait<T>(Func<Task<T>> ask)
         {
             var task = Thread.UI.Run(ask);
-            if (Thread.UI.IsRunning()) RunUIWorkUntil(task);
+            if (Thread.UI.IsRunning()) Thread.UI.RunQueuedWorkUntil(task);
             return task.GetAwaiter().GetResult();
-        }
-
-        /// <summary>Runs the UI thread's queued work (it is this thread) until the task completes.</summary>
-        static void RunUIWorkUntil(Task task)
-        {
-            var queue = typeof(Thread.UIDispatcher).GetField("queue", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                ?.GetValue(Thread.UI) as BlockingCollection<(SendOrPostCallback Callback, object State)>;
-            if (queue is null) return;
-
-            while (!task.IsCompleted)
-            {
-                if (!queue.TryTake(out var work, 20)) continue;
-                try { work.Callback(work.State); }
-                catch (Exception ex) { Log.For(typeof(DialogsViewModel)).Error(ex); }
-            }
         }
     }
 

@@ -25,6 +25,8 @@ partial class DiscoverKnowledgeMapSlide : RecyclerCarouselSlide<KnowledgeRange>
     /// <summary>
     /// -1 stands for no current word, so the graph gets no word position to mark.
     /// </summary>
+    Domain.DiscoveryScope Scope => UI.Pages.Discover.Scope;
+
     int CurrentWordRank => Scope.CurrentWord?.Rank ?? -1;
 
     public override async Task OnInitializing()

@@ -155,7 +155,7 @@ namespace UI.Modules
         {
             // The "px" suffix is added only on Android, where the font size needs an explicit
             // unit.
-            Result.SpannableText = "<font size=\"30" + GeneralExtensions.IfAndroid("px") + "\">✓</font>\nReview " + GetLearning().GetNextDelayText();
+            Result.SpannableText = "<font size=\"30" + System.GeneralExtensions.IfAndroid("px") + "\">✓</font>\nReview " + GetLearning().GetNextDelayText();
             return Result.IgnoredAsync(false);
         }
 
@@ -260,7 +260,7 @@ namespace UI.Modules
             }
             else
             {
-                var result = await Nav.ShowPopUp<ChallengeMePopup, int>(new ChallengeMePopup(Word));
+                var result = await Nav.ShowPopUp<ChallengeMePopup, int>(new ChallengeMePopup(Word, null));
                 // The popup returns -1 when dismissed with no answer and 1 when the word was
                 // known. Any other value runs LookUpTapped 100ms after the popup has returned.
                 if (result == -1) return;

@@ -27,7 +27,7 @@ namespace UI.Pages
             this.NameLabel.CssClass ="label";
             this.FirstName.Id ="FirstName";
             this.FirstName.Translate = true;
-            this.FirstName.SolveRioPlaceholder ="First name";
+            this.FirstName.Placeholder ="First name";
             this.FirstName.Text = UserSession.Current.FirstName;
             this.FirstName.KeyboardActionType = KeyboardActionType.Next;
             await __row1.AddRange(
@@ -39,7 +39,7 @@ namespace UI.Pages
             this.FamilyLabel.CssClass ="label";
             this.LastName.Id ="LastName";
             this.LastName.Translate = true;
-            this.LastName.SolveRioPlaceholder ="Last name";
+            this.LastName.Placeholder ="Last name";
             this.LastName.Text = UserSession.Current.LastName;
             this.LastName.KeyboardActionType = KeyboardActionType.Done;
             await __row2.AddRange(

@@ -97,7 +97,7 @@ namespace UI.Pages
             // alert is dismissed.
             await CloseTouched();
             await Alert.Show("Matching result", messages.ToString(" "), true);
-            await Challenge.Launch();
+            await VM.Pages.Challenge.Launch();
         }
     }
 }

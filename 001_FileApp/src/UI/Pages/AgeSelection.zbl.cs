@@ -43,13 +43,13 @@ namespace UI.Pages
             /// <summary>
             /// Write-only: true paints turquoise with white text, false white with grape text.
             /// </summary>
-            public bool Selected { set => BackgroundColor(value ? SolveRioColors.Turquoise : SolveRioColors.White).TextColor(value ? SolveRioColors.White : SolveRioColors.Grape); }
+            public bool Selected { set => this.BackgroundColor(value ? SolveRioColors.Turquoise : SolveRioColors.White).TextColor(value ? SolveRioColors.White : SolveRioColors.Grape); }
 
             public Choice()
             {
                 // Options are right-aligned and translated at construction, so every instance
                 // shares the same look.
-                Padding(22.5f).BorderRadius(7.5f).Font(20).TextAlignment(Alignment.Right).Translate();
+                this.Padding(22.5f).BorderRadius(7.5f).Font(20).TextAlignment(Alignment.Right).Translate();
             }
         }
 

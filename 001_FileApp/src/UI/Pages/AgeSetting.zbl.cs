@@ -29,7 +29,7 @@ namespace UI.Pages
             this.BirthText.CssClass ="label";
             this.BirthYear.Id ="BirthYear";
             this.BirthYear.Translate = true;
-            this.BirthYear.SolveRioPlaceholder ="Year of Birth… (e.g. 1990)";
+            this.BirthYear.Placeholder ="Year of Birth… (e.g. 1990)";
             this.BirthYear.Text = UserSession.Current.BirthYear;
             this.BirthYear.KeyboardActionType = KeyboardActionType.Next;
             this.BirthYear.TextMode = TextMode.Integer;

@@ -126,7 +126,7 @@ namespace UI.Pages
 
 			IsHelpShown = true;
 
-			SentenceContainer.EnqueueGuide(new Item
+			SentenceContainer.EnqueueGuide(new VM.Components.Guide.Item
 			{
 				Key = "Assessment-Test",
 				Text = "Know a word? Tap it once. Should learn it? Tap twice.",

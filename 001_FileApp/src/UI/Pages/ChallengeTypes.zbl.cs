@@ -55,7 +55,7 @@ namespace UI.Pages
 			/// This property can only be set. The label shows the description FastEnum gives for
 			/// the enum value, so the wording lives on the ChallengeType members.
 			/// </summary>
-			public Domain.ChallengeType Target { set => this.Text((object)System.FastEnum<Domain.ChallengeType>.Description(value)); } // Ln: 27
+			public Domain.ChallengeType Target { set => this.Text(System.FastEnum<Domain.ChallengeType>.Description(value)); } // Ln: 27
 		}
 		public new VM.Pages.ChallengeTypes Model = Zebble.Mvvm.ViewModel.The<VM.Pages.ChallengeTypes>();
 	}

@@ -68,7 +68,7 @@ namespace UI.Pages
             await BodyScroller.SetEnableScrolling(false);
 
             ImageFile = Nav.Param<FileInfo>("file");
-            OriginalImageSize = Services.ImageService.GetPixelSize(ImageFile);
+            OriginalImageSize = Zebble.Services.ImageService.GetPixelSize(ImageFile);
             // Photo height follows its width through the image's aspect ratio, so a 2000x1000
             // image shown 400 wide is 200 high.
             Photo.Stretch(Stretch.Fit).Height.BindTo(Photo.Width, x => 1 / OriginalImageSize.AspectRatio() * x);

@@ -121,7 +121,7 @@ partial class Definition : UI.Templates.NavbarPageEmpty
 
         if (Purpose is DefinitionVisitPurpose.DefinitionPageFamiliarityPreview)
         {
-            footer = new UI.Modules.WordKnowledgeStatus(Word) { CompactMode = false }.Padding(15, bottom: 10);
+            footer = new UI.Modules.WordKnowledgeStatus { Word = Word, CompactMode = false }.Padding(15, bottom: 10);
         }
         else
         {
@@ -272,14 +272,14 @@ partial class Definition : UI.Templates.NavbarPageEmpty
             await Exited();
         }
 
-        if (Nav.CurrentPage is Challenge challenge) await (challenge.ActiveCard?.Dismiss() ?? Task.CompletedTask);
+        if (Nav.CurrentPage is Challenge challenge) await (challenge.Deck.ActiveCard?.Dismiss() ?? Task.CompletedTask);
     }
 
     static async Task Exited()
     {
         await AdSelector.Unrewarded.Restore().Tick();
         IncreaseDefinitionPageVisitCount();
-        await FirstWordPopUp.Launch();
+        await VM.Pages.FirstWordPopUp.Launch();
         await EncourageFeedback();
     }
 
@@ -302,11 +302,11 @@ partial class Definition : UI.Templates.NavbarPageEmpty
         {
             // Quotes titled "Words of Wisdom" use their own view; all other quotes use the generic
             // quote view.
-            if (quote.Title == "Words of Wisdom") return new UI.Modules.WordsOfWisdom(Word, quote);
-            else return new UI.Modules.QuoteView(viewModel);
+            if (quote.Title == "Words of Wisdom") return new UI.Modules.WordsOfWisdom().Set(x => x.Model.Set(viewModel));
+            else return new UI.Modules.QuoteView().Set(x => x.Model.Set(viewModel));
         }
-        if (card is News news) return new UI.Modules.NewsView().SetNewModel(viewModel);
-        if (card is Youtube video) return new UI.Modules.YoutubeView(viewModel);
+        if (card is News news) return new UI.Modules.NewsView().Set(x => x.Model.Set(viewModel));
+        if (card is Youtube video) return new UI.Modules.YoutubeView().Set(x => x.Model.Set(viewModel));
 
         throw new NotSupportedException("Unsupported card: " + card?.GetType().Name);
     }

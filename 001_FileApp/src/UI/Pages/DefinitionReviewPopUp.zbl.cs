@@ -7,6 +7,22 @@ namespace UI.Pages;
 
 partial class DefinitionReviewPopUp : BaseFittedPopUp, ITemplate<VM.Pages.DefinitionReviewPopUp>
 {
+	public VM.Pages.DefinitionReviewPopUp Model = Zebble.Mvvm.ViewModel.The<VM.Pages.DefinitionReviewPopUp>();
+	public SpeakerIcon SpeakerIcon = new SpeakerIcon();
+
+	protected override async Task InitializeFromMarkup()
+	{
+		await base.InitializeFromMarkup();
+		var title = new Row().Set(x => x.Tapped.Handle(TapWord));
+		await title.AddRange(new Bold().Bind("Text", () => Model.Title), SpeakerIcon.Id("SpeakerIcon"));
+		await Content.AddRange(title,
+			new Light().Bind("Text", () => Model.Type),
+			new Light().Bind("Text", () => Model.PhoneticAndRank),
+			new Regular().Bind("Text", () => Model.PrimaryMeaning),
+			new Regular().Bind("Text", () => Model.PrimaryTranslation),
+			new PrimaryButton { Text = "Show" }.Bind(x => x.Ignored, () => Model.IgnoreButtons).On(x => x.Tapped, () => Model.TapShow()));
+	}
+
 	/// <summary>
 	/// Closing defers to the view model.
 	/// </summary>

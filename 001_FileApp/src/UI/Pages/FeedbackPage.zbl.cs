@@ -36,7 +36,7 @@ namespace UI.Pages
             TitleText.Bind("Text", () => Intro);
             Message.Id = "Message";
             Message.Lines = 7;
-            Message.SolveRioPlaceholder = "Message…";
+            Message.Placeholder = "Message…";
             Message.Translate = true;
             txtEmail.Id = "txtEmail";
             txtEmail.Lines = 1;

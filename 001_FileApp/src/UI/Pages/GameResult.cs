@@ -149,7 +149,7 @@ namespace UI.Pages
                            easing: AnimationEasing.BounceOut,
                            setValue: x => x.Y(100));
 
-        public virtual Task ShareTapped() => GeneralExtensions.Share($"Can you beat me at SolveRio's {Session.Game.Title} game? 😊",
+        public virtual Task ShareTapped() => UIExtensions.Share($"Can you beat me at SolveRio's {Session.Game.Title} game? 😊",
               $"Play SolveRio {Session.Game.Title}?!",
               "https://www.wordgame.example");
 

@@ -167,7 +167,7 @@ namespace UI.Pages
                 BodyScroller.ScrollTo(0, null, true).RunInParallel();
 
             // Unanswered questions are skipped without being recorded in the session.
-            if (CurrentQuestion.Status != QuestionStatus.NOTANSWERED)
+            if (CurrentQuestion.Status != UserAnswerStatus.None)
                 Domain.GameSession.Current.MarkAnswered(CurrentQuestion);
 
             await PlaceNextQuestion();

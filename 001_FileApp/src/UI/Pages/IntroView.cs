@@ -89,4 +89,12 @@ namespace UI.Pages
             return base.OnPreRender();
         }
     }
+
+    static class IntroViewExtensions
+    {
+        /// <summary>
+        /// Centres a button in the intro's Buttons row.
+        /// </summary>
+        public static TView InCenter<TView>(this TView view) where TView : View => view.CenterAlign();
+    }
 }

@@ -71,7 +71,7 @@ namespace UI.Pages
                     // The base state is set first so the checkbox stays consistent before the
                     // styling changes.
                     base.Checked = value;
-                    BackgroundColor(value ? SolveRioColors.BrandGreen1 : SolveRioColors.Frame7);
+                    this.BackgroundColor(value ? SolveRioColors.BrandGreen1 : SolveRioColors.Frame7);
 
                     // A checked choice shows bold text and an unchecked one light text, next to
                     // the green or grey background.
@@ -82,7 +82,7 @@ namespace UI.Pages
 
             public Choice()
             {
-                Padding(30f).BorderRadius(5);
+                this.Padding(30f).BorderRadius(5);
             }
         }
     }

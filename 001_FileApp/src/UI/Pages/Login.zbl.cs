@@ -37,7 +37,7 @@ namespace UI.Pages
             var pinHolder = new Center();
             Pin.Id = nameof(Pin);
             Pin.TextMode = Zebble.TextMode.Digit;
-            Pin.SolveRioPlaceholder = "Security PIN";
+            Pin.Placeholder = "Security PIN";
             Pin.KeyboardActionType = Zebble.KeyboardActionType.Go;
             Pin.Translate = true;
             // Pressing Go on the keyboard submits just like tapping the button.

@@ -1,7 +1,6 @@
 using Domain;
 using Zebble;
 using Olive;
-using Domain.Models;
 using SolveRio;
 
 namespace UI.Pages

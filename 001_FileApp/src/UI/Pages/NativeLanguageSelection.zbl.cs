@@ -20,6 +20,6 @@ namespace UI.Pages
             await Definition.Launch(DiscoveryBatch.Current.GetFirstWordToLearn(), WordViewMode.Initial);
         }
 
-        Task SelectLanguage() => UI.Pages.SelectLanguage.Launch(GoNext);
+        Task SelectLanguage() => UI.Pages.SelectLanguage.Launch(_ => GoNext());
     }
 }

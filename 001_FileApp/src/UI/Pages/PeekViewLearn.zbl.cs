@@ -103,7 +103,7 @@ namespace UI.Pages
         /// The checkmark is appended only when the condition holds for the current word; on Android
         /// the font size needs the "px" unit, elsewhere it is a bare number.
         /// </summary>
-        string Check(Func<Word, bool> condition) => (" <font size=\"20" + "px".IfAndroid() + "\">✓</font>").OnlyWhen(condition(Word.Value));
+        string Check(Func<Word, bool> condition) => (" <font size=\"20" + System.GeneralExtensions.IfAndroid("px") + "\">✓</font>").OnlyWhen(condition(Word.Value));
 
         async Task ShouldLearnTapped()
         {

@@ -117,7 +117,7 @@ namespace UI.Pages
             // Registration takes priority; otherwise a SubscriptionComparison at the start of the
             // navigation stack sends the user to Challenge instead of Membership.
             if (IsRegistering) await Membership.Launch("register");
-            else if (Nav.Stack.FirstOrDefault() is SubscriptionComparison) await Challenge.Launch();
+            else if (Nav.Stack.FirstOrDefault() is SubscriptionComparison) await VM.Pages.Challenge.Launch();
             else await Membership.Launch(MainFeature);
         }
 

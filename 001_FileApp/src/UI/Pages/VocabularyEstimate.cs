@@ -38,38 +38,38 @@ namespace UI.Pages
 			// used when positioning it lands on the tip.
 			LevelPointer.Set(x => x.Style.Padding(0.0f));
 			var __bold1 = new Bold{Translate = true}.Bind(x => x.Text, () => Model.EstimatedCEFRLevel).Bind(x => x.BackgroundColor, () => Domain.SolveRioColors.Turquoise).Bind(x => x.TextColor, () => Domain.SolveRioColors.White).Set(x => x.Style.Width = default(Length.AutoStrategy)).Set(x => x.Style.Padding(vertical: 5.0f, horizontal: 10.0f));
-			var __guide_TheTriangle1 = new Guide.TheTriangle{Of = "point-down-turquoise", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
+			var __guide_TheTriangle1 = new global::Guide.TheTriangle{Of = "point-down-turquoise", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
 			LevelProgress.Id = "LevelProgress";
 			// The fill length follows EstimateLevelProgress, and the pointer is placed from the
 			// fill's right edge, so both move together.
 			LevelProgress.Bind(x => x.Ratio, () => Model.EstimateLevelProgress);
 			AssessmentResultLevelsDividerContainer.Id = "AssessmentResultLevelsDividerContainer";
 			var __fittedSpacer1 = new FittedSpacer().Set(x => x.Style.Padding(0.0f));
-			var __guide_TheTriangle2 = new Guide.TheTriangle{Of = "assessment-result-level-pointer", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
+			var __guide_TheTriangle2 = new global::Guide.TheTriangle{Of = "assessment-result-level-pointer", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
 			var __textView1 = new Zebble.TextView{Text = "A0"}.Bind(x => x.TextColor, () => Domain.SolveRioColors.Violet7).Set(x => x.Style.Width = default(Length.AutoStrategy)).Set(x => x.Style.Font.Size = 8f);
 			var __hGap1 = new HGap();
 			var __fittedSpacer2 = new FittedSpacer().Set(x => x.Style.Padding(0.0f));
-			var __guide_TheTriangle3 = new Guide.TheTriangle{Of = "assessment-result-level-pointer", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
+			var __guide_TheTriangle3 = new global::Guide.TheTriangle{Of = "assessment-result-level-pointer", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
 			var __textView2 = new Zebble.TextView{Text = "A1"}.Bind(x => x.TextColor, () => Domain.SolveRioColors.Violet7).Set(x => x.Style.Width = default(Length.AutoStrategy)).Set(x => x.Style.Font.Size = 8f);
 			var __hGap2 = new HGap();
 			var __fittedSpacer3 = new FittedSpacer().Set(x => x.Style.Padding(0.0f));
-			var __guide_TheTriangle4 = new Guide.TheTriangle{Of = "assessment-result-level-pointer", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
+			var __guide_TheTriangle4 = new global::Guide.TheTriangle{Of = "assessment-result-level-pointer", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
 			var __textView3 = new Zebble.TextView{Text = "A2"}.Bind(x => x.TextColor, () => Domain.SolveRioColors.Violet7).Set(x => x.Style.Width = default(Length.AutoStrategy)).Set(x => x.Style.Font.Size = 8f);
 			var __hGap3 = new HGap();
 			var __fittedSpacer4 = new FittedSpacer().Set(x => x.Style.Padding(0.0f));
-			var __guide_TheTriangle5 = new Guide.TheTriangle{Of = "assessment-result-level-pointer", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
+			var __guide_TheTriangle5 = new global::Guide.TheTriangle{Of = "assessment-result-level-pointer", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
 			var __textView4 = new Zebble.TextView{Text = "B1"}.Bind(x => x.TextColor, () => Domain.SolveRioColors.Violet7).Set(x => x.Style.Width = default(Length.AutoStrategy)).Set(x => x.Style.Font.Size = 8f);
 			var __hGap4 = new HGap();
 			var __fittedSpacer5 = new FittedSpacer().Set(x => x.Style.Padding(0.0f));
-			var __guide_TheTriangle6 = new Guide.TheTriangle{Of = "assessment-result-level-pointer", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
+			var __guide_TheTriangle6 = new global::Guide.TheTriangle{Of = "assessment-result-level-pointer", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
 			var __textView5 = new Zebble.TextView{Text = "B2"}.Bind(x => x.TextColor, () => Domain.SolveRioColors.Violet7).Set(x => x.Style.Width = default(Length.AutoStrategy)).Set(x => x.Style.Font.Size = 8f);
 			var __hGap5 = new HGap();
 			var __fittedSpacer6 = new FittedSpacer().Set(x => x.Style.Padding(0.0f));
-			var __guide_TheTriangle7 = new Guide.TheTriangle{Of = "assessment-result-level-pointer", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
+			var __guide_TheTriangle7 = new global::Guide.TheTriangle{Of = "assessment-result-level-pointer", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
 			var __textView6 = new Zebble.TextView{Text = "C1"}.Bind(x => x.TextColor, () => Domain.SolveRioColors.Violet7).Set(x => x.Style.Width = default(Length.AutoStrategy)).Set(x => x.Style.Font.Size = 8f);
 			var __hGap6 = new HGap();
 			var __fittedSpacer7 = new FittedSpacer().Set(x => x.Style.Padding(0.0f));
-			var __guide_TheTriangle8 = new Guide.TheTriangle{Of = "assessment-result-level-pointer", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
+			var __guide_TheTriangle8 = new global::Guide.TheTriangle{Of = "assessment-result-level-pointer", Alignment = Alignment.TopCenter}.Set(x => x.Style.Height = 10).Set(x => x.Style.Width = 10);
 			var __textView7 = new Zebble.TextView{Text = "C2"}.Bind(x => x.TextColor, () => Domain.SolveRioColors.Violet7).Set(x => x.Style.Width = default(Length.AutoStrategy)).Set(x => x.Style.Font.Size = 8f);
 			var __vGap3 = new VGap{Xl = true};
 			var __contentFrame2 = new ContentFrame().Set(x => x.Style.Height(65)).Set(x => x.Style.Padding(0.0f)).Set(x => x.Style.BorderRadius = 0.0f).Set(x => x.Style.Border = 2).Set(x => x.Style.Border.Color = Domain.SolveRioColors.Violet8);

@@ -123,12 +123,12 @@ namespace UI.Pages
 
         Task UnknownTapped()
         {
-            return WordsList.Launch(List, "To learn");
+            return VM.Pages.WordsList.Launch(new WordList(List.Name, List.Unknown().ToArray()));
         }
 
         Task KnownTapped()
         {
-            return WordsList.Launch(List, "Knew");
+            return VM.Pages.WordsList.Launch(new WordList(List.Name, List.Known().ToArray()));
         }
 
         Task UncertainTapped() => Nav.Go<Discover>();

@@ -115,11 +115,11 @@ namespace UI.Pages
             var __center1 = new Center().Set(x => x.Style.Margin.Top(15f)).Set(x => x.Style.Margin.Bottom(15f));
             // The animation is loaded from a JSON file bundled with the app. A fixed size keeps
             // the popup from changing size while the animation loads.
-            var __lottie1 = new UI.Pages.Lottie{File="milestone/congratulation.json"}.Set(x => x.Style.Height = 230).Set(x => x.Style.Width = 226);
+            var __lottie1 = new Lottie{File="milestone/congratulation.json"}.Set(x => x.Style.Height = 230).Set(x => x.Style.Width = 226);
             var __row1 = new Row().Bind(x => x.BackgroundColor, () => Domain.SolveRioColors.Frame6).Set(x => x.Style.BorderRadius = 5);
-            var __vSpacer1 = new UI.Pages.VSpacer().Set(x => x.Style.Margin.Top(15f)).Set(x => x.Style.Margin.Bottom(15f)).Set(x => x.Style.Width = 100.Percent());
+            var __vSpacer1 = new VSpacer().Set(x => x.Style.Margin.Top(15f)).Set(x => x.Style.Margin.Bottom(15f)).Set(x => x.Style.Width = 100.Percent());
             var __center2 = new Center();
-            var __primaryButton1 = new UI.Pages.PrimaryButton{Text="Go to Milestones"}.On(x => x.Tapped, ()
+            var __primaryButton1 = new PrimaryButton{Text="Go to Milestones"}.On(x => x.Tapped, ()
                         => Model.TapGoToMilestones());
             await __center2.Add(new Icon{Xl=true,Circle=true}.Bind(x => x.Of, () => Model.ImageSource), false);
             // The spacer spans the full width of the framed row, so the centred icon, text and
@@ -127,7 +127,7 @@ namespace UI.Pages
             await __vSpacer1.AddRange(new Zebble.View[]{__center2, new Regular(){TextAlignment=Zebble.Alignment.Center}.Bind(x => x.Text, () => Model.Description).Set(x => x.Style.Margin.Top(7.5f)).Set(x => x.Style.Margin.Bottom(7.5f)),__primaryButton1});
             await __center1.Add(__lottie1, false);
             await __row1.Add(__vSpacer1, false);
-            await Content.AddRange(new Zebble.View[]{new UI.Pages.BigTitle(){Text="Congratulations!"}, __center1, __row1});
+            await Content.AddRange(new Zebble.View[]{new BigTitle(){Text="Congratulations!"}, __center1, __row1});
         }
     }
 }

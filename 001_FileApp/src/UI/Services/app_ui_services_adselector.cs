@@ -66,20 +66,22 @@ namespace UI.Services
 			return new[] { photo, video }.ExceptNull().PickRandom();
 		}
 
-		Task<AdData> WithNature(AdNature nature) => AdSource.PickAd(nature, Type);
+		Task<AdData> WithNature(AdNature nature) => Task.FromResult(AdSource.PickAd(Type) is { } ad && NatureOf(ad) == nature ? ad : null);
+
+		static AdNature NatureOf(AdData ad) => ad.IsImage ? AdNature.Photo : AdNature.Video;
 
 		async Task Navigate(AdData ad)
 		{
-			switch (ad.Nature)
+			switch (NatureOf(ad))
 			{
 				case AdNature.Photo:
-					await DirectPhotoAd.Open(ad);
+					await VM.Pages.DirectPhotoAd.Launch(ad);
 					break;
 				case AdNature.Video:
-					await DirectVideoAd.Open(ad);
+					await VM.Pages.DirectVideoAd.Launch(ad);
 					break;
 				default:
-					throw new ArgumentOutOfRangeException("Nature", $"The provided ad nature ({ad.Nature}) isn't supported.");
+					throw new ArgumentOutOfRangeException("Nature", $"The provided ad nature ({NatureOf(ad)}) isn't supported.");
 			}
 		}
 

@@ -61,7 +61,7 @@ namespace VM.Pages
             var next = Domain.VocabSizeAssessment.Next();
             if (next == null)
             {
-                await VocabularyEstimate.Launch(done: false);
+                await VocabularyEstimate.Launch(uncompletedTest: false);
                 Analytics.Record(NavigationScope, "test completed");
                 Analytics.Record(OnboardingScope, "test completed");
             }
@@ -112,7 +112,7 @@ namespace VM.Pages
                         Analytics.Record(NavigationScope, "test skip");
                         Analytics.Record(OnboardingScope, "test skip");
 
-                        await VocabularyEstimate.Launch(done: true);
+                        await VocabularyEstimate.Launch(uncompletedTest: true);
                     }
                 }
             }

@@ -18,7 +18,7 @@ namespace VM.Pages
         public readonly Bindable<bool> TapLock;
         static Domain.User User => UserSession.Current;
 
-        public async Task Launch(bool shouldTapFilter)
+        public static async Task Launch(bool shouldTapFilter = false)
         {
             await Forward<Challenge>(Zebble.PageTransition.SlideForward);
             if (shouldTapFilter) await UI.Pages.Challenge.TapFilter();

@@ -22,6 +22,14 @@ namespace VM.Pages
             await TryLaunch("You've just learned your first lesson");
         }
 
+        public static async Task Launch()
+        {
+            if (UserSession.Current.ShowFirstLessonPopUp) return;
+
+            UserSession.Current.ShowFirstLessonPopUp = true;
+            await TryLaunch("You've just learned your first word");
+        }
+
         static async Task TryLaunch(string title)
         {
             Domain.Analytics.Record(OnboardingScope, "Launch", null);

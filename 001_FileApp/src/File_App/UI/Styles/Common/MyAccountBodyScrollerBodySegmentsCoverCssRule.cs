@@ -38,7 +38,7 @@ view.Css.X = (Zebble.Length.LengthRequest)0;
 // The top edge is bound to the parent's height, so the strip sits just below the parent's bottom
 // edge. For example, a parent height of 300 places the strip at y = 300. The binding keeps the
 // strip there as the parent resizes.
-view.Css.Y = (Zebble.Length.LengthRequest)new BindingLengthRequest(view.Parent.Height, h => h);
+view.Css.Y = (Zebble.Length.LengthRequest)new Length.BindingLengthRequest(view.Parent.Height, h => h);
 return Task.CompletedTask;
 }
     }
