@@ -195,6 +195,10 @@ class SpeakerIcon : Icon
 	bool isMuted;
 	public SpeakerIcon() => this.Of("speaker");
 
+	/// <summary>The image shown while not muted, where a style replaces the default one.</summary>
+	public string OffImage { get => offImage; set { offImage = value; if (!isMuted) Path = value; } }
+	string offImage;
+
 	/// <summary>
 	/// The word of the card or slide now shown, which the speaker says.
 	/// </summary>

@@ -86,6 +86,9 @@ namespace Host
 
         static string TextOf(View view) => (view as ITextControl)?.Text;
 
+        /// <summary>What an empty text input shows: its placeholder.</summary>
+        static string PlaceholderOf(View view) => view is TextInput input && string.IsNullOrEmpty(input.Text) ? input.Placeholder : null;
+
         /// <summary>The screen as an indented tree of the visible views: type, #id and "text".</summary>
         public string Screen() => Zebble.Thread.UI.IsRunning() ? Draw() : Zebble.Thread.UI.Run(Draw).GetAwaiter().GetResult();
 
@@ -98,6 +101,7 @@ namespace Host
                 if (!string.IsNullOrEmpty(view.Id)) line.Append(" #").Append(view.Id);
                 var text = TextOf(view);
                 if (!string.IsNullOrEmpty(text)) line.Append(" \"").Append(text.Replace("\n", "\\n")).Append('"');
+                else if (!string.IsNullOrEmpty(PlaceholderOf(view))) line.Append(" [").Append(PlaceholderOf(view)).Append(']');
                 result.AppendLine(line.ToString());
                 foreach (var child in view.CurrentChildren.Where(Shows)) Write(child, depth + 1);
             }
@@ -124,10 +128,11 @@ namespace Host
             return (view.WithAllParents().FirstOrDefault(x => x.Tapped.IsHandled()) ?? view).RaiseTapped();
         });
 
-        /// <summary>Types the text into the input with this id, as the keyboard would.</summary>
+        /// <summary>Types the text into the input with this id (or, for an input without one, this placeholder), as the keyboard would.</summary>
         public Task Type(string id, string text) => Do(() =>
         {
-            var input = Find(id, byText: false) as TextInput ?? throw new InvalidOperationException($"#{id} is no text input.");
+            var input = Layers().Where(Shows).Reverse().SelectMany(Visible).OfType<TextInput>().FirstOrDefault(x => x.Id == id || x.Placeholder?.Trim() == id.Trim())
+                ?? Find(id, byText: false) as TextInput ?? throw new InvalidOperationException($"#{id} is no text input.");
             return input.TypeText(text);
         });
 

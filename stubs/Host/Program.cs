@@ -7,7 +7,7 @@ namespace Host
 {
     public static class Program
     {
-        const string Help = "Commands: tap <id or text> | type <id> <text> | back | quit";
+        const string Help = "Commands: tap <id or text> | type <id> <text> | type <placeholder> = <text> | back | quit";
 
         public static async Task<int> Main(string[] args)
         {
@@ -39,7 +39,7 @@ namespace Host
                             if (!await phone.Back()) Console.WriteLine("(nothing to go back to: Android would close the app)");
                             break;
                         case "type":
-                            var typed = argument.Split(' ', 2);
+                            var typed = argument.Contains(" = ") ? argument.Split(" = ", 2) : argument.Split(' ', 2);
                             await phone.Type(typed[0], typed.Length > 1 ? typed[1] : "");
                             break;
                         default: Console.WriteLine(Help); continue;

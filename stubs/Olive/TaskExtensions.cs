@@ -39,6 +39,8 @@ namespace Olive
 
         public static async Task<T[]> ToArray<T>(this Task<IEnumerable<T>> task) => (await task).ToArray();
 
+        public static async Task<IEnumerable<T>> ExceptNull<T>(this Task<T[]> task) where T : class => (await task).ExceptNull();
+
         public static async Task<IEnumerable<T>> OrEmpty<T>(this Task<List<T>> task) => task == null ? Enumerable.Empty<T>() : (await task).OrEmpty();
 
         public static async Task<IEnumerable<T>> OrderBy<T, TKey>(this Task<IEnumerable<T>> task, Func<T, TKey> key) => (await task).OrderBy(key);

@@ -51,6 +51,8 @@ namespace Olive
 
         public static DateTime ToLocal(this DateTime time) => time.Kind == DateTimeKind.Local ? time : time.ToLocalTime();
 
+        public static DateTime? ToLocal(this DateTime? time) => time?.ToLocal();
+
         /// <summary>The span in words, its biggest parts first: "2 days and 3 hours" (precision = how many parts).</summary>
         public static string ToNaturalTime(this TimeSpan span, int precisionParts = 2, bool longForm = true)
         {

@@ -90,6 +90,7 @@ class Services(Content content)
         });
         app.MapPost("/friends/follow/{userId}/{handle}", (string userId, string handle) => Json(ByHandle(handle) != null && Account(userId).Follows.Add(handle)));
         app.MapPost("/friends/unfollow/{userId}/{handle}", (string userId, string handle) => Json(Account(userId).Follows.Remove(handle)));
+        app.MapPost("/friends/ban/{userId}/{handle}", (string userId, string handle) => Json(ByHandle(handle)?.Follows.Remove(Account(userId).Handle) == true));
         app.MapGet("/friends/v2/friends/{userId}", (string userId) => Json(Account(userId).Follows.Select(ByHandle).OfType<Account>().Select(Summary).ToArray()));
         app.MapGet("/friends/nearby/{userId}/{country}", (string userId, string country) => Json(Accounts.Values
             .Where(x => x.UserId != userId && x.Email != null && (x.Country == null || x.Country.Equals(country, StringComparison.OrdinalIgnoreCase)))

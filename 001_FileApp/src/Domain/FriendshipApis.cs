@@ -26,6 +26,10 @@ internal static class FriendshipApis
     public static Task<bool> Unfollow(string followsHandle)
         => Zebble.BaseApi.Post(UrlDiscovery.GetFriendsUnfollowUrl(User.UserId, followsHandle));
 
+    /// <summary>Rejects the person: they no longer follow this user.</summary>
+    public static Task<bool> Ban(string handle)
+        => Zebble.BaseApi.Post(UrlDiscovery.GetFriendsBanUrl(User.UserId, handle));
+
     public static Task<FriendNotification[]> GetNotifications()
         => Zebble.BaseApi.Get<FriendNotification[]>(UrlDiscovery.GetFriendsNotificationsUrl(User.UserId));
 

@@ -40,6 +40,12 @@ class LoginService
         return Task.CompletedTask;
     }
 
+    /// <summary>
+    /// Plain stand-in for the Facebook sign-in of the older sign-up page: no such service is
+    /// reached here, so the user is told and stays on the page.
+    /// </summary>
+    public static Task LoginWithFaceBook() => Alert.Show("Facebook sign-in is not available.");
+
     public static Task LoginWithGoogle(bool isLogin)
     {
         // The flag is stored before sign-in starts because the result arrives later in

@@ -5,6 +5,7 @@ using Domain;
 using Olive;
 using Zebble;
 using Zebble.Mvvm;
+using SolveRio;
 
 namespace UI
 {
@@ -32,7 +33,7 @@ namespace UI
 		/// </summary>
 		BindableCollection<Subject> Subjects => Category.Get(x => Domain.UserSession.Current.Subjects.Liked(CategoryType));
 
-		BindableCollection<Item> Items => Subjects.Get(x =>
+		BindableCollection<Item> Items => Subjects.Get<Subject, Subject, Item>(x =>
 		{
 			var category = Category.Value;
 			var more = new Subject { Name = "More...", CategoryId = category.Id, ParentCategory = category, IconName = "plus" };

@@ -117,6 +117,7 @@ namespace SolveRio
         public static string GetFriendsAcceptUrl(string userId, string referralCode) => $"{Endpoints.FriendsBaseUrl}/invite/accept/{userId}/{referralCode}";
         public static string GetFriendsFollowUrl(string userId, string follows) => $"{Endpoints.FriendsBaseUrl}/follow/{userId}/{follows}";
         public static string GetFriendsUnfollowUrl(string userId, string follows) => $"{Endpoints.FriendsBaseUrl}/unfollow/{userId}/{follows}";
+        public static string GetFriendsBanUrl(string userId, string handle) => $"{Endpoints.FriendsBaseUrl}/ban/{userId}/{handle}";
         public static string GetFriendsFriendsUrl(string userId) => $"{Endpoints.FriendsBaseUrl}/v2/friends/{userId}";
         public static string GetNearbyPeopleUrl(string userId, string country) => $"{Endpoints.FriendsBaseUrl}/nearby/{userId}/{country}";
         public static string GetFriendsFriendUrl(string userId, string followsHandle) => $"{Endpoints.FriendsBaseUrl}/friend/{userId}/{followsHandle}";

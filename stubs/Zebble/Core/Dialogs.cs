@@ -131,6 +131,7 @@ namespace Zebble
         public static Task Show(string title, string message, bool markup) => Dialogs.Current.Alert(title, message);
 
         public static Task<T> Show<T>(string title, string message, params KeyValuePair<string, T>[] buttons) => Dialogs.Current.Decide(title, message, buttons);
+        public static Task<T> Show<T>(string title, string message, bool markup, params KeyValuePair<string, T>[] buttons) => Dialogs.Current.Decide(title, message, buttons);
 
         public static Task<bool> Confirm(string title, string message = null) => Dialogs.Current.Confirm(title, message);
 

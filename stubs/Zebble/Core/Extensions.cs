@@ -182,6 +182,10 @@ namespace Zebble
                 onChanged = () => { if (view.IsDisposing) bindable.Changed -= onChanged; else Apply(); };
                 bindable.Changed += onChanged;
                 SetProperty(view, propertyName, converter(bindable.GetValue()));
+
+                // What the user types into a bound text input goes back to its bindable text.
+                if (view is TextInput input && propertyName == nameof(TextInput.Text) && bindable is Bindable<string> text)
+                    input.UserTextChanged.Handle(() => { if (text.Value != input.Text) text.Set(input.Text); });
             }
             else SetProperty(view, propertyName, converter(value));
 

@@ -13,4 +13,10 @@ namespace Zebble
     /// <summary>Marks a page template whose view models are shown as pop-ups.</summary>
     [System.AttributeUsage(System.AttributeTargets.Class, Inherited = true)]
     public sealed class PopupPageAttribute : System.Attribute { }
+
+    /// <summary>A page shown as a pop-up that gives a result of type TResult.</summary>
+    public interface IPopupWithResult<TResult>
+    {
+        System.Threading.Tasks.TaskCompletionSource<TResult> ResultTask { get; }
+    }
 }

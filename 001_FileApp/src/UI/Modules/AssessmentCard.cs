@@ -342,7 +342,7 @@ public class AssessmentCard : TextView
         }
 
         LastWordPicked = Word;
-        var decision = await PeekViewLearn.ShowAndWait(Word, doPronounce: false);
+        var decision = await PeekViewLearn.ShowAndWait(Word);
         await OnPeekDecisionSelected(decision);
     }
 

@@ -35,7 +35,7 @@ namespace UI.Modules
             // The image height is 80% of the width, but never more than a fifth of the screen
             // height. For example, a width of 200 gives 160, capped at 128 on a 640-tall root.
             BG.Height.BindTo(Width, x => (x * 0.8f).LimitMax(View.Root.ActualHeight / 5f));
-            ContentValue.AdjustFont(maxNumberOfChars: 90, maxFontSize: 13);
+            ContentValue.Font(13).AdjustFont(90);
             await AddAt(0, BG, awaitNativeAddition: false);
         }
 

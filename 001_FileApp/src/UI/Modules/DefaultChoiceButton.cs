@@ -19,6 +19,6 @@ class DefaultChoiceButton : ChoiceButton
         await base.Load(content, index);
 
         // The font is sized to fit up to 30 characters at a maximum size of 13.
-        ContentValue.AdjustFont(maxNumberOfChars: 30, maxFontSize: 13);
+        ContentValue.Font(13).AdjustFont(30);
     }
 }

@@ -151,7 +151,7 @@ Id = "ContinueButton",
 Text = "Continue",
 Absolute = true
 };
-ContinueButton = ContinueButton_View.On(x => x.Tapped, handler: () => OnContinueTapped());
+ContinueButton = ContinueButton_View.On(x => x.Tapped, () => OnContinueTapped());
 Zebble.Stack __stack1;
 Zebble.Row __row1;
 var __stack1_View = new Zebble.Stack()

@@ -129,7 +129,7 @@ abstract partial class LessonCard<T> : BaseCard where T : Domain.ConversationLes
         insteadOf.Hide();
         // Placed absolutely at the hidden view's Y position so that it takes its spot without
         // moving the layout. Tapping it acts like the main button.
-        var stack = new Stack().Absolute(true).Y(insteadOf.ActualY).Margin(insteadOf.Margin.Left);
+        var stack = new Stack().Absolute(true).Y(insteadOf.ActualY).Margin(insteadOf.Margin.Left.CurrentValue);
         await stack.Add(new Bold(GetCorrect()).TextAlignment(Alignment.Center).TextColor(SolveRioColors.Turquoise).Translate().Font(size: 20));
         await (await stack.Add(new Center().Margin(top: 5))).Add(new Lottie { File = "Review/check-mark.json" }.Size(40));
         stack.On(x => x.Tapped, ButtonTapped);

@@ -147,7 +147,7 @@ namespace UI.Modules
             {
                 // Only one button is highlighted at a time: every sibling is reset before the
                 // tapped one is marked.
-                tapped.CurrentSiblings().Do(x => x.Highlighted = false);
+                tapped.CurrentSiblings<SynonymView>().Do(x => x.Highlighted = false);
                 tapped.Highlighted = true;
                 // The previous analysis is removed so the container holds just the tapped
                 // comparison.

@@ -88,7 +88,7 @@ namespace UI.Modules
 
             // Only on a challenge page is the active card dismissed; a null card is skipped.
             if (Nav.CurrentPage is Challenge challenge)
-                await (challenge.ActiveCard?.Dismiss() ?? Task.CompletedTask);
+                await (challenge.Deck.ActiveCard?.Dismiss() ?? Task.CompletedTask);
         }
     }
 }

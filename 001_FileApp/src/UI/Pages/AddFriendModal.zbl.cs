@@ -10,6 +10,7 @@ using UI;
 using Domain;
 using SolveRio;
 using UI.Controls;
+using Microsoft.Maui.ApplicationModel.DataTransfer;
 using Olive;
 using Domain.Services;
 

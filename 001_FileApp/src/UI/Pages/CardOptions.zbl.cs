@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 namespace UI.Pages
 {
     [EscapeGCop("Auto-generated"), Zebble.Services.Css.SourceCode("Views/Feedback/CardOptions.zbl")]
-    partial class CardOptions : Stack
+    partial class CardOptions : Page
     {
         public string Title { get; set; }
         public TextView Caption = new TextView();

@@ -22,6 +22,11 @@ namespace UI.Pages
 
         public ReviewCardsDeck Deck = new ReviewCardsDeck();
 
+        /// <summary>
+        /// The count of distinct words due for review among the cards left.
+        /// </summary>
+        public int ReviewDueSize => ReviewCards.Outstanding.Value;
+
         public Challenge() => Instance = this;
 
         /// <summary>

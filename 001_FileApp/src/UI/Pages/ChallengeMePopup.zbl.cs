@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Zebble;
+using UI.Modules;
 
 namespace UI.Pages
 {
@@ -24,7 +25,7 @@ namespace UI.Pages
             Word = word ?? throw new ArgumentNullException(nameof(word));
             Sense = sense;
             // Two wrong answers plus the right word, shuffled, giving the three lettered choices.
-            Choices = WrongAnswers.For(Word, 2).Concat(Word).Randomize();
+            Choices = WrongAnswers.For(Word, 2).Concat(Word).Randomize().ToArray();
             Title.Set($"{Word}...?");
         }
 

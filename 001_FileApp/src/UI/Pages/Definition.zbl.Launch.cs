@@ -27,6 +27,10 @@ partial class Definition
     public static Task Learn(Word word)
             => Launch(word, DefinitionVisitPurpose.ShowWordFromHome);
     public static WordViewMode Mode;
+    /// <summary>
+    /// Runs the page's static set-up ahead of its first opening.
+    /// </summary>
+    public static void WarmUp() => System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Definition).TypeHandle);
     public static Task Launch(Word word, WordViewMode mode)
     {
         Mode = mode;

@@ -31,7 +31,7 @@ namespace UI.Pages
                 {
                     // Only the first word of the label is kept, so a label like "Native speaker"
                     // is stored as "Native", which SelfAssessmentResult compares against.
-                    User.Current.LanguageLevel = level.Split(' ').First();
+                    User.Current.LanguageLevel = LanguageLevels.All.FirstOrDefault(x => x.Key == level.Split(' ').First());
                     return Nav.Forward<AccentSelection>();
                 });
             }

@@ -27,7 +27,7 @@ namespace UI.Pages
         public ImageView HelpUsImage = new ImageView();
         public Stack ButtonContainer = new Stack();
         public PrimaryButton Sure = new PrimaryButton(null);
-        public SecondaryButton Skip = new SecondaryButton(null);
+        public SecondaryButton Skip = new SecondaryButton();
 
         protected override async Task InitializeFromMarkup()
         {

@@ -61,7 +61,7 @@ namespace UI.Pages
             await base.OnInitializing();
             // Assumes the host page is a NavBarPage; on any other page this cast gives null and
             // the line throws.
-            var bodyScrollerHeight = (Page as NavBarPage).BodyScrollerWrapper.Height;
+            var bodyScrollerHeight = (Page as Zebble.NavBarPage).BodyScrollerWrapper.Height;
             if (AutoHeight)
             {
                 // Wrapper height tracks the body scroller less 140, capped at 500, e.g. 600 gives

@@ -110,7 +110,7 @@ namespace UI.Pages
                 // Charm(250) + "K".
                 if (value > 100000) return Charm(value / 1000) + "K";
 
-                value = value.Round(digits);
+                value = Math.Round(value, digits);
                 var wholeDigit = Math.Truncate(value);
                 // This splits out the first and second decimal digits. For example, 12.37 gives 3
                 // and 7, and 7 is charmed to 9, producing "12.39".

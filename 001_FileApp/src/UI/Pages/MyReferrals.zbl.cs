@@ -129,7 +129,7 @@ namespace UI.Pages
         {
             var startedDate = User.Current.FreeAccessStarted?.ToLocal().Date;
             // The expiry is taken as a local date and reused in every terms message below.
-            var expiry = Referral.GetExpiryDate().ToLocal().ToString("dd MMM yyyy");
+            var expiry = Referral.GetExpiryDate()?.ToLocal().ToString("dd MMM yyyy");
 
             var text = $"Clicked by {"person".ToCountString(Clicks).ToLower()}.\n";
             text += "Your Pro started";

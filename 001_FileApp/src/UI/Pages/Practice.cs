@@ -21,6 +21,11 @@ namespace UI.Pages
         /// </summary>
         public static Task Launch() => VM.Pages.Practice.Launch();
 
+        /// <summary>
+        /// Identifies the data the practice shows; null asks for a full reload.
+        /// </summary>
+        public static string DataSourceVersion;
+
         protected override async Task InitializeFromMarkup()
         {
             await base.InitializeFromMarkup();

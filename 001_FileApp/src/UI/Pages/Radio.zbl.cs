@@ -53,7 +53,7 @@ namespace UI.Pages
 			await base.OnInitializing();
 			new[] { Previous, PlayPause, Next }.Do(x => x.BackgroundColor = SolveRioColors.Dark5);
 			// Created only on the first visit; the topics are fixed at that point.
-			if (Player == null) Player = new Player(Domain.Chat.OpenAI.AppOpenAIApi.Get<Gpt4Api>(), "education", "pop culture", "sports");
+			if (Player == null) Player = new Player(Domain.Chat.OpenAI.AppOpenAIApi.Get<Gpt4Api>(), new[] { "education", "pop culture", "sports" });
 			// Handlers are attached on every initialization and detached in Dispose, so a page
 			// instance never receives events after it is gone.
 			Player.Play += Player_Play;

@@ -4,7 +4,7 @@ using Zebble;
 
 namespace UI.Pages
 {
-    public partial class RemoveView : Stack
+    public partial class RemoveView : Page
     {
         public Word Word { get; set; }
 

@@ -111,7 +111,7 @@ namespace UI.Pages
 			CardDisplayContainer.Y.BindTo(UnknownBox.Height);
 			// The card area takes the scroller height minus both boxes and a 30-unit margin, for
 			// example 700 - (120 + 120) - 30 = 430.
-			CardDisplayContainer.Height.BindTo(UnknownBox.Height, KnownBox.Height, (y, z) => Page.As<NavBarPage>().BodyScrollerWrapper.ActualHeight - (y + z) - 30);
+			CardDisplayContainer.Height.BindTo(UnknownBox.Height, KnownBox.Height, (y, z) => Page.As<Zebble.NavBarPage>().BodyScrollerWrapper.ActualHeight - (y + z) - 30);
 		}
 
 		async Task LoadSession()

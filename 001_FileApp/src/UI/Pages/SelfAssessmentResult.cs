@@ -43,7 +43,7 @@ namespace UI.Pages
         protected override string GetDescription()
         {
             // Native speakers get no age comparison.
-            if (User.Current.LanguageLevel == "Native") return "";
+            if (User.Current.LanguageLevel?.Key == "Native") return "";
             // Or("adult") replaces an empty result, so age is never null and the next check does
             // not fire.
             var age = AssessmentBatch.GetNativeAge(Estimation).ToString().WithSuffix(" year-old").Or("adult");

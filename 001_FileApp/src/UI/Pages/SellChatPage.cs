@@ -24,4 +24,18 @@ namespace UI.Pages
             await Body.Add(CurrentChat);
         }
     }
+
+    /// <summary>
+    /// Chat with Lexi on upgrading to Pro.
+    /// </summary>
+    class SellChatModule : ChatModule<Domain.Chat.BuyProConversation>
+    {
+        public override async Task OnInitialized()
+        {
+            await base.OnInitialized();
+            EndMessage();
+            await Messages.ClearChildren();
+            await Conversation.Begin();
+        }
+    }
 }

@@ -108,7 +108,7 @@ namespace UI.Pages
             {
                 // Proceed runs only on a successful restore. The waiting indicator is hidden only
                 // on failure or exception.
-                if (await Store.Activate(inBackground: true))
+                if (await Store.Activate(userRequest: false))
                 {
                     await Proceed();
                     return;

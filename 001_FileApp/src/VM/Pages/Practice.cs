@@ -22,6 +22,10 @@ namespace VM.Pages
         public Bindable<string> DueText => Due.Get(x => x == 0 ? "✓" : x.ToString());
         public Bindable<bool> ChatProBadge = new();
         public Bindable<bool> WritingProBadge = new();
+        /// <summary>
+        /// The count of words due for review when it was last counted; null when not counted.
+        /// </summary>
+        public static int? WordsToReview;
 
         public static Task Launch()
         {
