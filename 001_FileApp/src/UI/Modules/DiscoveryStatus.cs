@@ -8,7 +8,7 @@ using Zebble;
 /// Discovery progress in the ideal word range: its title, the share of it uncovered and a button
 /// that discovers more of it.
 /// </summary>
-class DiscoveryStatus : Stack
+public class DiscoveryStatus : Stack
 {
     protected override async Task InitializeFromMarkup()
     {

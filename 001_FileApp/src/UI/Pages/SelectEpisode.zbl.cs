@@ -114,7 +114,7 @@ namespace UI.Pages
                 // A null result becomes an exception so it reaches the same alert as other
                 // failures, showing "Episode not found.".
                 if (list == null) throw new Exception("Episode not found.");
-                await WordVideoListSummary.Launch(list, wordTitle: Series);
+                await WordVideoListSummary.Launch(list, Series.Value);
             }
             catch (Exception ex)
             {

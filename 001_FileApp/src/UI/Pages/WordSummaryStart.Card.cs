@@ -11,7 +11,7 @@ namespace UI.Pages
         {
             readonly Bindable<int> RemainingSeconds = new Bindable<int>();
 
-            async Task RowTapped() => await PeekViewLearn.ShowAndWait(Item.Value.Word,force:true);
+            async Task RowTapped() => await PeekViewLearn.ShowAndWait(Item.Value.Word);
 
             public void Refresh()
             {

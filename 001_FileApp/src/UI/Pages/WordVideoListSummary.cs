@@ -226,12 +226,12 @@ namespace UI.Pages
 
         Task UnknownTapped()
         {
-            return WordsList.Launch(List, x => x.Unknown(), GetWordListTabItems("To learn"));
+            return VM.Pages.WordsList.Launch(new WordList(List.Name, List.Unknown().ToArray()));
         }
 
         Task KnownTapped()
         {
-            return WordsList.Launch(List, x => x.Known(), GetWordListTabItems("Knew"));
+            return VM.Pages.WordsList.Launch(new WordList(List.Name, List.Known().ToArray()));
         }
 
         Task UncertainTapped()

@@ -17,6 +17,21 @@ namespace UI.Pages
         public VM.Pages.WordsList Model = Zebble.Mvvm.ViewModel.The<VM.Pages.WordsList>();
         public Icon MenuIcon = new Icon { Of = "more" };
 
+        /// <summary>
+        /// A named part of a word list: the words the filter picks from the list.
+        /// </summary>
+        public class TabItem
+        {
+            public string Text, Icon;
+            public bool IsSelected;
+            public System.Func<WordList, System.Collections.Generic.IEnumerable<Word>> Filter;
+
+            public TabItem(string text, string icon, bool isSelected, System.Func<WordList, System.Collections.Generic.IEnumerable<Word>> filter)
+            {
+                Text = text; Icon = icon; IsSelected = isSelected; Filter = filter;
+            }
+        }
+
         protected override async Task InitializeFromMarkup()
         {
             await base.InitializeFromMarkup();
