@@ -69,16 +69,16 @@ public class Translation
 
     static FileInfo UserTranslationFile => UserSession.Cache.GetFile("UserTranslations-" + (Language?.ShortCode ?? "none") + ".json");
 
-    public static async Task LoadTranslations()
+    public static async Task<bool> LoadTranslations()
     {
-        if (Language == null || Language.ShortCode == "en") return;
+        if (Language == null || Language.ShortCode == "en") return true;
 
         // The general file is used only for languages without sense translations; user
         // translations are always loaded on top of it.
         if (!SenseTranslation.IsSupported(Language.ShortCode))
-            await LoadTranslations(UrlDiscovery.GetTranslationUrl(Language.ShortCode), GeneralTranslationFile, false, LoadFromGeneralTranslationsFile);
+            if (!await LoadTranslations(UrlDiscovery.GetTranslationUrl(Language.ShortCode), GeneralTranslationFile, false, LoadFromGeneralTranslationsFile)) return false;
 
-        await LoadTranslations(UrlDiscovery.GetUserTranslationsUrl(UserId, Language?.ShortCode), UserTranslationFile, true, LoadFromUserTranslationsFile);
+        return await LoadTranslations(UrlDiscovery.GetUserTranslationsUrl(UserId, Language?.ShortCode), UserTranslationFile, true, LoadFromUserTranslationsFile);
     }
 
     static async Task<bool> LoadTranslations(string url, FileInfo file, bool userTranslations, Action loadFunction)

@@ -9,6 +9,9 @@ namespace Olive
 {
     partial class OliveExtensions
     {
+        /// <summary>True when the value is not null.</summary>
+        public static bool NotNull(this object value) => value != null;
+
         /// <summary>Runs the asynchronous action on each item, one after another.</summary>
         public static async Task Do<T>(this IEnumerable<T> items, Func<T, Task> action)
         {

@@ -7,6 +7,9 @@ class AnnotatedHtmlString
     readonly string Content;
     readonly string[] AllForms;
 
+    /// <summary>False colours only the main word's forms, leaving other words plain.</summary>
+    public bool HighlightEverything = true;
+
     public AnnotatedHtmlString(string content, Word mainWord)
     {
         Content = content;
@@ -33,6 +36,8 @@ class AnnotatedHtmlString
         {
             return $"<span style=\"color:{SolveRioColors.Violet};\">{word}</span>";
         }
+
+        if (!HighlightEverything) return word.HtmlSafe();
 
         // The lookup runs on the raw word, before HTML escaping changes it.
         var solveRioWord = Words.ByAnyForm(word);

@@ -14,7 +14,11 @@ namespace Zebble
         TSource Item { get; set; }
     }
 
-    public partial class ListViewItem : Stack, IListViewItem { }
+    public partial class ListViewItem : Stack, IListViewItem
+    {
+        /// <summary>The stack that holds the row's views: rows add their views to the row itself.</summary>
+        public Stack Content => this;
+    }
 
     public partial class ListViewItem<TSource> : ListViewItem
     {
@@ -289,7 +293,7 @@ namespace Zebble
         public bool IsPlaying { get; private set; }
         public bool ShowControls { get; set; }
         public Size VideoSize { get; set; }
-        public double CurrentTime { get; private set; }
+        public TimeSpan? CurrentTime { get; private set; }
 
         public readonly Olive.AsyncEvent FinishedPlaying = new();
         public readonly Olive.AsyncEvent LoadCompleted = new();
@@ -300,8 +304,8 @@ namespace Zebble
         public Task Start() => Play();
         public Task Resume() => Play();
         public Task Pause() { IsPlaying = false; return Task.CompletedTask; }
-        public Task Stop() { IsPlaying = false; CurrentTime = 0; return Task.CompletedTask; }
-        public Task SeekBeginning() { CurrentTime = 0; return Task.CompletedTask; }
+        public Task Stop() { IsPlaying = false; CurrentTime = TimeSpan.Zero; return Task.CompletedTask; }
+        public Task SeekBeginning() { CurrentTime = TimeSpan.Zero; return Task.CompletedTask; }
     }
 }
 
