@@ -16,6 +16,15 @@ public class Translation
 {
     public static ConcurrentDictionary<string, string> Translations = new();
 
+    /// <summary>Raised when LoadTranslations has filled the store.</summary>
+    public static readonly AsyncEvent Loaded = new();
+
+    /// <summary>The file the general translations are kept in.</summary>
+    public static FileInfo File => GeneralTranslationFile;
+
+    /// <summary>Writes the store to the general translations file, in the form that file is read in.</summary>
+    public static Task Save() => File.WriteAllTextAsync(JsonConvert.SerializeObject(Translations));
+
     /// <summary>
     /// Values hold comma-separated meanings. An exact match ignores anything after '|' in a meaning
     /// and trims it.
@@ -78,7 +87,9 @@ public class Translation
         if (!SenseTranslation.IsSupported(Language.ShortCode))
             if (!await LoadTranslations(UrlDiscovery.GetTranslationUrl(Language.ShortCode), GeneralTranslationFile, false, LoadFromGeneralTranslationsFile)) return false;
 
-        return await LoadTranslations(UrlDiscovery.GetUserTranslationsUrl(UserId, Language?.ShortCode), UserTranslationFile, true, LoadFromUserTranslationsFile);
+        var result = await LoadTranslations(UrlDiscovery.GetUserTranslationsUrl(UserId, Language?.ShortCode), UserTranslationFile, true, LoadFromUserTranslationsFile);
+        await Loaded.Raise();
+        return result;
     }
 
     static async Task<bool> LoadTranslations(string url, FileInfo file, bool userTranslations, Action loadFunction)

@@ -1,24 +1,32 @@
 using System.Diagnostics;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace FileApp.Tests;
 
 /// <summary>
 /// Starts the app through the host program, in a process of its own as a phone would, on a data
-/// folder of the test's own (the server stand-in starts inside it on a free loopback port), types
-/// the user's commands and gives back what the screen showed.
+/// folder of the test's own (the server stand-in starts inside it on a free loopback port). The
+/// test types the user's commands one at a time and reads the screen printed after each.
 /// </summary>
 sealed class Phone : IDisposable
 {
-    public readonly string DataFolder = Path.Combine(Path.GetTempPath(), "fileapp-test-" + Guid.NewGuid().ToString("N"));
+    public readonly string DataFolder;
+    readonly bool OwnsFolder;
+    readonly Process Process;
+    readonly StringBuilder Output = new();
+    int Read;
 
-    public Phone() => Directory.CreateDirectory(DataFolder);
+    /// <summary>The screen printed after the start.</summary>
+    public readonly string FirstScreen;
 
-    /// <summary>Runs the commands one after another from the start and returns everything printed.</summary>
-    public string Run(params string[] commands)
+    public Phone(string dataFolder = null)
     {
-        var host = Path.Combine(AppContext.BaseDirectory, "Host.dll");
-        var info = new ProcessStartInfo("dotnet", $"\"{host}\" --data \"{DataFolder}\"")
+        OwnsFolder = dataFolder is null;
+        DataFolder = dataFolder ?? Path.Combine(Path.GetTempPath(), "fileapp-test-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(DataFolder);
+
+        var info = new ProcessStartInfo("dotnet", $"\"{Path.Combine(AppContext.BaseDirectory, "Host.dll")}\" --data \"{DataFolder}\"")
         {
             RedirectStandardInput = true,
             RedirectStandardOutput = true,
@@ -28,24 +36,58 @@ sealed class Phone : IDisposable
         info.Environment.Remove("Endpoints__BaseUrl");
         info.Environment.Remove("DataFolder");
 
-        using var process = Process.Start(info)!;
-        var output = new StringBuilder();
-        process.OutputDataReceived += (_, e) => { lock (output) output.AppendLine(e.Data); };
-        process.ErrorDataReceived += (_, e) => { lock (output) output.AppendLine(e.Data); };
-        process.BeginOutputReadLine();
-        process.BeginErrorReadLine();
-        foreach (var command in commands.Append("quit")) process.StandardInput.WriteLine(command);
-        process.StandardInput.Close();
-        if (!process.WaitForExit(180_000)) process.Kill(entireProcessTree: true);
-        process.WaitForExit();
-        lock (output) return output.ToString();
+        Process = Process.Start(info)!;
+        Process.OutputDataReceived += (_, e) => { lock (Output) Output.Append(e.Data).Append('\n'); };
+        Process.ErrorDataReceived += (_, e) => { lock (Output) Output.Append(e.Data).Append('\n'); };
+        Process.BeginOutputReadLine();
+        Process.BeginErrorReadLine();
+        Process.StandardInput.WriteLine("");
+        FirstScreen = NextScreen();
     }
 
-    /// <summary>The screens printed after the start and after each command, in order.</summary>
-    public static string[] Screens(string output) => output.Split("\n> ");
+    /// <summary>Types one command (tap, type, back) and returns the screen printed after it.</summary>
+    public string Do(string command)
+    {
+        Process.StandardInput.WriteLine(command);
+        Process.StandardInput.WriteLine("");
+        return NextScreen();
+    }
+
+    /// <summary>Everything the host and its server printed so far, such as the PIN that the server prints in place of an e-mail.</summary>
+    public string AllOutput { get { lock (Output) return Output.ToString(); } }
+
+    /// <summary>
+    /// The text printed up to the host's next prompt: each command is followed by an empty line,
+    /// which the host answers with an empty prompt line once the screen is printed.
+    /// </summary>
+    string NextScreen()
+    {
+        var until = DateTime.UtcNow.AddSeconds(120);
+        while (DateTime.UtcNow < until && !Process.HasExited)
+        {
+            lock (Output)
+            {
+                var text = Output.ToString();
+                var prompt = text.IndexOf("\n> \n", Read, StringComparison.Ordinal);
+                if (prompt >= 0)
+                {
+                    var screen = text.Substring(Read, prompt - Read);
+                    Read = prompt + 4;
+                    return screen;
+                }
+            }
+            Thread.Sleep(50);
+        }
+        lock (Output) return Output.ToString().Substring(Read);
+    }
+
+    public static bool Shows(string screen, string page) => Regex.IsMatch(screen, $@"^{page}\b", RegexOptions.Multiline);
 
     public void Dispose()
     {
-        try { Directory.Delete(DataFolder, recursive: true); } catch (IOException) { }
+        try { Process.StandardInput.WriteLine("quit"); Process.WaitForExit(10_000); } catch (IOException) { }
+        if (!Process.HasExited) Process.Kill(entireProcessTree: true);
+        Process.Dispose();
+        if (OwnsFolder) try { Directory.Delete(DataFolder, recursive: true); } catch (IOException) { }
     }
 }

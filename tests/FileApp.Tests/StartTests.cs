@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace FileApp.Tests;
@@ -9,28 +8,28 @@ namespace FileApp.Tests;
 /// </summary>
 public class StartTests
 {
-    internal static bool ShowsPage(string screen, string page) => Regex.IsMatch(screen, $@"^{page}\b", RegexOptions.Multiline);
-
     [Fact]
     public void A_new_user_starts_on_the_Start_page()
     {
         using var phone = new Phone();
-        var screen = Phone.Screens(phone.Run())[0];
 
-        Assert.True(ShowsPage(screen, "Start"), screen);
-        Assert.Contains("Already have an account?", screen);
+        Assert.True(Phone.Shows(phone.FirstScreen, "Start"), phone.FirstScreen);
+        Assert.Contains("Already have an account?", phone.FirstScreen);
     }
 
     [Fact]
     public void Onboarding_goes_from_the_language_to_the_sign_up_options()
     {
         using var phone = new Phone();
-        var screens = Phone.Screens(phone.Run("tap Start", "tap English", "tap Continue", "tap Intermediate", "tap Continue", "tap Regular", "tap Continue"));
 
-        Assert.True(ShowsPage(screens[1], "LanguageSelection"), screens[1]);
-        Assert.True(ShowsPage(screens[3], "EnglishLevel"), screens[3]);
-        Assert.True(ShowsPage(screens[5], "DailyGoal"), screens[5]);
-        Assert.True(ShowsPage(screens[7], "SignUpOptions"), screens[7]);
-        Assert.Contains("Continue with Email", screens[7]);
+        Assert.True(Phone.Shows(phone.Do("tap Start"), "LanguageSelection"));
+        phone.Do("tap English");
+        Assert.True(Phone.Shows(phone.Do("tap Continue"), "EnglishLevel"));
+        phone.Do("tap Intermediate");
+        Assert.True(Phone.Shows(phone.Do("tap Continue"), "DailyGoal"));
+        phone.Do("tap Regular");
+        var signUp = phone.Do("tap Continue");
+        Assert.True(Phone.Shows(signUp, "SignUpOptions"), signUp);
+        Assert.Contains("Continue with Email", signUp);
     }
 }

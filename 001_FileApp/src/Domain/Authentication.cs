@@ -180,7 +180,7 @@ namespace Domain
             };
         }
 
-        class UserSession
+        internal class UserSession
         {
             public string UserFileBase64 { get; set; }
             public string Ticket { get; set; }

@@ -61,7 +61,7 @@ namespace UI.Pages
         {
             try
             {
-                var session = await BaseApi.Post<UserSession>("api/v2/auth/latest-user-session/" + userId + "/" + ticket, OnError.Ignore);
+                var session = await BaseApi.Post<Authentication.UserSession>("api/v2/auth/latest-user-session/" + userId + "/" + ticket, OnError.Ignore);
                 // A null session is turned into an exception so it reaches the same toast as a
                 // failed request.
                 if (session == null) throw new Exception();

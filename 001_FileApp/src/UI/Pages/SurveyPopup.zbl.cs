@@ -9,7 +9,6 @@ using Zebble.Plugin;
 using Zebble.Services;
 using Zebble.Services.Css;
 using Olive;
-using RadioButton = UiLangSelection.RadioButton;
 using Olive.Security;
 using Olive.Entities;
 using Microsoft.Extensions.DependencyInjection;

@@ -1,0 +1,40 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace FileApp.Tests;
+
+/// <summary>Registering with e-mail and a PIN, through the app's own pages and the auth service.</summary>
+public class AccountTests
+{
+    /// <summary>Goes through onboarding and the registration form; returns the screen that asks for the PIN.</summary>
+    internal static string Register(Phone phone, string email)
+    {
+        foreach (var command in new[] { "tap Start", "tap English", "tap Continue", "tap Intermediate", "tap Continue", "tap Regular", "tap Continue", "tap Continue with Email" })
+            phone.Do(command);
+        phone.Do($"type Email Address = {email}");
+        phone.Do("type First Name = Sam");
+        phone.Do("type Last Name = Reader");
+        phone.Do("type Year of birth = 1990");
+        return phone.Do("tap Next");
+    }
+
+    internal static string PinSentTo(Phone phone, string email) =>
+        Regex.Matches(phone.AllOutput, $@"e-mail to {Regex.Escape(email)}: your PIN is (\d+)").Last().Groups[1].Value;
+
+    [Fact]
+    public void A_new_user_logs_in_with_the_PIN_sent_by_e_mail_and_a_wrong_PIN_is_refused()
+    {
+        using var phone = new Phone();
+        var pinPage = Register(phone, "sam.reader@example.com");
+        Assert.True(Phone.Shows(pinPage, "EnterPin"), pinPage);
+        Assert.Contains("sam.reader@example.com", pinPage);
+
+        var pin = PinSentTo(phone, "sam.reader@example.com");
+        phone.Do($"type Security PIN = {(int.Parse(pin) + 1) % 10000:0000}");
+        Assert.Contains("Incorrect pin", phone.Do("tap Log in"));
+
+        phone.Do($"type Security PIN = {pin}");
+        var next = phone.Do("tap Log in");
+        Assert.True(Phone.Shows(next, "LoginWait"), next);
+    }
+}
