@@ -37,4 +37,24 @@ public class AccountTests
         var next = phone.Do("tap Log in");
         Assert.True(Phone.Shows(next, "LoginWait"), next);
     }
+
+    [Fact]
+    public void A_registered_user_who_is_not_Pro_starts_on_the_Membership_page()
+    {
+        var folder = Path.Combine(Path.GetTempPath(), "fileapp-test-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            using (var phone = new Phone(folder))
+            {
+                Register(phone, "ann.reader@example.com");
+                phone.Do($"type Security PIN = {PinSentTo(phone, "ann.reader@example.com")}");
+                phone.Do("tap Log in");
+                Assert.True(Phone.Shows(phone.Do("tap Yes, I'm in"), "SubscriptionComparison"));
+            }
+
+            using var again = new Phone(folder);
+            Assert.True(Phone.Shows(again.FirstScreen, "Membership"), again.FirstScreen);
+        }
+        finally { try { Directory.Delete(folder, recursive: true); } catch (IOException) { } }
+    }
 }

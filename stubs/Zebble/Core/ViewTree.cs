@@ -134,7 +134,10 @@ namespace Zebble
             await OnPreRender();
             await PreRendered.Raise();
             isRendered = true;
-            foreach (var child in children.ToArray()) await child.DoRender();
+            // A view that fails to render is logged and left out, as a native renderer goes on with the rest of the page.
+            foreach (var child in children.ToArray())
+                try { await child.DoRender(); }
+                catch (Exception ex) { Console.Error.WriteLine($"[Error] Failed to render {child.GetType().Name}: {ex.Message}"); }
             UpdateLengths();
             await OnRendered();
             await Rendered.Raise();
