@@ -110,7 +110,7 @@ namespace Host
             return result.ToString();
         }
 
-        /// <summary>Finds the visible view with this id, or else with this text (the top-most layer first).</summary>
+        /// <summary>Finds the visible view with this id, or else with this text, or else of this type (the top-most layer first).</summary>
         View Find(string idOrText, bool byText = true)
         {
             var views = Layers().Where(Shows).Reverse().SelectMany(Visible).ToArray();
@@ -118,6 +118,7 @@ namespace Host
                 ?? (byText ? views.FirstOrDefault(x => TextOf(x)?.Trim() == idOrText.Trim())
                     ?? views.FirstOrDefault(x => string.Equals(TextOf(x)?.Trim(), idOrText.Trim(), StringComparison.OrdinalIgnoreCase))
                     : null)
+                ?? views.FirstOrDefault(x => x.GetType().Name.Split('`')[0] == idOrText)
                 ?? throw new InvalidOperationException($"Nothing on screen has the id or text \"{idOrText}\".");
         }
 

@@ -18,6 +18,21 @@ public class AccountTests
         return phone.Do("tap Next");
     }
 
+    /// <summary>
+    /// Starts a phone, registers a new user with the e-mailed PIN and goes past the consent and the
+    /// plans comparison (back) to Home, as a user who signs up today would.
+    /// </summary>
+    internal static Phone AtHome(string email, out string home)
+    {
+        var phone = new Phone();
+        Register(phone, email);
+        phone.Do($"type Security PIN = {PinSentTo(phone, email)}");
+        phone.Do("tap Log in");
+        phone.Do("tap Yes, I'm in");
+        home = phone.Do("tap BackIcon");
+        return phone;
+    }
+
     internal static string PinSentTo(Phone phone, string email) =>
         Regex.Matches(phone.AllOutput, $@"e-mail to {Regex.Escape(email)}: your PIN is (\d+)").Last().Groups[1].Value;
 

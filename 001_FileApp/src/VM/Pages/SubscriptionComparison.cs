@@ -45,7 +45,7 @@ namespace VM.Pages
 
         public Task TapContinue() => Membership.Launch("SubscriptionComparison", canIgnore: true);
 
-        public Task TapBack() => CanGoBack() ? Back() : StartUp.GoHome();
+        public Task TapBack() => IsFromPreferences.Value ? Back() : StartUp.GoHome();
 
         public class Item : ViewModel<Feature>
         {
