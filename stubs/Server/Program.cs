@@ -24,6 +24,12 @@ public static class Program
         builder.WebHost.UseUrls(url);
         builder.Logging.ClearProviders();
         var app = builder.Build();
+        // Requests that find nothing are written out, so that a URL the app calls and the server lacks shows.
+        app.Use(async (context, next) =>
+        {
+            await next();
+            if (context.Response.StatusCode == 404) Console.WriteLine($"[server] 404 {context.Request.Method} {context.Request.Path}{context.Request.QueryString}");
+        });
         var content = new Content();
         Cdn.Map(app, content);
         new Services(content).Map(app);
