@@ -27,25 +27,28 @@ namespace Host
 
         /// <summary>
         /// Starts the server stand-in on a free loopback port (unless a base URL is given or set in
-        /// Endpoints__BaseUrl), points the app's settings at it and at the data folder, then creates
+        /// Endpoints__BaseUrl), keeping its state in the data folder so that a later start on the same
+        /// folder knows the user, points the app's settings at it and at the data folder, then creates
         /// MainApplication and the launcher activity and waits until the start-up has finished.
         /// </summary>
         public static async Task<Phone> Start(string dataFolder = null, string baseUrl = null)
         {
             var phone = new Phone();
+            phone.DataFolder = Path.GetFullPath(dataFolder ?? Environment.GetEnvironmentVariable("DataFolder") ?? "data");
+            Directory.CreateDirectory(phone.DataFolder);
             phone.BaseUrl = baseUrl ?? Environment.GetEnvironmentVariable("Endpoints__BaseUrl");
             if (string.IsNullOrEmpty(phone.BaseUrl))
             {
                 phone.BaseUrl = "http://127.0.0.1:" + FreePort();
-                phone.Server = global::Server.Program.Build(phone.BaseUrl);
+                phone.Server = global::Server.Program.Build(phone.BaseUrl, Path.Combine(phone.DataFolder, "server-state.json"));
                 await phone.Server.StartAsync();
             }
 
-            phone.DataFolder = Path.GetFullPath(dataFolder ?? Environment.GetEnvironmentVariable("DataFolder") ?? "data");
-            Directory.CreateDirectory(phone.DataFolder);
             Environment.SetEnvironmentVariable("Endpoints__BaseUrl", phone.BaseUrl);
             Environment.SetEnvironmentVariable("DataFolder", phone.DataFolder);
 
+            // What the app asks of the phone (a browser, a notification, sharing...) is written out, as the user would see it.
+            Zebble.Device.Requests.Recorded += x => Console.WriteLine("[phone] " + x);
             var app = Assembly.Load(AppAssembly);
             Task launching = null;
             await Zebble.Thread.UI.Run(() =>
@@ -110,17 +113,33 @@ namespace Host
             return result.ToString();
         }
 
-        /// <summary>Finds the visible view with this id, or else with this text, or else of this type (the top-most layer first).</summary>
+        /// <summary>Finds the visible view with this id, or else with this text (a line break written as \n, as on screen), or else of this type, or else an image of this file name ("send" for Images/Icons/send.png); the top-most layer first.</summary>
         View Find(string idOrText, bool byText = true)
         {
-            var views = Layers().Where(Shows).Reverse().SelectMany(Visible).ToArray();
+            // "container > name" looks only inside the first view found as container (for look-alikes, such as the "More" of several lists).
+            var scope = idOrText.Split(" > ", 2);
+            var views = (scope.Length == 2 ? Visible(Find(scope[0])).Skip(1) : Layers().Where(Shows).Reverse().SelectMany(Visible)).ToArray();
+            idOrText = scope[^1];
             return views.FirstOrDefault(x => x.Id == idOrText)
-                ?? (byText ? views.FirstOrDefault(x => TextOf(x)?.Trim() == idOrText.Trim())
+                ?? (byText ? views.FirstOrDefault(x => TextOf(x)?.Replace("\n", "\\n").Trim() == idOrText.Trim())
                     ?? views.FirstOrDefault(x => string.Equals(TextOf(x)?.Trim(), idOrText.Trim(), StringComparison.OrdinalIgnoreCase))
                     : null)
                 ?? views.FirstOrDefault(x => x.GetType().Name.Split('`')[0] == idOrText)
+                ?? views.FirstOrDefault(x => x is ImageView image && Path.GetFileNameWithoutExtension(image.Path ?? "") == idOrText)
                 ?? throw new InvalidOperationException($"Nothing on screen has the id or text \"{idOrText}\".");
         }
+
+        /// <summary>Follows an app link: Android hands the link's intent to the app, whose app links receive its URL.</summary>
+        public Task Open(string url) => Do(() => AppLinks.Open(url.Trim()));
+
+        /// <summary>Taps the app's notification (shown or scheduled) with this id, as the notification shade would.</summary>
+        public Task TapNotification(string id) => Do(() =>
+        {
+            var notification = Zebble.Device.LocalNotification.Scheduled.LastOrDefault(x => x.Id == id.Trim())
+                ?? throw new InvalidOperationException($"No notification has the id \"{id}\"; there are: " + string.Join(", ", Zebble.Device.LocalNotification.Scheduled.Select(x => x.Id).Distinct()));
+            Zebble.Device.LocalNotification.Tap(notification);
+            return Task.CompletedTask;
+        });
 
         /// <summary>Taps the view as a finger would: the tap goes to the nearest view, from it up, that handles taps.</summary>
         public Task Tap(string idOrText) => Do(() =>

@@ -7,7 +7,7 @@ namespace Host
 {
     public static class Program
     {
-        const string Help = "Commands: tap <id or text> | type <id> <text> | type <placeholder> = <text> | back | quit";
+        const string Help = "Commands: tap <id or text> | type <id> <text> | type <placeholder> = <text> | back | open <app link url> | notification <id> | quit";
 
         public static async Task<int> Main(string[] args)
         {
@@ -35,6 +35,8 @@ namespace Host
                     {
                         case "quit": return 0;
                         case "tap": await phone.Tap(argument); break;
+                        case "open": await phone.Open(argument); break;
+                        case "notification": await phone.TapNotification(argument); break;
                         case "back":
                             if (!await phone.Back()) Console.WriteLine("(nothing to go back to: Android would close the app)");
                             break;

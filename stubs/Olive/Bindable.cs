@@ -24,6 +24,21 @@ namespace Olive
 
         /// <summary>Re-evaluates a derived value and raises Changed.</summary>
         public virtual void Refresh() => OnChanged();
+
+        Dictionary<(System.Reflection.MethodInfo, object, Type), object> Derivations;
+
+        /// <summary>What the same expression (the same lambda on the same target) derives from this value is made once,
+        /// so that Refresh and RefreshOn on a derived property reach the copy that views are bound to.</summary>
+        internal TDerived Derive<TDerived>(Delegate expression, Func<TDerived> create)
+        {
+            lock (this)
+            {
+                Derivations ??= new();
+                var key = (expression?.Method, expression?.Target, typeof(TDerived));
+                if (!Derivations.TryGetValue(key, out var result)) Derivations[key] = result = create();
+                return (TDerived)result;
+            }
+        }
     }
 
     public class Bindable<TValue> : Bindable
@@ -69,7 +84,7 @@ namespace Olive
 
         /// <summary>A value computed from this one, kept up to date when this one changes.</summary>
         public Bindable<TResult> Get<TResult>(Func<TValue, TResult> expression)
-            => Bindable<TResult>.Derived(this, () => Apply(expression));
+            => Derive(expression, () => Bindable<TResult>.Derived(this, () => Apply(expression)));
 
         /// <summary>The expression on the current value; while the value is still null (not set yet),
         /// an expression that cannot take null gives the default.</summary>
@@ -101,7 +116,7 @@ namespace Olive
 
         /// <summary>A collection computed from this value, kept up to date when this one changes.</summary>
         public BindableCollection<TResult> Get<TResult>(Func<TValue, IEnumerable<TResult>> expression)
-            => BindableCollection<TResult>.From(this, () => Apply(expression));
+            => Derive(expression, () => BindableCollection<TResult>.From(this, () => Apply(expression)));
 
         internal static Bindable<TValue> Derived(IBindable source, Func<TValue> evaluate)
         {
@@ -202,19 +217,19 @@ namespace Olive
         }
 
         public Bindable<TResult> Get<TResult>(Func<List<T>, TResult> expression)
-            => Bindable<TResult>.Derived(this, () => expression(Value));
+            => Derive(expression, () => Bindable<TResult>.Derived(this, () => expression(Value)));
 
         public BindableCollection<TResult> Get<TResult>(Func<List<T>, IEnumerable<TResult>> expression)
-            => BindableCollection<TResult>.From(this, () => expression(Value));
+            => Derive(expression, () => BindableCollection<TResult>.From(this, () => expression(Value)));
 
         public IEnumerator<T> GetEnumerator() => Value.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
         // A derived value whose expression returns an array or list is a collection too.
-        public static implicit operator BindableCollection<T>(Bindable<T[]> source) => From(source, () => source.Value);
+        public static implicit operator BindableCollection<T>(Bindable<T[]> source) => source?.Derive(null, () => From(source, () => source.Value));
 
-        public static implicit operator BindableCollection<T>(Bindable<List<T>> source) => From(source, () => source.Value);
+        public static implicit operator BindableCollection<T>(Bindable<List<T>> source) => source?.Derive(null, () => From(source, () => source.Value));
 
         public override string ToString() => Value.ToString(", ");
     }

@@ -1,5 +1,5 @@
 // Local replacement of the app's back-end services and CDN: an ASP.NET Core app on 127.0.0.1. The CDN
-// files come from the sample content in Content/; the services keep their data in memory.
+// files come from the sample content in Content/; the services keep their data in memory and in a state file, if given.
 using System.Collections.Concurrent;
 using System.IO.Compression;
 using System.Text;
@@ -13,26 +13,28 @@ public static class Program
 {
     public static void Main(string[] args)
     {
-        var app = Build(args.FirstOrDefault() ?? "http://127.0.0.1:0");
+        var app = Build(args.FirstOrDefault() ?? "http://127.0.0.1:0", args.ElementAtOrDefault(1));
         app.Run();
     }
 
-    /// <summary>Builds the server on the given loopback address; call StartAsync to start it.</summary>
-    public static WebApplication Build(string url)
+    /// <summary>Builds the server on the given loopback address; call StartAsync to start it. The services keep their state in stateFile, if given.</summary>
+    public static WebApplication Build(string url, string stateFile = null)
     {
         var builder = WebApplication.CreateBuilder();
         builder.WebHost.UseUrls(url);
         builder.Logging.ClearProviders();
         var app = builder.Build();
+        var content = new Content();
+        var services = new Services(content, stateFile);
         // Requests that find nothing are written out, so that a URL the app calls and the server lacks shows.
         app.Use(async (context, next) =>
         {
             await next();
             if (context.Response.StatusCode == 404) Console.WriteLine($"[server] 404 {context.Request.Method} {context.Request.Path}{context.Request.QueryString}");
+            services.Save();
         });
-        var content = new Content();
         Cdn.Map(app, content);
-        new Services(content).Map(app);
+        services.Map(app);
         return app;
     }
 
@@ -92,7 +94,7 @@ static class Cdn
             content.Subjects[file] is JsonNode subject ? Program.Gz(subject.ToJsonString()) : Results.NotFound());
         app.MapGet("/cdn/translate-ui/{language}.tsv", (string language) => Results.Text(Content.Text("translate-ui.tsv").Split('\n')
             .Select(x => x.TrimEnd('\r').Split('\t')).Where(x => x.Length == 3 && x[0] == language).Select(x => x[1] + "\t" + x[2] + "\n").Aggregate("", string.Concat)));
-        app.MapGet("/cdn/translations/v5/{language}.json.gz", (string language) =>
+        app.MapGet("/cdn/translations/v6/{language}.json.gz", (string language) =>
             content.Translations[language] is JsonNode x ? Program.Gz(x.ToJsonString()) : Results.NotFound());
         app.MapGet("/cdn/news/{word}.dat", () => Program.Gz("[]"));
         app.MapGet("/images/verified-v2.txt.gz", () => Program.Gz(Content.Text("verified-images.txt")));

@@ -1,4 +1,4 @@
-// The app's back-end services, in memory: accounts and e-mail login with a PIN (written to this
+// The app's back-end services, kept in memory and, when a state file is given, in that file across starts: accounts and e-mail login with a PIN (written to this
 // program's output instead of an e-mail), tokens, friends, ranking, custom lists, notes and
 // translations merge, queue messages (feedback, user files, votes), subscription queries (never
 // subscribed), certificates and a plain stand-in for the AI chat.
@@ -18,20 +18,37 @@ class Account
     public string UserId, Email, Ticket, Handle, AppleId, FirstName, Country, UserFile, ProgressReport = "none";
     public DateTime DateAdded = DateTime.UtcNow;
     public int[] Known = [], Unknown = [];
-    public readonly HashSet<string> Follows = new();
-    public JsonNode File => UserFile == null ? null : Services.ParseUserFile(UserFile);
+    public HashSet<string> Follows = new();
+    [System.Text.Json.Serialization.JsonIgnore] public JsonNode File => UserFile == null ? null : Services.ParseUserFile(UserFile);
 }
 
-class Services(Content content)
+class Services(Content content, string stateFile = null)
 {
-    readonly ConcurrentDictionary<string, Account> Accounts = new();
+    ConcurrentDictionary<string, Account> Accounts = new();
     readonly ConcurrentDictionary<string, string> Pins = new(), Tokens = new();
-    readonly ConcurrentDictionary<string, byte[]> UserFiles = new(), Photos = new();
-    readonly ConcurrentQueue<(string Queue, JsonNode Message)> Queue = new();
+    ConcurrentDictionary<string, byte[]> UserFiles = new(), Photos = new();
+    ConcurrentQueue<(string Queue, JsonNode Message)> Queue = new();
     int LastHandle;
+
+    record State(ConcurrentDictionary<string, Account> Accounts, ConcurrentDictionary<string, byte[]> UserFiles,
+        ConcurrentDictionary<string, byte[]> Photos, (string Queue, JsonNode Message)[] Queue, int LastHandle);
+    static readonly JsonSerializerOptions StateOptions = new() { IncludeFields = true };
+
+    /// <summary>Writes the accounts, user files, photos and queue to the state file (if any), so that a later start knows them.</summary>
+    public void Save()
+    {
+        if (stateFile == null) return;
+        lock (StateOptions)
+        {
+            File.WriteAllText(stateFile + ".tmp", JsonSerializer.Serialize(new State(Accounts, UserFiles, Photos, Queue.ToArray(), LastHandle), StateOptions));
+            File.Move(stateFile + ".tmp", stateFile, overwrite: true);
+        }
+    }
 
     public void Map(WebApplication app)
     {
+        if (stateFile != null && File.Exists(stateFile) && JsonSerializer.Deserialize<State>(File.ReadAllText(stateFile), StateOptions) is State state)
+            (Accounts, UserFiles, Photos, Queue, LastHandle) = (state.Accounts, state.UserFiles, state.Photos, new(state.Queue), state.LastHandle);
         var sample = Account("sample-user");
         (sample.Email, sample.FirstName, sample.Handle, sample.Known) = ("sam@example.com", "Sam", "sam", [1, 2, 3]);
 
@@ -78,6 +95,8 @@ class Services(Content content)
             ("EssentialMonthly", 4.99m), ("EssentialAnnual", 29.99m), ("EssentialLife", 79.99m) }.Select(x => new { ProductId = x.Item1, Price = x.Item2, Currency = "USD" })));
         app.MapPost("/billing/voucher/apply/{userId}/{code}", () => Json(null));
         app.MapPost("/billing/refresh", () => Json(Array.Empty<object>()));
+        // Sync: the words known and to learn in the user file that the user's devices uploaded last.
+        app.MapGet("/sync/aggregate/{version}/{userId}/{all}", (string userId) => Json(new { Account(userId).Known, Account(userId).Unknown }));
 
         // Friends: the handle of each user is also the referral code that invites them.
         app.MapPost("/referral/api/generate", async (HttpRequest r) => Json(Account(Value(await Body(r))).Handle));
@@ -92,8 +111,8 @@ class Services(Content content)
         app.MapPost("/friends/unfollow/{userId}/{handle}", (string userId, string handle) => Json(Account(userId).Follows.Remove(handle)));
         app.MapPost("/friends/ban/{userId}/{handle}", (string userId, string handle) => Json(ByHandle(handle)?.Follows.Remove(Account(userId).Handle) == true));
         app.MapGet("/friends/v2/friends/{userId}", (string userId) => Json(Account(userId).Follows.Select(ByHandle).OfType<Account>().Select(Summary).ToArray()));
-        app.MapGet("/friends/nearby/{userId}/{country}", (string userId, string country) => Json(Accounts.Values
-            .Where(x => x.UserId != userId && x.Email != null && (x.Country == null || x.Country.Equals(country, StringComparison.OrdinalIgnoreCase)))
+        app.MapGet("/friends/nearby/{userId}/{country?}", (string userId, string country) => Json(Accounts.Values
+            .Where(x => x.UserId != userId && x.Email != null && (x.Country == null || country == null || x.Country.Equals(country, StringComparison.OrdinalIgnoreCase)))
             .Where(x => !Account(userId).Follows.Contains(x.Handle)).Select(Summary).ToArray()));
         app.MapGet("/friends/friend/{userId}/{handle}", (string handle) => ByHandle(handle) is Account a ? Json(Details(a)) : Results.NotFound());
         // No friend notifications are kept: none is ever waiting.
@@ -281,7 +300,7 @@ class Services(Content content)
     static object Details(Account a) => new
     {
         a.Handle, DisplayName = a.FirstName ?? a.Email?.Split('@')[0] ?? a.Handle, Avatar = "", SubscriptionId = (string)null, CurrentWeekProgress = a.Known.Length,
-        a.Known, Learning = Array.Empty<int>(), a.Unknown, NotYetLearnt = Array.Empty<int>(), Uncovered = 0, Rejected = false, Favourite = false,
+        a.Known, Learning = Array.Empty<int>(), a.Unknown, NotYetLearnt = a.Unknown, Uncovered = a.Known.Length + a.Unknown.Length, Rejected = false, Favourite = false,
         DateAdded = new DateTimeOffset(a.DateAdded).ToUnixTimeMilliseconds()
     };
 

@@ -54,13 +54,14 @@ public class AccountTests
     }
 
     [Fact]
-    public void A_registered_user_who_is_not_Pro_starts_on_the_Membership_page()
+    public void A_registered_user_who_is_not_Pro_comes_back_to_the_Membership_page_and_on_to_Home()
     {
         var folder = Path.Combine(Path.GetTempPath(), "fileapp-test-" + Guid.NewGuid().ToString("N"));
         try
         {
             using (var phone = new Phone(folder))
             {
+                Assert.DoesNotContain("[server] 404", phone.FirstScreen);
                 Register(phone, "ann.reader@example.com");
                 phone.Do($"type Security PIN = {PinSentTo(phone, "ann.reader@example.com")}");
                 phone.Do("tap Log in");
@@ -69,6 +70,9 @@ public class AccountTests
 
             using var again = new Phone(folder);
             Assert.True(Phone.Shows(again.FirstScreen, "Membership"), again.FirstScreen);
+            Assert.DoesNotContain("Invalid ticket", again.AllOutput);
+            Assert.DoesNotContain("[server] 404", again.FirstScreen);
+            Assert.True(Phone.Shows(again.Do("tap XIcon"), "Home"));
         }
         finally { try { Directory.Delete(folder, recursive: true); } catch (IOException) { } }
     }

@@ -9,5 +9,11 @@ namespace Domain
         /// </summary>
         public static BillingUser ToBillingUser(this User user) =>
             new() { UserId = user.UserId, Email = user.Email, Name = user.FullName };
+
+        /// <summary>
+        /// The end of the purchased product's term, counted in its months from the purchase.
+        /// </summary>
+        public static DateTime GetExpiryUtc(this Plugin.InAppBilling.Abstractions.InAppBillingPurchase purchase) =>
+            purchase.TransactionDateUtc.AddMonths(SubscriptionProduct.All.FirstOrDefault(x => x.Id == purchase.ProductId)?.Months ?? 0);
     }
 }

@@ -14,9 +14,9 @@ namespace Domain
             Content = new WordContent
             {
                 Senses = new[] { new WordSense { } },
-                Clips = new[] { new Video() },
-                Quotes = new[] { new Quote { } }
-            }.Link(this);
+                Videos = new[] { new Youtube { TitleName = "", Subtitle = [] }.ToText() },
+                Quotes = new[] { new Quote { }.ToText() }
+            }.Set(x => x.Load(this));
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace Domain
         public string Title, Id;
         public decimal Amount;
 
-        private int Months;
+        internal int Months;
 
         public readonly Bindable<string> LocalPrice = new Bindable<string>();
 

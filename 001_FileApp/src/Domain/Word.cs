@@ -231,6 +231,11 @@ namespace Domain
             return contents.ToArray();
         }
 
+        /// <summary>
+        /// The example at the index among the loaded senses' examples (null past the end).
+        /// </summary>
+        public string GetExample(int index) => WordContent.LoadedOrEmpty(this).Senses.SelectMany(x => x.GetExamples()).ElementAtOrDefault(index);
+
         public async Task<string[]> GetExampleSentences(int quantity)
         {
             var senses = await GetSenses();

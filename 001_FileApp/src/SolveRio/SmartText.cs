@@ -61,7 +61,7 @@ namespace SolveRio
 
             var unknownWords = Domain.WordHelper.ExtractWords(SourceText.OrEmpty()).Except(mainWordAllForms).Except(otherWordAllForms)
                 .Except(Decoration)
-                .Select(x => new { word = x, theWord = Domain.Words.ByAnyForm(x) }).Where(x => x.theWord is null)
+                .Select(x => new { word = x, theWord = Domain.Words.ByAnyForm(x) }).Where(x => x.theWord is not null)
                 .Where(x => Domain.UserSession.Knowledge.Of(x.theWord) == Domain.WordKnowledge.Unknown)
                 .Select(x => x.word).ToArray();
 

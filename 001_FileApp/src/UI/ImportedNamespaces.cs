@@ -17,6 +17,8 @@ namespace SolveRio.Apis { }
 
 namespace UI.Modules.Learn { }
 
+namespace UI.Slide { }
+
 namespace SolveRio.Abstractions.Resources { }
 
 namespace Auth { }

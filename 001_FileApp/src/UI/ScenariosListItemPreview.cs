@@ -29,6 +29,7 @@ namespace UI
         protected override async global::System.Threading.Tasks.Task InitializeFromMarkup()
         {
             await base.InitializeFromMarkup();
+            RefreshItems();
             global::Zebble.ViewPropertySetterExtensions.Bottom(Style.Padding, 7.5f);
             SmartFlow<Item, ItemView> flow = new SmartFlow<Item, ItemView>() { DataSource = Items };
             await ((global::Zebble.View)this).Add<SmartFlow<Item, ItemView>>(flow, false);

@@ -105,6 +105,7 @@ class StartUp : Zebble.StartUp
 		// would otherwise be added again.
 		if (BackgroundServicesStarted) return;
 		BackgroundServicesStarted = true;
+		EverySecond.Register();
 
 		Thread.Pool.RunOnNewThread(Domain.Services.WordImages.LoadVerifiedImageFile);
 

@@ -187,6 +187,13 @@ namespace Zebble
                 await Add(view);
             }
         }
+
+        /// <summary>A data source given before the grid is shown gets its cells as the grid initializes.</summary>
+        public override async Task OnInitializing()
+        {
+            await base.OnInitializing();
+            if (dataSource.Any() && !AllChildren.OfType<TCellTemplate>().Any()) await UpdateSource(dataSource);
+        }
     }
 
     public partial class FlowLayout : Stack
@@ -280,7 +287,7 @@ namespace Zebble
         public Task SetHtml(string html) { Html = html; return LoadFinished.Raise(); }
         public Task SetUrl(string url) { Url = url; return LoadFinished.Raise(); }
         public string GetExecutableHtml() => Html;
-        public Task<string> EvaluateJavaScriptFunction(string function, string[] args = null) => Task.FromResult("");
+        public Task<string> EvaluateJavaScriptFunction(string function, params string[] args) => Task.FromResult("");
     }
 
     public partial class VideoPlayer : View

@@ -12,6 +12,9 @@ namespace Zebble
 
     public static partial class ViewExtensions
     {
+        /// <summary>Removes the view from its parent; nothing to do for a view not added, or none at all (null).</summary>
+        public static Task RemoveSelf(this View view) => view?.parent?.Remove(view) ?? Task.CompletedTask;
+
         public static TView On<TView>(this TView view, Func<TView, AsyncEvent> @event, Func<Task> action, [CallerFilePath] string file = null, [CallerLineNumber] int line = 0) where TView : View
         { @event(view).Handle(action); return view; }
 

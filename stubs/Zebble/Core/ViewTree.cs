@@ -99,13 +99,11 @@ namespace Zebble
         /// <summary>Whether Remove disposes this view (a view kept for re-adding answers false).</summary>
         protected virtual bool ShouldDisposeWhenRemoved() => true;
 
-        public Task RemoveSelf() => parent?.Remove(this) ?? Task.CompletedTask;
-
         /// <summary>Removes (and so disposes) the children, and with includingSelf this view too.</summary>
         public async Task ClearChildren(bool awaitNative = false, bool includingSelf = false, bool disposeChildren = true, bool disposeCurrentChildren = true)
         {
             foreach (var child in children.ToArray()) await Remove(child);
-            if (includingSelf) await RemoveSelf();
+            if (includingSelf) await this.RemoveSelf();
         }
 
         /// <summary>Runs the initialization of this view and of the children it then holds.</summary>

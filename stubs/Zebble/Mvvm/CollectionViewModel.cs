@@ -30,7 +30,7 @@ namespace Zebble.Mvvm
         }
 
         public static implicit operator CollectionViewModel<T>(Bindable source) =>
-            source is null ? null : From(source, () => source.GetValue() as IEnumerable);
+            source is null ? null : CollectionViewModelExtensions.Once(source, null, () => From(source, () => source.GetValue() as IEnumerable));
 
         /// <summary>A bindable collection of the same items, kept up to date with this one (for lists that show it).</summary>
         public static implicit operator BindableCollection<T>(CollectionViewModel<T> source)
@@ -83,7 +83,8 @@ namespace Zebble.Mvvm
             Changed?.Invoke();
         }
 
-        public Bindable<TResult> Get<TResult>(Func<IEnumerable<T>, TResult> expression)
+        /// <summary>A value computed from the items (a list, so Count is at hand), kept up to date when they change.</summary>
+        public Bindable<TResult> Get<TResult>(Func<List<T>, TResult> expression)
         {
             var result = new Bindable<TResult>(expression(Value));
             Changed += () => result.Set(expression(Value));
@@ -126,11 +127,26 @@ namespace Zebble.Mvvm
         /// <summary>Item view models of type TViewModel for the values that the expression makes of a collection's items.</summary>
         public static CollectionViewModel<TViewModel> Get<TSource, TValue, TViewModel>(this BindableCollection<TSource> source, Func<IEnumerable<TSource>, IEnumerable<TValue>> items)
             where TViewModel : ViewModel<TValue> =>
-            CollectionViewModel<TViewModel>.From(source, () => items(source.Value)?.ToList());
+            Once(source, items, () => CollectionViewModel<TViewModel>.From(source, () => items(source.Value)?.ToList()));
 
         /// <summary>Item view models of type TViewModel for the values that a bindable value gives.</summary>
         public static CollectionViewModel<TViewModel> Get<TSource, TValue, TViewModel>(this Bindable<TSource> source, Func<TSource, IEnumerable<TValue>> items)
             where TViewModel : ViewModel<TValue> =>
-            CollectionViewModel<TViewModel>.From(source, () => items(source.Value)?.ToList());
+            Once(source, items, () => CollectionViewModel<TViewModel>.From(source, () => items(source.Value)?.ToList()));
+
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, Dictionary<(System.Reflection.MethodInfo, object, Type), object>> Made = new();
+
+        /// <summary>The item view models that the same expression (the same lambda on the same target) makes of a source are
+        /// made once, so that what is done to them (such as marking one selected) reaches the ones on screen.</summary>
+        internal static TResult Once<TResult>(object source, Delegate expression, Func<TResult> create)
+        {
+            var made = Made.GetOrCreateValue(source);
+            lock (made)
+            {
+                var key = (expression?.Method, expression?.Target, typeof(TResult));
+                if (!made.TryGetValue(key, out var result)) made[key] = result = create();
+                return (TResult)result;
+            }
+        }
     }
 }

@@ -76,24 +76,29 @@ namespace Zebble.Mvvm
             return result;
         }
 
+        /// <summary>The screen whose arrival is being completed; navigating to it again from there changes nothing.</summary>
+        static ViewModel Completing;
+
         static async Task Navigate(ViewModel target, PageTransition transition, bool forward)
         {
+            if (target == Completing && target == page) return;
             var from = Page;
             var template = Templates.GetOrCreate(target);
             if (template is null) throw new InvalidOperationException("No template page is registered for " + target.GetType().FullName);
 
             from?.LeaveStarted();
-            await target.NavigationStartedAsync();
-
             if (forward && from != null && from != target) Stack.Push(from);
             if (!forward) Stack.Clear();
+            await target.NavigationStartedAsync();
             page = target;
 
             if (forward) await Nav.Forward(template, transition: transition);
             else await Nav.Go(template, transition: transition);
 
             from?.LeaveCompleted();
-            await target.NavigationCompletedAsync();
+            (var completing, Completing) = (Completing, target);
+            try { await target.NavigationCompletedAsync(); }
+            finally { Completing = completing; }
         }
 
         /// <summary>Returns to the screen under the current one.</summary>

@@ -17,7 +17,7 @@ namespace Domain.Services
             var forms = searchedWord.AllForms.ToString(",").WithWrappers("'", "'");
             WordContent?.EvaluateJavaScriptFunction("confirmKnown", forms);
 
-            UserKnowledge.AddToKnew(searchedWord);
+            UserSession.Knowledge.AddToKnew(searchedWord);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Domain.Services
             var word = Words.FindByText(Args.Split('|')[0]);
             if (word == null) return; 
 
-            var result = await UI.Pages.PeekViewLearn.ShowAndWait(word, explorable: true);
+            var result = await UI.Pages.PeekViewLearn.ShowAndWait(word);
             // Every form is quoted, e.g. forms run, ran give 'run,ran', so the page can mark them
             // all.
             var allWordForms = word.AllForms.ToString(",").WithWrappers("'", "'");

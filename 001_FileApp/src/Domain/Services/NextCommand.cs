@@ -17,7 +17,7 @@ namespace Domain.Services
             var version = Practice.DataSourceVersion;
             Apply();
 
-            await Definition.GoBack(false);
+            await Definition.Exit();
 
             if (Practice.DataSourceVersion == version)
                 await AnimateSlide();
@@ -33,7 +33,8 @@ namespace Domain.Services
         {
             if (!(Nav.CurrentPage is Practice page)) return;
 
-            var current = await page.WordCarousel.GetOrCreateCurrentSlide();
+            if (page.FindDescendent<Zebble.Plugin.RecyclerCarousel<Learning>>() is not { } carousel) return;
+            var current = await carousel.GetOrCreateCurrentSlide();
             if (current == null) return;
 
             var slide = current.CurrentChildren.OfType<UI.Modules.WordSlide>().FirstOrDefault();

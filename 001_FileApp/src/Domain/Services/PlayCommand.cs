@@ -32,7 +32,7 @@ namespace Domain.Services
                 }
 
                 // The page's pronounce buttons are reset once speech finishes.
-                Pronouncer.Speak(text, () => WordContent.EvaluateJavaScriptFunction("resetPronounceButtons"));
+                Pronouncer.Speak(null, text, () => WordContent.EvaluateJavaScriptFunction("resetPronounceButtons"));
             }
             catch (System.Exception ex)
             {

@@ -23,12 +23,12 @@ namespace Domain.Services
                 Pronouncer.Speak(item);
             else
             {
-                Pronouncer.DeviceSpeak(word).RunInParallel();
+                Pronouncer.Speak(null, word).RunInParallel();
                 item = Words.Search(word).FirstOrDefault();
             }
 
             if (item != null)
-                await PeekViewLearn.ShowAndWait(item, learnButtons: true);
+                await PeekViewLearn.ShowAndWait(item);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Domain.Services
     class RefreshCommand : Command
     {
         /// <summary>
-        /// Reloads the definition page's HTML only when online and that page is current.
+        /// Reloads the definition page only when online and that page is current.
         /// </summary>
         public override async Task Run()
         {
@@ -22,7 +22,7 @@ namespace Domain.Services
             }
 
             if (Nav.CurrentPage is Definition page)
-                await page.LoadHtml();
+                await Nav.Reload();
         }
     }
 }

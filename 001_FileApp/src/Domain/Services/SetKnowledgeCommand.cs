@@ -12,14 +12,14 @@ namespace Domain.Services
         public override async Task Run()
         {
             if (Args == "knew")
-                UserKnowledge.AddToKnew(Word);
+                UserSession.Knowledge.AddToKnew(Word);
             else
-                UserKnowledge.AddToLearn(Word);
+                UserSession.Knowledge.AddToLearn(Word);
 
             WordContent?.EvaluateJavaScriptFunction("configureButtons", "None");
 
             if (Definition.Mode == WordViewMode.CheckExamples)
-                await Definition.GoBack(true);
+                await Definition.Exit();
         }
     }
 }

@@ -33,7 +33,7 @@ namespace Domain.Services
             // before and after the update.
             if (currentSelection != InitialSelection)
             {
-                Translation.Update(Word.Text, Translations);
+                Translation.UpdateTranslations(Word, Translations);
 
                 new TranslationVoteQueueMessage(Sense.ID, currentSelection.ToString("|")).Send().RunInParallel();
 
@@ -49,7 +49,7 @@ namespace Domain.Services
         {
             SelectedTranslations.Except(InitialSelection).ToList().ForEach(x => Translations.GetOrAdd(x).Link(Sense.ID));
             
-            InitialSelection.Except(SelectedTranslations).ToList().ForEach(x => Translations.GetOrAdd(x).UnLink(Sense.ID));
+            InitialSelection.Except(SelectedTranslations).ToList().ForEach(x => Translations.GetOrAdd(x).UnLink(Sense));
         }
 
         async Task ParseArgs()

@@ -47,7 +47,7 @@ abstract class ChatModule<TConversation> : ChatModule where TConversation : AICo
     protected Learning Learning;
 
     public static readonly AnalyticsScope ChatBotScope;
-    static readonly Random Random;
+    static readonly Random Random = new();
 
     protected void TypeLine(string message) => Type(message + "\n");
 

@@ -46,7 +46,7 @@ partial class ContextChallenges : ScrollableNavBarPage, ITemplate<VM.Pages.Conte
     {
         await base.OnInitializing();
         Model.Scope.Changed += ScopeChangedVoid;
-        await ScopeChanged();
+        ScopeChangedVoid();
     }
 
     public override void Dispose()

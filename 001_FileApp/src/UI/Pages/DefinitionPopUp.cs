@@ -61,7 +61,7 @@ namespace UI.Pages
             var buttons = new Row { Id = "Buttons" };
             await buttons.AddRange(new View[]
             {
-                new TertiaryButton { Text = "Already knew", Translate = true }.On(x => x.Tapped, () => Model.TapKnew()),
+                new TertiaryButton { Text = "Already knew", Translate = true }.On(x => x.Tapped, TapKnew),
                 new SecondaryButton { Text = "More", Translate = true }.On(x => x.Tapped, () => Model.TapMore()),
                 new PrimaryButton { Text = "Continue", Translate = true }.On(x => x.Tapped, () => Model.TapContinue())
             });
@@ -93,6 +93,15 @@ namespace UI.Pages
                 slide.Item.Set(sense);
                 await SensesStack.Add(slide);
             }
+        }
+
+        /// <summary>
+        /// The word goes into the known words before the pop-up ends the visit as known.
+        /// </summary>
+        Task TapKnew()
+        {
+            if (UserSession.Knowledge.AddToKnew(Model.Word)) Recently.Progress.Add(Model.Word);
+            return Model.TapKnew();
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace UI.Pages
     {
         public VM.Pages.Discover Model = Zebble.Mvvm.ViewModel.The<VM.Pages.Discover>();
         public Icon ViewsIcon = new Icon();
-        public WordPreview Preview = new WordPreview();
+        public WordPreview Preview = new WordPreview { CompactMode = false };
 
         protected override async Task InitializeFromMarkup()
         {

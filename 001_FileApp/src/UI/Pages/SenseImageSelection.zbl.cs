@@ -75,7 +75,7 @@ namespace UI.Pages
             await NowAndOnPageRevisiting(() =>
             {
                 Title = Word?.ToString();
-                if (Sense != null && Sense.IsPhrase()) Title = Sense.Domain.Summarize();
+                if (Sense != null && Sense.IsPhrase()) Title = Sense.Domain.Summarize(30);
 
                 // The clear button is only shown when a selection already exists for ID; with a
                 // null ID its visibility is left as it is.

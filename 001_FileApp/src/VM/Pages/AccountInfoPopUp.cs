@@ -33,6 +33,7 @@ namespace VM.Pages
             User.FirstName = FirstName.Value.TrimOrEmpty();
             User.LastName = LastName.Value.TrimOrEmpty();
             await UserFileStore.Save();
+            The<Preferences>().Refresh();
             await HidePopUp();
         }
 

@@ -29,6 +29,7 @@ namespace VM.Pages
 
             User.BirthYear = year;
             await UserFileStore.Save();
+            The<Preferences>().Refresh();
             await HidePopUp();
         }
 

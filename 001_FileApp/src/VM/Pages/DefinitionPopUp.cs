@@ -50,6 +50,8 @@ namespace VM.Pages
 
         public Bindable<bool> SmartWordOpened;
 
+        public DefinitionPopUp() => Sense.Changed += OnSenseChanged;
+
         void OnSenseChanged()
         {
             Thread.Pool.RunOnNewThread(async () =>

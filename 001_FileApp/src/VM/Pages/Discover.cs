@@ -13,7 +13,7 @@ namespace VM.Pages
     {
         readonly AnalyticsScope OnboardingScope;
         readonly BindableCollection<Word> Words;
-        readonly int MaxConsecutiveCount;
+        readonly int MaxConsecutiveCount = 5;
         readonly Bindable<int> ConsecutiveKnew;
         readonly Bindable<int> ConsecutiveLearn;
         readonly Bindable<bool> ConsecutivePass;

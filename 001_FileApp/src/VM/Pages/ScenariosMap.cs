@@ -86,7 +86,7 @@ namespace VM.Pages
 
         public class ContextItem : ViewModel<Context>
         {
-            ScenariosMap ParentViewModel;
+            ScenariosMap ParentViewModel = The<ScenariosMap>();
 
             public void Enter() => ParentViewModel.Go(Source);
 

@@ -250,10 +250,11 @@ namespace VM.Pages
 
             /// <summary>
             /// Takes the definition of the sense matching this row, cut to 60 characters. It blocks
-            /// on Result, and First throws if no sense has that ID.
+            /// on Result (the loading runs on the pool, so it never waits for the blocked UI thread),
+            /// and First throws if no sense has that ID.
             /// </summary>
-            public Bindable<string> PrimaryMeaning => Source.Get(x => x.Word.Content()
-               .Get(a => a.Senses.First(y => y.ID == SenseId).Definition).Result.ToString().Summarize(60));
+            public Bindable<string> PrimaryMeaning => Source.Get(x => Thread.Pool.Run(() => x.Word.Content()
+               .Get(a => a.Senses.First(y => y.ID == SenseId).Definition)).Result.ToString().Summarize(60));
 
             public Bindable<Domain.Word> Word => Source.Get(x => x.Word);
             public Bindable<string> SenseId => Source.Get(x => x.ID);

@@ -22,6 +22,7 @@ namespace Zebble.Services
         sealed class Entry
         {
             public CssRule Rule;
+            public Type ViewType;
             public string Type, Id;
             public string[] Classes, Pseudo;
             public int Specificity, Order;
@@ -57,6 +58,7 @@ namespace Zebble.Services
                             if (type.GetConstructor(Type.EmptyTypes) is null) continue;
                             var entry = Parse(attribute.Selector);
                             entry.Rule = (CssRule)Activator.CreateInstance(type);
+                            entry.ViewType = ViewTypeOf(type);
                             entry.Order = order++;
                             var key = entry.Id != null ? "#" + entry.Id : entry.Classes.Any() ? "." + entry.Classes[0] : entry.Type != null ? "T" + entry.Type : "*";
                             if (!result.TryGetValue(key, out var list)) result[key] = list = new();
@@ -94,6 +96,16 @@ namespace Zebble.Services
             return entry;
         }
 
+        /// <summary>The type the rule's Apply casts its view to first (the view type the rule was generated for), or null if it casts none.</summary>
+        static Type ViewTypeOf(Type rule)
+        {
+            var apply = rule.GetMethod("Apply", new[] { typeof(View) });
+            var il = apply?.GetMethodBody()?.GetILAsByteArray() ?? Array.Empty<byte>();
+            var i = Array.FindIndex(il, b => b != 0x00); // after any nop: ldarg.1, castclass (or isinst) <type token>
+            try { return i >= 0 && i + 5 < il.Length && il[i] == 0x03 && il[i + 1] is 0x74 or 0x75 ? apply.Module.ResolveType(BitConverter.ToInt32(il, i + 2)) : null; }
+            catch (ArgumentException) { return null; }
+        }
+
         static IEnumerable<string> TypeNames(Type type)
         {
             for (var t = type; t != null && t != typeof(object); t = t.BaseType)
@@ -107,6 +119,7 @@ namespace Zebble.Services
         static bool OwnPartMatches(Entry entry, View view, HashSet<string> typeNames)
         {
             if (entry.Type != null && !typeNames.Contains(entry.Type)) return false;
+            if (entry.ViewType?.IsInstanceOfType(view) == false) return false;
             if (entry.Id != null && view.Id != entry.Id) return false;
             if (entry.Classes.Any(c => !HasClass(view, c))) return false;
             var state = (view.PseudoCssState ?? "").Split(' ', StringSplitOptions.RemoveEmptyEntries);

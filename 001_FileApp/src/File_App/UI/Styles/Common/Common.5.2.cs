@@ -705,7 +705,7 @@ namespace File_App.UI.Styles.Common
 			// Places the popup 30 below the SafeArea's top padding, so a top padding of 24 gives a
 			// margin of 54. This expects a SafeArea somewhere under the root when the rule is
 			// applied.
-			view.Css.Margin.Top = View.Root.FindDescendent<global::UI.Templates.SafeArea>().Padding.Top.ToBindableArgument((float spt)=> spt + 30);
+			view.Css.Margin.Top = View.Root.FindDescendent<global::Zebble.SafeArea>().Padding.Top.ToBindableArgument((float spt)=> spt + 30);
 			return Task.CompletedTask;
 		}
 	}

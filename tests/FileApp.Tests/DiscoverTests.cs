@@ -1,0 +1,100 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace FileApp.Tests;
+
+/// <summary>
+/// Discovering words (known / to learn) from Home's Discover card, and learning a word with its
+/// definition, its translation and its review plan. The sample dictionary has eight words: for a new
+/// intermediate user four are known already and Water, Book, Apple and Travel are uncertain.
+/// </summary>
+public class DiscoverTests
+{
+    static string Word(string card) => Regex.Match(card, "Bold #Title \"(.*)\"").Groups[1].Value;
+
+    /// <summary>The screen once the app has gone on by itself for a while (a tap on nothing prints it).</summary>
+    static string Later(Phone phone)
+    {
+        Thread.Sleep(3000);
+        return phone.Do("tap (nothing)");
+    }
+
+    [Fact]
+    public void Each_uncertain_word_of_the_range_is_shown_in_turn_and_once_all_are_known_the_user_is_back_Home_with_them_counted()
+    {
+        using var phone = AccountTests.AtHome("discover.reader@example.com", out var home);
+        Assert.Contains("#KnewCount \"Knew 4\"", home);
+
+        var card = phone.Do("tap Discover");
+        Assert.True(Phone.Shows(card, "Discover"), card);
+        var shown = new List<string>();
+        for (var i = 0; i < 4; i++, card = phone.Do("tap Already Knew")) shown.Add(Word(card));
+        Assert.Equal(new[] { "Water", "Book", "Apple", "Travel" }, shown);
+        Assert.Contains("CelebrateLottie", card);
+
+        home = Later(phone);
+        Assert.True(Phone.Shows(home, "Home"), home);
+        Assert.Contains("#KnewCount \"Knew 8\"", home);
+    }
+
+    [Fact]
+    public void A_word_marked_to_learn_is_learnt_step_by_step_then_its_definition_and_review_plan_open_and_Discover_goes_on()
+    {
+        using var phone = AccountTests.AtHome("learn.reader@example.com", out _);
+        phone.Do("tap Discover");
+        Assert.Contains("#ExistingKnowledge \"Should Learn ▼\"", phone.Do("tap Should Learn"));
+
+        var intro = phone.Do("tap Learn Now");
+        Assert.True(Phone.Shows(intro, "NewLearn"), intro);
+        Assert.Contains("Subtitle \"the clear liquid that falls as rain and is in rivers and seas\"", intro);
+        Assert.Contains("Can I have a glass of", intro);
+        Assert.Contains("PrimaryButton \"Done\"", phone.Do("tap Continue"));
+        Assert.Contains("\"Well Done!\"", phone.Do("tap Done"));
+
+        var definition = phone.Do("tap Learn More");
+        Assert.Contains("DefinitionPopUp", definition);
+        Assert.Contains("CardTitle \"Pro Tips\"", definition);
+        Assert.Contains("\"Total remembered: once\"", phone.Do("tap More"));
+        phone.Do("tap Remember it after a week");
+        phone.Do("tap Continue");
+        phone.Do("tap Continue");
+        phone.Do("back");
+
+        var next = phone.Do("tap Next Word");
+        Assert.True(Phone.Shows(next, "Discover"), next);
+        Assert.Equal("Book", Word(next));
+        Assert.Contains("#LearningCount \"Started 1\"", phone.Do("tap BackIcon"));
+    }
+
+    [Fact]
+    public void Already_knew_in_a_words_definition_pop_up_opened_from_the_tags_view_counts_the_word_as_known()
+    {
+        using var phone = AccountTests.AtHome("tags.reader@example.com", out _);
+        phone.Do("tap Discover");
+        phone.Do("tap ViewsIcon");
+        Assert.Contains("TagView", phone.Do("tap Tags view"));
+        Assert.Contains("DefinitionPopUp", phone.Do("tap Book"));
+
+        phone.Do("tap Already knew");
+        phone.Do("back");
+        Assert.Contains("#KnewCount \"Knew 5\"", phone.Do("tap BackIcon"));
+    }
+
+    [Fact]
+    public void A_Spanish_speaker_learns_a_word_with_its_Spanish_translation()
+    {
+        using var phone = new Phone();
+        foreach (var command in new[] { "tap Start", "tap Spanish", "tap Continue", "tap English", "tap Continue", "tap Intermediate", "tap Continue", "tap Regular",
+            "tap Continue", "tap Continue with Email", "type Email Address = ana.reader@example.com", "type First Name = Ana", "type Last Name = Reader",
+            "type Year of birth = 1990", "tap Next" })
+            phone.Do(command);
+        phone.Do($"type Security PIN = {AccountTests.PinSentTo(phone, "ana.reader@example.com")}");
+        phone.Do("tap Log in");
+        phone.Do("tap Yes, I'm in");
+        phone.Do("tap BackIcon");
+
+        phone.Do("tap Discover");
+        phone.Do("tap Should Learn");
+        Assert.Contains("Bold \"agua\"", phone.Do("tap Learn Now"));
+    }
+}
