@@ -76,7 +76,10 @@ namespace Domain
 
         public Subject[] Liked() => AllFavourites();
 
-        public Subject[] AllFavourites() => Personalization.GetCategories().SelectMany(x => Personalization.GetLikedSubjects(x.Id)).ToArray();
+        /// <summary>
+        /// The subjects the user works on: My Words, All Words, the custom lists, then the liked ones.
+        /// </summary>
+        public Subject[] AllFavourites() => Personalization.GetAllEssentialSubjects();
 
         public Subject[] GetLikedVocabularySubjects() => Personalization.GetLikedVocabularySubjects();
 

@@ -26,7 +26,8 @@ namespace Olive
 
         public static string OnlyWhen(this string text, bool condition) => condition ? text : string.Empty;
 
-        public static string OnlyWhen(this bool condition, string text) => condition ? text : string.Empty;
+        /// <summary>The text when the condition holds, else null (callers fall back with ??; joined into text, null adds nothing).</summary>
+        public static string OnlyWhen(this bool condition, string text) => condition ? text : null;
 
         /// <summary>The text unless the condition holds (then empty).</summary>
         public static string Unless(this bool condition, string text) => condition ? string.Empty : text;

@@ -284,11 +284,12 @@ class Services(Content content, string stateFile = null)
         if (prompt.Contains("json array", StringComparison.OrdinalIgnoreCase))
         {
             var text = Regex.Match(prompt, "\"([^\"]*)\"").Groups[1].Value;
-            var word = Regex.Match(text, "\\w+");
-            return JsonSerializer.Serialize(word.Success ? new[] { new { Fragment = word.Value, word.Index, Suggestion = word.Value, Reason = $"(stand-in) \"{word.Value}\" is fine." } } : []);
+            // One tip for each of the first three words of four letters or more.
+            return JsonSerializer.Serialize(Regex.Matches(text, "\\w{4,}").Take(3).Select(word => new { Fragment = word.Value, word.Index, Suggestion = word.Value, Reason = $"(stand-in) \"{word.Value}\" is fine." }));
         }
         var said = Regex.Matches(prompt, "^USER: (.*)$", RegexOptions.Multiline).LastOrDefault()?.Groups[1].Value.Trim();
-        return JsonSerializer.Serialize(new { Response = said == null ? "(stand-in) Hello! What shall we talk about?" : $"(stand-in) You said: {said}", Mistakes = "false", EnglishTip = "" });
+        var tip = said?.Length > 0 && char.IsLower(said[0]) ? "(stand-in) Start a sentence with a capital letter." : "";
+        return JsonSerializer.Serialize(new { Response = said == null ? "(stand-in) Hello! What shall we talk about?" : $"(stand-in) You said: {said}", Mistakes = tip.Length > 0 ? "true" : "false", EnglishTip = tip });
     }
 
     Account Account(string userId) => Accounts.GetOrAdd(userId, id => new Account { UserId = id, Handle = "user" + Interlocked.Increment(ref LastHandle) });

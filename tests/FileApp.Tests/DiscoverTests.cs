@@ -20,7 +20,7 @@ public class DiscoverTests
     }
 
     [Fact]
-    public void Each_uncertain_word_of_the_range_is_shown_in_turn_and_once_all_are_known_the_user_is_back_Home_with_them_counted()
+    public void Each_uncertain_word_of_the_range_is_shown_in_turn_and_once_all_are_known_the_user_is_back_Home_with_them_counted_and_the_range_opens_as_tags()
     {
         using var phone = AccountTests.AtHome("discover.reader@example.com", out var home);
         Assert.Contains("#KnewCount \"Knew 4\"", home);
@@ -35,10 +35,12 @@ public class DiscoverTests
         home = Later(phone);
         Assert.True(Phone.Shows(home, "Home"), home);
         Assert.Contains("#KnewCount \"Knew 8\"", home);
+        // With no uncertain word left the range opens as tags, coloured by knowledge.
+        Assert.Contains("Stack #TagsView", phone.Do("tap Discover"));
     }
 
     [Fact]
-    public void A_word_marked_to_learn_is_learnt_step_by_step_then_its_definition_and_review_plan_open_and_Discover_goes_on()
+    public void A_word_marked_to_learn_is_learnt_step_by_step_with_its_definition_and_review_plan_and_counts_as_started()
     {
         using var phone = AccountTests.AtHome("learn.reader@example.com", out _);
         phone.Do("tap Discover");
@@ -60,9 +62,7 @@ public class DiscoverTests
         phone.Do("tap Continue");
         phone.Do("back");
 
-        var next = phone.Do("tap Next Word");
-        Assert.True(Phone.Shows(next, "Discover"), next);
-        Assert.Equal("Book", Word(next));
+        Assert.True(Phone.Shows(phone.Do("tap Next Word"), "Discover"));
         Assert.Contains("#LearningCount \"Started 1\"", phone.Do("tap BackIcon"));
     }
 

@@ -106,18 +106,19 @@ public class SocialTests
     }
 
     [Fact]
-    public void Reminder_times_chosen_in_Settings_are_scheduled_and_a_tapped_notification_does_its_action()
+    public void Reminder_times_chosen_in_Settings_are_scheduled_and_a_tapped_notification_does_its_action_and_is_dismissed()
     {
         using var phone = AccountTests.AtHome("reminded.reader@example.com", out _);
 
         phone.Do(Link + "settings");
         phone.Do("tap Reminders");
         Assert.Contains("BigTitle \"Around lunchtime\"", Part(phone.Do("tap Around lunchtime?"), "ReminderPopUp"));
-        phone.Do("tap OK");
-        Assert.Contains("Value \"12:00", phone.Do("tap Continue"));
+        foreach (var cell in new[] { "07", "30", "PM", "OK" }) phone.Do("tap " + cell);
+        Assert.Contains("Value \"19:30", phone.Do("tap Continue"));
         Assert.DoesNotContain("No notification has the id", phone.Do("notification 1"));
 
         phone.Do("notification INS");
         Assert.Contains("[phone] OpenBrowser https://instagram.com/", phone.AllOutput);
+        Assert.DoesNotContain("Open Instagram", phone.Do(Link + "continue"));
     }
 }

@@ -307,7 +307,16 @@ namespace Zebble
         public readonly Olive.AsyncEvent Started = new();
         public readonly Olive.AsyncEvent<TimeSpan?> TimeChanged = new();
 
-        public Task Play() { IsPlaying = true; IsReady = true; return Task.CompletedTask; }
+        /// <summary>Plays the video: there is no picture or sound here, so a video that does not loop ends at once (FinishedPlaying).</summary>
+        public async Task Play()
+        {
+            IsPlaying = IsReady = true;
+            await Started.Raise();
+            if (Loop) return;
+            IsPlaying = false;
+            await FinishedPlaying.Raise();
+        }
+
         public Task Start() => Play();
         public Task Resume() => Play();
         public Task Pause() { IsPlaying = false; return Task.CompletedTask; }

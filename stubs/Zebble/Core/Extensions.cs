@@ -117,8 +117,12 @@ namespace Zebble
         /// <summary>Applies several changes to the view as one update.</summary>
         public static TView BatchUpdate<TView>(this TView view, Action<TView> change) where TView : View { change?.Invoke(view); return view; }
 
-        /// <summary>Runs a change of the view's children (here: at once, as no layout pass can be running).</summary>
-        public static Task SafeModifyDom(this View view, Func<Task> change) => change?.Invoke() ?? Task.CompletedTask;
+        /// <summary>Makes the change once the work in hand is done (as the native views are changed after it), so a caller's own state is set before it runs.</summary>
+        public static async Task SafeModifyDom(this View view, Func<Task> change)
+        {
+            await Task.Yield();
+            await (change?.Invoke() ?? Task.CompletedTask);
+        }
 
         public static Task Flash(this View view) => Task.CompletedTask;
 

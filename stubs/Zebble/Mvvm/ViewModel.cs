@@ -89,7 +89,7 @@ namespace Zebble.Mvvm
             from?.LeaveStarted();
             if (forward && from != null && from != target) Stack.Push(from);
             if (!forward) Stack.Clear();
-            await target.NavigationStartedAsync();
+            await target.Start();
             page = target;
 
             if (forward) await Nav.Forward(template, transition: transition);
@@ -110,7 +110,7 @@ namespace Zebble.Mvvm
             var from = Page;
             var template = Templates.GetOrCreate(target);
             from?.LeaveStarted();
-            await target.NavigationStartedAsync();
+            await target.Start();
             page = target;
 
             if (Nav.Stack.TryPeek(out var previous) && previous == template) await Nav.Back(transition);
@@ -135,7 +135,7 @@ namespace Zebble.Mvvm
             var template = Templates.GetOrCreate(target);
             if (template is null) throw new InvalidOperationException("No template page is registered for " + target.GetType().FullName);
 
-            await target.NavigationStartedAsync();
+            await target.Start();
             await Nav.ShowPopUp(template, transition: transition);
             await target.NavigationCompletedAsync();
         }
@@ -164,7 +164,10 @@ namespace Zebble.Mvvm
         protected virtual void LeaveStarted() { }
         protected virtual void LeaveCompleted() { }
 
-        protected virtual Task NavigationStartedAsync() { NavigationStarted(); return Task.CompletedTask; }
+        /// <summary>The screen's arrival begins: NavigationStarted, then NavigationStartedAsync (which a screen's NavigationStarted may also call).</summary>
+        Task Start() { NavigationStarted(); return NavigationStartedAsync(); }
+
+        protected virtual Task NavigationStartedAsync() => Task.CompletedTask;
         protected virtual Task NavigationCompletedAsync() { NavigationCompleted(); return Task.CompletedTask; }
     }
 

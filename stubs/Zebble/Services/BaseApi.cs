@@ -39,7 +39,7 @@ namespace Zebble
                 httpClientAction?.Invoke(client);
                 using var response = await client.GetAsync(fullUrl);
                 var body = await response.Content.ReadAsStringAsync();
-                if (!response.IsSuccessStatusCode) throw new HttpRequestException($"{(int)response.StatusCode} {response.ReasonPhrase}: {body}");
+                if (!response.IsSuccessStatusCode) throw new HttpRequestException(body.Or($"{(int)response.StatusCode} {response.ReasonPhrase}"));
                 if (cacheChoice != ApiResponseCache.Refuse) Cache[fullUrl] = body;
                 return Read<T>(body);
             }
@@ -76,7 +76,7 @@ namespace Zebble
                     request.Content = new StringContent(JsonConvert.SerializeObject(jsonParams), Encoding.UTF8, "application/json");
                 using var response = await client.SendAsync(request);
                 var body = await response.Content.ReadAsStringAsync();
-                if (!response.IsSuccessStatusCode) throw new HttpRequestException($"{(int)response.StatusCode} {response.ReasonPhrase}: {body}");
+                if (!response.IsSuccessStatusCode) throw new HttpRequestException(body.Or($"{(int)response.StatusCode} {response.ReasonPhrase}"));
                 return success ? (T)(object)true : Read<T>(body);
             }
             catch (Exception ex) { return success ? (T)(object)false : Fail<T>(ex, onError); }

@@ -29,7 +29,7 @@ public abstract class CardsDeck<TCards> : Canvas where TCards : Cards
     /// </summary>
     protected async Task PrepareNext()
     {
-        var card = Cards.GetNext(); System.Console.WriteLine($"DBG PrepareNext {card} ui={Zebble.Thread.UI.IsRunning()}"); // DBGTEMP
+        var card = Cards.GetNext();
 
         if (card == null) return;
 
@@ -41,7 +41,7 @@ public abstract class CardsDeck<TCards> : Canvas where TCards : Cards
 
     protected virtual async Task ActivateNext()
     {
-        if (NextCard == null) return; System.Console.WriteLine($"DBG Activate {NextCard} disp={NextCard.IsDisposing} same={NextCard==ActiveCard}"); // DBGTEMP
+        if (NextCard == null) return;
         ActiveCard = NextCard;
 
         // ActiveCard is already set here, so a cleared deck still records the card without showing
@@ -54,7 +54,7 @@ public abstract class CardsDeck<TCards> : Canvas where TCards : Cards
         _ = ActiveCard.Animate(x => x.Opacity(1).Scale(1));
         // The following card is prepared half a second later, outside this await, so NextCard may
         // still be the active card for that moment.
-        Task.Delay(500).ContinueWith(x => PrepareNext()).Unwrap().ContinueWith(t => System.Console.WriteLine("DBG prep done " + t.Exception)); // DBGTEMP
+        Task.Delay(500).ContinueWith(x => PrepareNext());
         
 
         LearnComponent.NextWord.Set(ActiveCard.Word);

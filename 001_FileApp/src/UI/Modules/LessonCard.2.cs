@@ -4,7 +4,12 @@ using System.Threading.Tasks;
 
 abstract partial class LessonCard<T>
 {
-    protected LessonCard() => Navigation = new("Conversation");
+    protected LessonCard()
+    {
+        Navigation = new("Conversation");
+        Button.On(x => x.Tapped, ButtonTapped);
+        SkipButton.On(x => x.Tapped, Skip);
+    }
 
     protected LessonCard(T card) : this() => Card = card;
 

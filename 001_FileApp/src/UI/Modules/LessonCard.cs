@@ -10,11 +10,11 @@ abstract partial class LessonCard<T> : BaseCard where T : Domain.ConversationLes
     readonly Domain.AnalyticsScope Navigation;
     protected T Card;
     protected bool ShouldSkip;
-    protected PrimaryButton Button;
-    protected SecondaryButton SkipButton;
-    protected Row ButtonRow;
+    protected PrimaryButton Button = new PrimaryButton { Text = "Check", Translate = true };
+    protected SecondaryButton SkipButton = new SecondaryButton { Text = "Skip", Translate = true };
+    protected Row ButtonRow = new Row();
     protected Bold Title;
-    InstructionText InstructionText;
+    InstructionText InstructionText = new InstructionText();
 
     protected abstract Task<bool> Verify();
     protected abstract string Instruction { get; }

@@ -5,7 +5,7 @@ namespace UI.Modules;
 
 public class ReviewCardsDeck : PitchableCardsDeck<ReviewCards>
 {
-    protected override ReviewCards CreateCards() { var u = UserSession.Current; System.Console.WriteLine($"DBG learnings={u.Learnings.Count} active={u.Learnings.Active().Length} due={u.Learnings.Due().Length} avail={u.Learnings.Due().Count(c => c.IsAvailable())} ess={Personalization.GetAllEssentialSubjects().Length} allw={Personalization.GetAllEssentialSubjects().SelectMany(x => x.GetWords()).Count()}"); return ReviewCards.Renew(); } // DBGTEMP
+    protected override ReviewCards CreateCards() => ReviewCards.Renew();
 
     public bool IsCompletelyEmpty() => Cards.IsCompletelyEmpty();
 

@@ -10,8 +10,8 @@ namespace UI.Modules
         /// reveals the answer is the one taken.
         /// </summary>
         bool FirstAttempt;
-        SolveRioTextInput Input;
-        Canvas WelldoneContainer;
+        SolveRioTextInput Input = new SolveRioTextInput { Placeholder = "Type in English...", Translate = true };
+        Canvas WelldoneContainer = new Canvas();
         static Domain.Scenarios.Knowledge Knowledge => UserSession.Current.ScenariosKnowledge;
         readonly AnalyticsScope Navigation;
         protected override string Instruction => "Write it in English";

@@ -163,7 +163,7 @@ namespace UI.Pages
         [EscapeGCop("Auto-generated")]
         public class QuestionView : RecyclerCarouselSlide<Domain.Scenarios.Conversation>
         {
-            readonly VM.Pages.ContextLessons Model;
+            readonly VM.Pages.ContextLessons Model = Zebble.Mvvm.ViewModel.The<VM.Pages.ContextLessons>();
             readonly AnalyticsScope Navigation;
 
             protected override async System.Threading.Tasks.Task InitializeFromMarkup()
@@ -249,7 +249,7 @@ namespace UI.Pages
                 await Add(__contentFrame1);
             }
 
-            public Regular TranslateQuestion;
+            public Regular TranslateQuestion = new Regular();
             
             static Domain.Scenarios.Knowledge Knowledge => UserSession.Current.ScenariosKnowledge;
             static Language UserLanguage => UserSession.Current.NativeLanguage ?? Language.English;

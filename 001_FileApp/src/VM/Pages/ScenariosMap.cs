@@ -102,10 +102,10 @@ namespace VM.Pages
                 var done = x.Conversations.Count(ParentViewModel.Knowledge.Value.Completed);
                 if (done == x.Conversations.Length) return "All done ✓";
                 else return $"{done} of {x.Conversations.Length} completed";
-            });
+            }).RefreshOn(ParentViewModel.Refreshed);
 
-            public Bindable<bool> IsActive => Source.Get(x => ParentViewModel.Recommended.Value == x);
-            public Bindable<bool> IsCompleted => Source.Get(x => ParentViewModel.Knowledge.Value.Completed(x));
+            public Bindable<bool> IsActive => Source.Get(x => ParentViewModel.Recommended.Value == x).RefreshOn(ParentViewModel.Refreshed);
+            public Bindable<bool> IsCompleted => Source.Get(x => ParentViewModel.Knowledge.Value.Completed(x)).RefreshOn(ParentViewModel.Refreshed);
             /// <summary>
             /// The last context of each category is flagged as ignored.
             /// </summary>

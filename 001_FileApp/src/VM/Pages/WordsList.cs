@@ -254,7 +254,7 @@ namespace VM.Pages
             /// and First throws if no sense has that ID.
             /// </summary>
             public Bindable<string> PrimaryMeaning => Source.Get(x => Thread.Pool.Run(() => x.Word.Content()
-               .Get(a => a.Senses.First(y => y.ID == SenseId).Definition)).Result.ToString().Summarize(60));
+               .Get(a => a.Senses.First(y => y.ID == x.ID).Definition)).Result.ToString().Summarize(60));
 
             public Bindable<Domain.Word> Word => Source.Get(x => x.Word);
             public Bindable<string> SenseId => Source.Get(x => x.ID);

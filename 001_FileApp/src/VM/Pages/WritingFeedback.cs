@@ -19,10 +19,10 @@ namespace VM.Pages
         public Bindable<int> ItemCount => Items.Get(x => x.Count);
         public Bindable<bool> HasItems => ItemCount.Get(x => x > 0);
 
-        public Bindable<string> CounterText => CurrentIndex.Get(x => $"Tip {x + 1} of {ItemCount}");
+        public Bindable<string> CounterText => CurrentIndex.Get(x => $"Tip {x + 1} of {ItemCount}").RefreshOn(Items);
         public Bindable<bool> HasPrevious => CurrentIndex.Get(x => x > 0);
-        public Bindable<bool> HasNext => CurrentIndex.Get(x => x < ItemCount - 1);
-        public Bindable<bool> CanMove => HasPrevious.Get(x => x || HasNext);
+        public Bindable<bool> HasNext => CurrentIndex.Get(x => x < ItemCount - 1).RefreshOn(Items);
+        public Bindable<bool> CanMove => HasPrevious.Get(x => x || HasNext).RefreshOn(Items);
 
         public Bindable<string> Suggestion => CurrentItem.Get(x => x?.Suggestion);
         public Bindable<bool> HasSuggestion => Suggestion.Get(x => x.HasValue());
