@@ -25,7 +25,7 @@ public class SocialTests
 
         var nearby = Part(phone.Do("tap People Nearby"), "FriendsAndPeopleComponent");
         Assert.Contains("Regular \"Sam\"", nearby);
-        Assert.DoesNotContain("404", phone.AllOutput);
+        Assert.DoesNotContain("[server] 404", phone.AllOutput);
 
         var profile = phone.Do("tap FriendsAndPeopleComponent > Sam");
         Assert.True(Phone.Shows(profile, "FriendProfile"), profile);

@@ -81,6 +81,8 @@ namespace Zebble.Mvvm
 
         static async Task Navigate(ViewModel target, PageTransition transition, bool forward)
         {
+            // Screens change on the UI thread, also when work on another thread navigates.
+            if (!Thread.UI.IsRunning()) { await Thread.UI.Run(() => Navigate(target, transition, forward)); return; }
             if (target == Completing && target == page) return;
             var from = Page;
             var template = Templates.GetOrCreate(target);
