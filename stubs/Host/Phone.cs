@@ -141,11 +141,14 @@ namespace Host
             return Task.CompletedTask;
         });
 
-        /// <summary>Taps the view as a finger would: the tap goes to the nearest view, from it up, that handles taps.</summary>
+        /// <summary>Taps the view as a finger would: the tap goes to the nearest view, from it up, that handles taps, at the middle of the tapped view.</summary>
         public Task Tap(string idOrText) => Do(() =>
         {
             var view = Find(idOrText);
-            return (view.WithAllParents().FirstOrDefault(x => x.Tapped.IsHandled()) ?? view).RaiseTapped();
+            var handler = view.WithAllParents().FirstOrDefault(x => x.Tapped.IsHandled()) ?? view;
+            if (handler == view) return view.RaiseTapped();
+            return handler.RaiseTapped(new TouchEventArgs(handler, new Point(view.CalculateAbsoluteX() - handler.CalculateAbsoluteX() + view.ActualWidth / 2,
+                view.CalculateAbsoluteY() - handler.CalculateAbsoluteY() + view.ActualHeight / 2)));
         });
 
         /// <summary>Types the text into the input with this id (or, for an input without one, this placeholder), as the keyboard would.</summary>

@@ -120,7 +120,7 @@ public class PracticeTests
     }
 
     [Fact]
-    public void Each_wrong_answer_costs_a_heart_and_a_user_out_of_hearts_watches_an_ad_to_earn_one()
+    public void Each_Not_Sure_costs_a_heart_and_a_user_out_of_hearts_watches_an_ad_to_earn_one()
     {
         var folder = NewFolder();
         try
@@ -130,14 +130,16 @@ public class PracticeTests
 
             foreach (var left in new[] { "2", "1", "0" })
             {
-                // A wrong answer opens the word to learn it again; closing it goes back to the next card.
-                Assert.True(Phone.Shows(Answer(phone, screen, right: false), "NewLearn"));
+                // "Not Sure?" opens the word to learn it again; closing it goes back to the next card.
+                Thread.Sleep(700);
+                Assert.True(Phone.Shows(phone.Do("tap Not Sure?"), "NewLearn"));
                 screen = phone.Do("tap XIcon");
                 if (screen.Contains("ReviewPromptPopUp")) { phone.Do("back"); screen = phone.Do("tap XIcon"); }
                 Assert.Equal(left, Hearts(screen));
             }
 
-            screen = Answer(phone, screen, right: true);
+            Thread.Sleep(700);
+            screen = phone.Do("tap Not Sure?");
             Assert.True(Phone.Shows(screen, "EarnHearts"), screen);
             Assert.Contains("You've ran out of hearts!", screen);
 

@@ -18,10 +18,14 @@ public class SettingsTests
     public void Pro_is_neither_bought_nor_given_by_a_voucher_while_billing_is_unpaid_and_the_app_says_so()
     {
         using var phone = AccountTests.AtHome("buyer@example.com", out _);
-        Assert.True(Phone.Shows(phone.Do("tap Upgrade"), "Membership"));
+        var membership = phone.Do("tap Upgrade");
+        Assert.True(Phone.Shows(membership, "Membership"));
+        Assert.Contains("$9.99", membership);
         phone.Do("tap Lifetime");
         Assert.Contains("Your purchase was cancelled.", phone.Do("tap Continue"));
         phone.Do("tap OK");
+        Assert.Contains("offers the monthly plan for $3.99 instead of $9.99", phone.Do("tap Learn More"));
+        phone.Do("tap BackIcon");
         Assert.True(Phone.Shows(phone.Do("tap XIcon"), "Home"));
 
         phone.Do("tap MenuIcon");

@@ -51,6 +51,22 @@ public class WordsTests
     }
 
     [Fact]
+    public void A_list_unticked_when_the_word_was_in_it_loses_the_word()
+    {
+        using var phone = AccountTests.AtHome("words.untick@example.com", out _);
+        phone.Do("tap Discover");
+        foreach (var step in new[] { "tap SecondaryIconButton", "tap Add to list", "tap Favourite", "tap Save", "tap SecondaryIconButton" })
+            phone.Do(step);
+        var ticked = new Regex(@"CustomCheckBox\n\s*Icon\n\s*Icon\n");
+        Assert.Matches(ticked, phone.Do("tap Add to list"));
+        Assert.DoesNotMatch(ticked, phone.Do("tap Favourite"));
+
+        phone.Do("tap Save");
+        phone.Do("tap BackIcon");
+        Assert.Contains("Info \"no words\"", phone.Do("tap WordListsComponent > More"));
+    }
+
+    [Fact]
     public void A_user_without_Pro_is_offered_Pro_in_place_of_a_new_word_list()
     {
         using var phone = AccountTests.AtHome("words.newlist@example.com", out _);

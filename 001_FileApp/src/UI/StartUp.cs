@@ -251,6 +251,7 @@ class StartUp : Zebble.StartUp
 		Gpt4Api.Downloader = x => UserSession.Download.Invoke(x).Get(a => a.ToString(System.Text.Encoding.UTF8));
 		System.Threading.Tasks.TaskScheduler.UnobservedTaskException += PreventBackgroundThreadCrashingTheApp;
 		Google.UserSignedIn.Handle(LoginService.FinalizeGoogleLogin);
+		Nav.HardwareBack.Handle(UIContext.HandleBackButton);
 
 		Zebble.Services.ImageService.MemoryCacheFolder("images");
 

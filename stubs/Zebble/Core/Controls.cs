@@ -401,7 +401,7 @@ namespace Zebble
             await SelectedItemChanged.Raise(option);
         }
 
-        public partial class Option : Stack
+        public partial class Option : SelectableItemView
         {
             public Option() => Tapped.Handle(() => FindParent<OptionsList>()?.Toggle(this) ?? Task.CompletedTask);
 
@@ -421,6 +421,9 @@ namespace Zebble
             }
         }
     }
+
+    /// <summary>A view the user can select, such as an option of an OptionsList.</summary>
+    public partial class SelectableItemView : Stack { }
 
     /// <summary>Options made from data items.</summary>
     public partial class OptionsDataSource

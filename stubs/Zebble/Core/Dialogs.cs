@@ -183,6 +183,9 @@ namespace Zebble
 
     public partial class SegmentedViews : Stack { }
 
+    /// <summary>A content view of SegmentedViews.</summary>
+    public partial class Content : Stack { }
+
     /// <summary>Runs a batch of UI changes on the UI thread.</summary>
     public static partial class UIWorkBatch
     {

@@ -74,6 +74,8 @@ namespace Zebble
         {
             if (Owner is null) return 0;
             if (Type is LengthType.Width) return Owner.Parent is View p && Owner.Css.Absolute != true ? ContainerValue() : 0;
+            if (Type is LengthType.X or LengthType.Y) return Owner.PlacedAt(Type is LengthType.X);
+            if (Type is LengthType.Height) return Owner.TextSize(width: false) ?? Owner.StackHeight() ?? 0;
             return 0;
         }
 
@@ -109,7 +111,8 @@ namespace Zebble
                     foreach (var child in Owner.AllChildren)
                         (Type == LengthType.Width ? child.Width : child.Height).UpdateIfRelative();
                     var parentLength = Type == LengthType.Width ? Owner.Parent?.Width : Owner.Parent?.Height;
-                    if (parentLength?.Request is AutoLengthRequest a && a.Strategy != AutoStrategy.Container) parentLength.Update();
+                    if (parentLength?.Request is AutoLengthRequest a && a.Strategy != AutoStrategy.Container || parentLength?.Request is null) parentLength?.Update();
+                    Owner.PlaceNextSiblings();
                 }
             }
             finally { depth--; }
@@ -211,7 +214,7 @@ namespace Zebble
                 if (Strategy == AutoStrategy.Container) return target.ContainerValue();
                 if (target.Owner is null) return 0;
                 var children = target.Owner.CurrentChildren.Where(c => !c.Ignored).ToArray();
-                if (children.Length == 0) return target.Type is LengthType.Width && Strategy == AutoStrategy.Default ? target.ContainerValue() : 0;
+                if (children.Length == 0) return target.Type is LengthType.Width && Strategy == AutoStrategy.Default ? target.ContainerValue() : target.Owner.TextSize(target.Type is LengthType.Width) ?? 0;
                 return target.Type is LengthType.Width ? children.Max(c => c.ActualWidth) : children.Sum(c => c.ActualHeight);
             }
         }

@@ -10,7 +10,7 @@ using Zebble;
 /// <summary>
 /// A challenge card with a question view and choice views. The question shows the challenge's
 /// question text; each choice shows the challenge's choice at its index. A right choice dismisses
-/// the card as answered; a wrong one counts as forgetting the word (and a heart, as "Not Sure?") and opens its definition.
+/// the card as answered; a wrong one counts as forgetting the word and opens its definition.
 /// </summary>
 abstract class ChallengeCard<TQuestion, TChoice> : ChallengeCard
     where TQuestion : View, new()
@@ -61,10 +61,8 @@ abstract class ChallengeCard<TQuestion, TChoice> : ChallengeCard
 
     async Task ChoiceTapped(TChoice choice, int index)
     {
-        // Only the first choice tapped counts; as with "Not Sure?", a learner out of hearts is sent
-        // to earn one first.
+        // Only the first choice tapped counts.
         if (Result != CardAnswer.Neutral) return;
-        if (!Learning.InLearningProcess && await ShouldEarnHeart()) return;
 
         if (await CheckIsCorrect(choice, index))
         {
@@ -77,10 +75,7 @@ abstract class ChallengeCard<TQuestion, TChoice> : ChallengeCard
         {
             Result = CardAnswer.Incorrect;
             await AudioContext.Play(AudioContext.DingSound.IncorrectAnswer);
-            // A wrong answer costs a heart on the challenge page, as "Not Sure?" does.
-            if (KnowledgeState.Forgot(Learning, RememberCountPunishment) &&
-                Zebble.Mvvm.ViewModel.Page is VM.Pages.Challenge && !UserSession.HasPro())
-                HeartTransaction.Lose();
+            KnowledgeState.Forgot(Learning, RememberCountPunishment);
             await NavigateToDefinitionPage();
         }
     }

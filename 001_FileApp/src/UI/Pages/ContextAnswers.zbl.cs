@@ -115,8 +115,8 @@ namespace UI.Pages
 		[SourceCode("Views/Practice/A1/ContextAnswers.zbl")]
 		public class AnswerView : RecyclerCarouselSlide<Conversation.Answer>
 		{
-			public Regular TranslateAnswer;
-			readonly VM.Pages.ContextAnswers Model;
+			public Regular TranslateAnswer = new Regular();
+			readonly VM.Pages.ContextAnswers Model = ViewModel.The<VM.Pages.ContextAnswers>();
 			readonly AnalyticsScope Navigation;
 
 			protected override async Task InitializeFromMarkup()

@@ -59,5 +59,10 @@ namespace UI.Pages
             await frame.Add(row);
             return frame;
         }
+
+        /// <summary>
+        /// A slide of the practice's examples carousel; its size and text come from the styles.
+        /// </summary>
+        public class ExampleTemplate : Stack { }
     }
 }

@@ -43,7 +43,7 @@ namespace VM.Pages
 
             try
             {
-                if (!await Authentication.Claim(Email, isLogin: false)) return;
+                if (!await Authentication.Claim(Email, isLogin: true)) return;
                 IgnoreEmailInput.Set(true);
                 IgnorePinInput.Set(false);
             }

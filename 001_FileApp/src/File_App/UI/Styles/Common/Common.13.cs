@@ -5,6 +5,7 @@ namespace File_App.UI.Styles.Common
     using Zebble.Services;
     using global::UI.Pages;
     using global::UI.Modules;
+    using Zebble.AdMob;
     
     
     [EscapeGCop("Auto-generated")]

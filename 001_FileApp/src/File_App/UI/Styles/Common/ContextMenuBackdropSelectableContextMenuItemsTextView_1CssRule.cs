@@ -1,6 +1,7 @@
 using System.Threading.Tasks;
 using Zebble;
 using Zebble.Services;
+using UI.Modules;
 using Olive;
 
 namespace File_App.UI.Styles.Common

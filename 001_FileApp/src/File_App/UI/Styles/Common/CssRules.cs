@@ -2,6 +2,8 @@ using System.Threading.Tasks;
 using Olive;
 using Zebble;
 using Zebble.Services;
+using UI.Modules;
+using ContextMenu = UI.ContextMenu;
 
 namespace File_App.UI.Styles.Common;
 

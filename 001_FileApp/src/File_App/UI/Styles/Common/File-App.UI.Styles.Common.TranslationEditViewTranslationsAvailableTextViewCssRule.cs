@@ -22,7 +22,7 @@ namespace File_App.UI.Styles.Common
 			// TranslationEditView above it.
 			var parent = CssEngine.FindParentById(view, @"TranslationsAvailable");
 			if (parent is null) return false;
-			parent = CssEngine.FindParentByType<global::UI.Pages.TranslationEditView>(parent);
+			parent = CssEngine.FindParentByType<global::UI.Pages.TranslationEditPopUp>(parent);
 			if (parent is null) return false;
 			return true;
 		}

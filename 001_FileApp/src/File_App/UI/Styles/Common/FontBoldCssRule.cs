@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using Olive;
 using Zebble;
 using Zebble.Services;
+using UI.Modules;
 
 namespace File_App.UI.Styles.Common
 {

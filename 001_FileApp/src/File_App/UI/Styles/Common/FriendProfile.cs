@@ -2,6 +2,8 @@ using System.Threading.Tasks;
 using Olive;
 using Zebble;
 using Zebble.Services;
+using UI.Pages;
+using File_App.UI.Views;
 
 namespace File_App.UI.Styles.Common
 {

@@ -30,7 +30,7 @@ namespace File_App.UI.Styles.Common {
     [global::Zebble.Services.CssBodyAttribute("border-color: #641C93;")]
     internal class FriendProfileWordChallengeUserAvatarProCssRule : Zebble.Services.CssRule {
 		public override bool Matches(Zebble.View view) {
-			if (!(view is File_App.UI.Views.UserAvatar) || !HasClass(view, "pro")) return false;
+			if (!(view is global::UserAvatar) || !HasClass(view, "pro")) return false;
 			view = view.FindParentByCssClass("word-challenge");
 			if (view == null) return false;
 			view = view.FindParentByType<global::UI.Pages.FriendProfile>();
@@ -39,7 +39,7 @@ namespace File_App.UI.Styles.Common {
 		}
 
 		public override System.Threading.Tasks.Task Apply(Zebble.View untypedView) {
-			var view = untypedView.As<File_App.UI.Views.UserAvatar>();
+			var view = untypedView.As<global::UserAvatar>();
 			view.Css.Border.Color = "#641C93";
 			return System.Threading.Tasks.Task.CompletedTask;
 		}
@@ -70,7 +70,7 @@ namespace File_App.UI.Styles.Common {
     [global::Zebble.Services.CssBodyAttribute("border-color: #C1A4D4;")]
     internal class FriendProfileWordChallengeUserAvatarBasicCssRule : Zebble.Services.CssRule {
 		public override bool Matches(Zebble.View view) {
-			if (!(view is File_App.UI.Views.UserAvatar) || !HasClass(view, "basic")) return false;
+			if (!(view is global::UserAvatar) || !HasClass(view, "basic")) return false;
 			view = view.FindParentByCssClass("word-challenge");
 			if (view == null) return false;
 			view = view.FindParentByType<global::UI.Pages.FriendProfile>();
@@ -79,7 +79,7 @@ namespace File_App.UI.Styles.Common {
 		}
 
 		public override System.Threading.Tasks.Task Apply(Zebble.View untypedView) {
-			var view = untypedView.As<File_App.UI.Views.UserAvatar>();
+			var view = untypedView.As<global::UserAvatar>();
 			view.Css.Border.Color = "#C1A4D4";
 			return System.Threading.Tasks.Task.CompletedTask;
 		}
@@ -115,7 +115,7 @@ namespace File_App.UI.Styles.Common {
     [global::Zebble.Services.CssBodyAttribute("width: 40px; height: 40px; margin-left: calc(\"view.Parent.Width, pw => pw / 2 - 30\"); z-index: 2; margin-bottom: 10px; margin-top: 12px;")]
     internal class FriendProfileWordChallengeUserAvatarActiveCssRule : Zebble.Services.CssRule {
 		public override bool Matches(Zebble.View view) {
-			if (!(view is File_App.UI.Views.UserAvatar) || !view.PseudoCssState.ContainsWholeWord("active", true)) return false;
+			if (!(view is global::UserAvatar) || !view.PseudoCssState.ContainsWholeWord("active", true)) return false;
 			view = view.FindParentByCssClass("word-challenge");
 			if (view == null) return false;
 			view = view.FindParentByType<global::UI.Pages.FriendProfile>();
@@ -124,7 +124,7 @@ namespace File_App.UI.Styles.Common {
 		}
 
 		public override System.Threading.Tasks.Task Apply(Zebble.View untypedView) {
-			var view = untypedView.As<File_App.UI.Views.UserAvatar>();
+			var view = untypedView.As<global::UserAvatar>();
 			view.Css.Height = 40;
 			view.Css.Width = 40;
 			view.Css.Margin.Left = new Zebble.Length.BindingLengthRequest(view.Parent.Width, ((System.Func<float, float>)(pw => pw / 2 - 30)));
@@ -163,7 +163,7 @@ namespace File_App.UI.Styles.Common {
     [global::Zebble.Services.CssBodyAttribute("width: 30px; height: 30px; margin-left: -10px; margin-top: 0px;")]
     internal class FriendProfileWordChallengeUserAvatarBeforeCssRule : Zebble.Services.CssRule {
 		public override bool Matches(Zebble.View view) {
-			if (!(view is File_App.UI.Views.UserAvatar) || !view.PseudoCssState.ContainsWholeWord("before", true)) return false;
+			if (!(view is global::UserAvatar) || !view.PseudoCssState.ContainsWholeWord("before", true)) return false;
 			view = view.FindParentByCssClass("word-challenge");
 			if (view == null) return false;
 			view = view.FindParentByType<global::UI.Pages.FriendProfile>();
@@ -172,7 +172,7 @@ namespace File_App.UI.Styles.Common {
 		}
 
 		public override System.Threading.Tasks.Task Apply(Zebble.View untypedView) {
-			var view = untypedView.As<File_App.UI.Views.UserAvatar>();
+			var view = untypedView.As<global::UserAvatar>();
 			view.Css.Height = 30;
 			view.Css.Width = 30;
 			view.Css.Margin.Left = -10;

@@ -144,7 +144,7 @@ namespace File_App.UI.Styles.Common
 		/// </summary>
 		public override System.Threading.Tasks.Task Apply(Zebble.View untypedView)
 		{
-			var view = (global::UI.Modules.ContextMenu)(untypedView);
+			var view = (global::UI.ContextMenu)(untypedView);
 
 			view.Css.BackgroundColor = (Zebble.Color)"#333333";
 
@@ -181,7 +181,7 @@ namespace File_App.UI.Styles.Common
 
 		public override System.Threading.Tasks.Task Apply(Zebble.View untypedView)
 		{
-			var view = (global::UI.Modules.ContextMenu)(untypedView);
+			var view = (global::UI.ContextMenu)(untypedView);
 
 			view.Css.BackgroundColor = (Zebble.Color)"#333333";
 
@@ -203,7 +203,7 @@ namespace File_App.UI.Styles.Common
 		/// </summary>
 		public override bool Matches(Zebble.View view)
 		{
-			view = Zebble.Services.CssEngine.FindParentByType<global::UI.Modules.ContextMenu>(view);
+			view = Zebble.Services.CssEngine.FindParentByType<global::UI.ContextMenu>(view);
 			if (view == null) return false;
 
 			view = Zebble.Services.CssEngine.FindParentByType<global::UI.Modules.ContextMenuBackdrop>(view);
@@ -232,7 +232,7 @@ namespace File_App.UI.Styles.Common
 		/// </summary>
 		public override bool Matches(Zebble.View view)
 		{
-			view = Zebble.Services.CssEngine.FindParentByType<global::UI.Modules.ContextMenu>(view);
+			view = Zebble.Services.CssEngine.FindParentByType<global::UI.ContextMenu>(view);
 			if (view == null) return false;
 
 			view = Zebble.Services.CssEngine.FindParentByType<global::UI.Modules.ContextMenuBackdrop>(view);
