@@ -76,10 +76,7 @@ namespace Domain
 
         public Subject[] Liked() => AllFavourites();
 
-        /// <summary>
-        /// The subjects the user works on: My Words, All Words, the custom lists, then the liked ones.
-        /// </summary>
-        public Subject[] AllFavourites() => Personalization.GetAllEssentialSubjects();
+        public Subject[] AllFavourites() => Personalization.GetCategories().SelectMany(x => Personalization.GetLikedSubjects(x.Id)).ToArray();
 
         public Subject[] GetLikedVocabularySubjects() => Personalization.GetLikedVocabularySubjects();
 
