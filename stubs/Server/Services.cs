@@ -19,6 +19,8 @@ class Account
     public DateTime DateAdded = DateTime.UtcNow;
     public int[] Known = [], Unknown = [];
     public HashSet<string> Follows = new();
+    /// <summary>The e-mails the user added to the account in the settings, beside the one it was made with.</summary>
+    public HashSet<string> Emails = new();
     [System.Text.Json.Serialization.JsonIgnore] public JsonNode File => UserFile == null ? null : Services.ParseUserFile(UserFile);
 }
 
@@ -188,7 +190,7 @@ class Services(Content content, string stateFile = null)
     {
         var email = Get(args, "NewEmail")?.Trim().ToLowerInvariant();
         if (email == null || !Regex.IsMatch(email, "^[^@\\s]+@[^@\\s]+\\.[^@\\s]+$")) return Error("Please enter a valid email address.");
-        if (Get(args, "isLogin") == "true" && ByEmail(email) == null) return Error($"There is no account with {email}. Please sign up first.");
+        if (Get(args, "isLogin") == "true" && ByEmail(email) == null && SignedIn(Get(args, "OldUserId")) == null) return Error($"There is no account with {email}. Please sign up first.");
         var pin = Random.Shared.Next(1000, 10000).ToString();
         Pins[email] = pin;
         Console.WriteLine($"[server] e-mail to {email}: your PIN is {pin}");
@@ -201,8 +203,14 @@ class Services(Content content, string stateFile = null)
         if (!Pins.TryGetValue(email, out var pin) || pin != Get(args, "EmailPin")?.Trim())
             return Error("Incorrect pin. Please enter the pin you received in the registration email.");
         Pins.TryRemove(email, out _);
-        return LogIn(ByEmail(email) ?? Register(args, email), args);
+        return LogIn(ByEmail(email) ?? AddEmail(SignedIn(Get(args, "UserId")), email) ?? Register(args, email), args);
     }
+
+    /// <summary>The account of this user id when it has signed up with an e-mail, else null.</summary>
+    Account SignedIn(string userId) => userId != null && Accounts.TryGetValue(userId, out var account) && account.Email != null ? account : null;
+
+    /// <summary>A signed-in user adds another e-mail to the account, with which it can log in too.</summary>
+    static Account AddEmail(Account account, string email) => account?.Emails.Add(email) == true ? account : null;
 
     /// <summary>A new account for the e-mail: the device's anonymous user becomes it, unless that user already has an e-mail.</summary>
     Account Register(JsonNode args, string email)
@@ -293,7 +301,7 @@ class Services(Content content, string stateFile = null)
     }
 
     Account Account(string userId) => Accounts.GetOrAdd(userId, id => new Account { UserId = id, Handle = "user" + Interlocked.Increment(ref LastHandle) });
-    Account ByEmail(string email) => Accounts.Values.FirstOrDefault(x => x.Email == email);
+    Account ByEmail(string email) => Accounts.Values.FirstOrDefault(x => x.Email == email || x.Emails.Contains(email));
     Account ByHandle(string handle) => Accounts.Values.FirstOrDefault(x => x.Handle == handle);
     bool Valid(string userId, string ticket) => Accounts.TryGetValue(userId, out var a) && a.Ticket == ticket;
 

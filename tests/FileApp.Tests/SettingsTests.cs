@@ -76,18 +76,24 @@ public class SettingsTests
     }
 
     [Fact]
-    public void A_user_who_logs_out_logs_in_again_with_a_new_PIN_and_keeps_the_account()
+    public void A_user_who_adds_an_e_mail_in_Preferences_logs_out_logs_in_with_it_and_keeps_the_account()
     {
         using var phone = AccountTests.AtHome("again@example.com", out _);
         ToPreferences(phone);
+        phone.Do("tap Email");
+        phone.Do("type Enter email address = other@example.com");
+        phone.Do("tap Submit");
+        phone.Do($"type Enter the pin = {AccountTests.PinSentTo(phone, "other@example.com")}");
+        Assert.Contains("Your email is added to your account.", phone.Do("tap Submit"));
+        phone.Do("tap OK");
         phone.Do("tap Logout");
         Assert.True(Phone.Shows(phone.Do("tap OK"), "Start"));
 
         phone.Do("tap Login");
         phone.Do("tap Sign in with Email");
-        phone.Do("type Your email address = again@example.com");
+        phone.Do("type Your email address = other@example.com");
         Assert.True(Phone.Shows(phone.Do("tap Next"), "EnterPin"));
-        phone.Do($"type Security PIN = {AccountTests.PinSentTo(phone, "again@example.com")}");
+        phone.Do($"type Security PIN = {AccountTests.PinSentTo(phone, "other@example.com")}");
         var home = phone.Do("tap Log in");
         Assert.True(Phone.Shows(home, "Home"), home);
         Assert.Contains("Value \"Sam Reader\"", ToPreferences(phone));
