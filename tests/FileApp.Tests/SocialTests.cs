@@ -96,7 +96,7 @@ public class SocialTests
         Assert.Contains("Now you have a new friend.", profile);
 
         foreach (var (link, page) in new[] { ("personalization", "MyAccount"), ("settings", "Preferences"), ("continue", "Home"), ("discover", "Discover"),
-            ("my-account", "Home"), ("scenarios", "Scenarios"), ("promote", "Membership") })
+            ("my-account", "Home"), ("scenarios", "Scenarios"), ("chat", "Friends"), ("promote", "Membership") })
         {
             var screen = phone.Do(Link + link);
             Assert.True(Phone.Shows(screen, page), link + ":\n" + screen);
