@@ -58,6 +58,19 @@ public class ChatTests
     }
 
     [Fact]
+    public void A_quote_on_a_words_page_is_explained_in_the_question_chat()
+    {
+        using var phone = AccountTests.AtHome("quote.reader@example.com", out _);
+        phone.Do("tap Discover");
+        Assert.Contains("Title \"W. H. Auden\"", phone.Do("tap learn more..."));
+
+        var chat = phone.Do("tap Explain");
+        Assert.Contains("QuestionChatPage", chat);
+        Assert.Contains("UserChatMessage \"What is the meaning of this quote by W. H. Auden:", chat);
+        Assert.Contains("LexiChatMessage \"(stand-in) You said: What is the meaning of this quote by W. H. Auden:\"", chat);
+    }
+
+    [Fact]
     public void A_user_without_Pro_who_has_used_the_free_chat_messages_is_offered_Pro()
     {
         var folder = Path.Combine(Path.GetTempPath(), "fileapp-test-" + Guid.NewGuid().ToString("N"));

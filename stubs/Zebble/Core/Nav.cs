@@ -49,9 +49,13 @@ namespace Zebble
 
         public static bool CanGoBack() => Stack.Any();
 
+        /// <summary>The page being added to the screen: while it initialises, Param reads its parameters.</summary>
+        static Page Showing;
+
         public static T Param<T>(string key)
         {
-            var page = CurrentPage is PopUp p ? p.GetView() as Page ?? p : CurrentPage;
+            var shown = Showing ?? CurrentPage;
+            var page = shown is PopUp p ? p.GetView() as Page ?? p : shown;
             if (page?.NavParams is null || !page.NavParams.TryGetValue(key, out var value) || value is null) return default;
             if (value is T t) return t;
             try { return (T)Convert.ChangeType(value, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T)); }
@@ -236,7 +240,9 @@ namespace Zebble
             if (args.Cancel) return false;
 
             var revisiting = page.IsShown;
-            if (page.parent != Root) await Root.Add(page);
+            var before = Showing;
+            Showing = page;
+            try { if (page.parent != Root) await Root.Add(page); } finally { Showing = before; }
             if (replace)
                 foreach (var shown in Root.AllChildren.OfType<Page>().Where(x => x != page).ToArray())
                     await Root.RemoveWithoutDispose(shown);

@@ -107,7 +107,7 @@ namespace Zebble
 
         public float Opacity { get => opacity; set => opacity = value; }
 
-        public virtual Color BackgroundColor { get => Css.BackgroundColor; set => Css.BackgroundColor = value; }
+        public virtual Color BackgroundColor { get => Css.BackgroundColor ?? Colors.Transparent; set => Css.BackgroundColor = value; }
         public virtual Color TextColor { get => Css.TextColor; set => Css.TextColor = value; }
         public Border Border { get => Css.Border; set => Css.Border = value; }
         public BorderRadius BorderRadius { get => Css.BorderRadius; set => Css.BorderRadius = value; }

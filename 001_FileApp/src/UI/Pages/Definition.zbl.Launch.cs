@@ -20,7 +20,7 @@ partial class Definition
     /// Shared across all instances: it tracks nested definition pop-ups so that, on exit, the
     /// speaker icon returns to the word underneath.
     /// </summary>
-    private static readonly Stack<DefinitionPageInfo> WordStack;
+    private static readonly Stack<DefinitionPageInfo> WordStack = new();
 
     public static Task Peek(Word word)
         => Launch(word, DefinitionVisitPurpose.DefinitionPageFamiliarityPreview);
@@ -47,7 +47,7 @@ partial class Definition
         // Buffering news here starts the fetch before the page initializes and loads its example
         // cards.
         word.Data().BufferNews();
-        return Nav.ShowPopUp<Definition>(new { Word = word, Purpose = purpose }); ;
+        return Nav.ShowPopUp<Definition>(new { Word = word, purpose }); ;
     }
     public class DefinitionPageInfo 
     {

@@ -3,7 +3,6 @@ namespace UI.Templates;
 using Zebble;
 
 /// <summary>
-/// A page template with no nav bar or tabs: its body scroller fills it, and it is as tall as the
-/// root (see the Blank rules of the styles).
+/// A page template with no nav bar or tabs, as tall as the root; its body scroller fills it.
 /// </summary>
 public class Blank : Page { }

@@ -19,7 +19,7 @@ namespace File_App.UI.Styles.Common
 		public override bool Matches(View view)
 		{
 			// The search starts from the TranslationsAvailable id and then looks for a
-			// TranslationEditView above it.
+			// TranslationEditPopUp above it.
 			var parent = CssEngine.FindParentById(view, @"TranslationsAvailable");
 			if (parent is null) return false;
 			parent = CssEngine.FindParentByType<global::UI.Pages.TranslationEditPopUp>(parent);

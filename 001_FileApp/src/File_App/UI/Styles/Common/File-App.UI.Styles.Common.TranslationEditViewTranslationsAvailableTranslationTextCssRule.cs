@@ -18,7 +18,7 @@ namespace File_App.UI.Styles.Common
 		public override bool Matches(View view)
 		{
 			// The view must be inside TranslationsAvailable, which in turn must be inside a
-			// TranslationEditView.
+			// TranslationEditPopUp.
 			var parent = CssEngine.FindParentById(view, @"TranslationsAvailable");
 			if (parent is null) return false;
 			parent = CssEngine.FindParentByType<global::UI.Pages.TranslationEditPopUp>(parent);
