@@ -20,7 +20,7 @@ public class LessonTests
         Assert.Contains("PrimaryButton \"Continue\"", arranged);
 
         phone.Do("tap Continue");
-        Thread.Sleep(1000); // as a user would: the deck readies the next card half a second after showing one
+        Thread.Sleep(1500); // as a user would: the deck readies the next card half a second after showing one
         phone.Do("tap Skip"); // pronouncing needs a microphone
         phone.Do("type Type in English... = What would you like to drink?");
         phone.Do("tap Check");

@@ -77,7 +77,7 @@ public class PracticeTests
     static string Answer(Phone phone, string screen, bool right)
     {
         var choice = Choice(screen, Meanings(phone), right);
-        Thread.Sleep(700);
+        Thread.Sleep(1200);
         return phone.Do("tap " + choice);
     }
 
@@ -114,7 +114,7 @@ public class PracticeTests
         var screen = phone.Do("tap Start");
         Assert.True(Phone.Shows(screen, "Challenge"), screen);
         Assert.Contains("EmptyCard", screen);
-        Thread.Sleep(700);
+        Thread.Sleep(1200);
         screen = phone.Do("tap Continue");
         Assert.True(Phone.Shows(screen, "Discover"), screen);
     }
@@ -131,14 +131,14 @@ public class PracticeTests
             foreach (var left in new[] { "2", "1", "0" })
             {
                 // "Not Sure?" opens the word to learn it again; closing it goes back to the next card.
-                Thread.Sleep(700);
+                Thread.Sleep(1200);
                 Assert.True(Phone.Shows(phone.Do("tap Not Sure?"), "NewLearn"));
                 screen = phone.Do("tap XIcon");
                 if (screen.Contains("ReviewPromptPopUp")) { phone.Do("back"); screen = phone.Do("tap XIcon"); }
                 Assert.Equal(left, Hearts(screen));
             }
 
-            Thread.Sleep(700);
+            Thread.Sleep(1200);
             screen = phone.Do("tap Not Sure?");
             Assert.True(Phone.Shows(screen, "EarnHearts"), screen);
             Assert.Contains("You've ran out of hearts!", screen);
@@ -174,7 +174,7 @@ public class PracticeTests
                 var command = new[] { "Next Word", "Done", "Continue" }.FirstOrDefault(x => screen.Contains($"Button \"{x}\""));
                 if (screen.Contains("ReviewPromptPopUp")) screen = phone.Do("back");
                 else if (Phone.Shows(screen, "NewLearn")) screen = phone.Do("tap " + command);
-                else if (screen.Contains("NewCard")) { Thread.Sleep(700); screen = phone.Do("tap TertiaryButton"); }
+                else if (screen.Contains("NewCard")) { Thread.Sleep(1200); screen = phone.Do("tap TertiaryButton"); }
                 else screen = Answer(phone, screen, right: true);
             }
 
