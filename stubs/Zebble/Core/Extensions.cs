@@ -322,14 +322,7 @@ namespace Zebble
         public static TView Font<TView>(this TView view, Font font) where TView : View { view.Css.Font = font; return view; }
         public static TView Border<TView>(this TView view, float? all = null, Color color = null, float? radius = null, float? top = null, float? right = null, float? bottom = null, float? left = null, float? width = null) where TView : View
         {
-            var border = view.Css.Border;
-            all ??= width;
-            if (all.HasValue) border.Width = border.Top = border.Right = border.Bottom = border.Left = all.Value;
-            if (top.HasValue) border.Top = top.Value;
-            if (right.HasValue) border.Right = right.Value;
-            if (bottom.HasValue) border.Bottom = bottom.Value;
-            if (left.HasValue) border.Left = left.Value;
-            if (color != null) border.Color = color;
+            view.Css.Border(all ?? width, top, right, bottom, left, color);
             if (radius.HasValue) view.Css.BorderRadius = radius.Value;
             return view;
         }
