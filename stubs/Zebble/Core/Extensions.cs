@@ -393,7 +393,7 @@ namespace Zebble
         public static TView MiddleAlign<TView>(this TView view, bool value = true) where TView : View { view.Css.VerticalCentered = value; return view; }
         public static TView CenterHorizontally<TView>(this TView view) where TView : View { view.Css.HorizontalCentered = true; return view; }
         public static TView CenterVertically<TView>(this TView view) where TView : View { view.Css.VerticalCentered = true; return view; }
-        public static TView Wrap<TView>(this TView view, bool value = true) where TView : TextView { view.Wrap = value; return view; }
+        public static TView Wrap<TView>(this TView view, bool wrap = true) where TView : TextView { view.Wrap = wrap; return view; }
         public static TView Text<TView>(this TView view, string text) where TView : TextView { view.Text = text; return view; }
         public static TView Path<TView>(this TView view, string path) where TView : ImageView { view.Path = path; return view; }
         public static TView Alignment<TView>(this TView view, Alignment value) where TView : ImageView { view.Alignment = value; return view; }

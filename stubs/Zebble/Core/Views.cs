@@ -6,7 +6,7 @@ namespace Zebble
     using System.Linq;
     using System.Threading.Tasks;
 
-    public partial class Stack : View
+    public partial class Stack : Canvas
     {
         public Stack() { }
         public Stack(RepeatDirection direction) => Direction = direction;

@@ -13,5 +13,8 @@ namespace Zebble
             await base.OnInitializing();
             if (DataSource.Any() && !ItemViews.Any()) await UpdateSource(DataSource);
         }
+
+        /// <summary>The stand-in has no scroll position, so loading from the start is how it always loads.</summary>
+        public Task UpdateSource(System.Collections.Generic.IEnumerable<TSource> source, bool loadFromStart) => UpdateSource(source);
     }
 }

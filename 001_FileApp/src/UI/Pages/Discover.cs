@@ -20,6 +20,9 @@ namespace UI.Pages
         public Icon ViewsIcon = new Icon();
         public WordPreview Preview = new WordPreview { CompactMode = false };
 
+        /// <summary>The scope of words that the older Discover views (tags, list, knowledge map) read; this page works from its Model.</summary>
+        public static DiscoveryScope Scope;
+
         protected override async Task InitializeFromMarkup()
         {
             await base.InitializeFromMarkup();
@@ -52,6 +55,9 @@ namespace UI.Pages
 
             await Body.AddRange(new View[] { range, cards, tags, list });
         }
+
+        /// <summary>The word preview, which its binding keeps on the current word.</summary>
+        public Task<View> GetOrUpdateCurrentView() => Task.FromResult<View>(Preview);
 
         Task TapMoreViews()
         {

@@ -17,6 +17,9 @@ namespace UI.Pages
         public VM.Pages.WordsList Model = Zebble.Mvvm.ViewModel.The<VM.Pages.WordsList>();
         public Icon MenuIcon = new Icon { Of = "more" };
 
+        /// <summary>Raised when a word's knowledge status is changed from another page.</summary>
+        public static readonly AsyncEvent OnChangeStatus = new();
+
         /// <summary>
         /// A named part of a word list: the words the filter picks from the list.
         /// </summary>
