@@ -87,8 +87,6 @@ namespace Domain
             return "https://cdn.example/images/pick" + UI.UIContext.IsDark().OnlyWhen("-dark") + ".png?v=1";
         }
 
-        string RenderTemplate => WordTemplateExtension.GetFile("html/templates/sense.html");
-
         internal WordSense Link(Word word) => this.Set(x => x.Word = word);
 
         public bool IsPhrase()
@@ -115,137 +113,8 @@ namespace Domain
 
         internal string GetUsageType() => $"{Type.ToLowerOrEmpty()}{GetUsageContext().WithWrappers(" (", ")")}";
 
-        internal string GetCustomFontClass()
-        {
-            if (User.Current.NativeLanguage != null && User.Current.NativeLanguage.Name == "Myanmar")
-                return "class=\"customFont-ZAWGYIONE\"";
-            else
-                return string.Empty;
-        }
-
-        /// <summary>
-        /// The photo setting is awaited first; every placeholder is then replaced in turn, and the
-        /// translation placeholders are filled last by InjectTranslation.
-        /// </summary>
-        public async Task<string> Render()
-        {
-            var checkIfThePhotoShouldShow = await CheckIfThePhotoShouldShow();
-
-            var result = RenderTemplate.Replace("#Category#", GetUsageType().RenderHtml(Word));
-            result = result.Replace("#CustomFontClass#", GetCustomFontClass());
-            result = result.Replace("#Definition#", RenderDefinition());
-            result = result.Replace("#Examples#", RenderExamples());
-            result = result.Replace("#Phrase#", GetPhrase().HtmlSafe().WithWrappers("<div class='phrase'>", "</div>"));
-            result = result.Replace("#ID#", ID);
-            result = result.Replace("#Usage#", RenderUsageTips());
-            // The play control is hidden when there is no speech text, which is always the case
-            // for translation senses.
-            result = result.Replace("#CanPlay#", "display:none;".Unless(GetPronounceText().HasValue()));
-            result = result.Replace("#DefinitionGIFS#", checkIfThePhotoShouldShow);
-            result = result.Replace("#DARK-SUFFIX#", UI.UIContext.IsDark().OnlyWhen("-dark"));
-
-            return InjectTranslation(result);
-        }
-
-        /// <summary>
-        /// Returns the strings "true" or "false" because the value is put straight into the
-        /// template. A missing setting counts as "Always".
-        /// </summary>
-        async Task<string> CheckIfThePhotoShouldShow()
-        {
-            string checkIfThePhotoShouldShow;
-            string thePhotoShouldShow = User.Current.DefinitionGIFS.Or("Always");
-
-            if (thePhotoShouldShow == "Never")
-                return "false";
-
-            if (thePhotoShouldShow == "Wifi Only")
-            {
-                // Any failure while reading the connection type hides the photo instead of passing
-                // the error on.
-                try
-                {
-                    var netConnection = await Zebble.Device.Network.GetConnectionTypes(Zebble.OnError.Throw);
-                    // Other connection types count the same as Wi-Fi.
-                    checkIfThePhotoShouldShow = netConnection.ContainsAny(Zebble.DeviceConnectionType.Wifi, Zebble.DeviceConnectionType.Other) ? "true" : "false";
-                }
-                catch
-                {
-                    checkIfThePhotoShouldShow = "false";
-                }
-            }
-            else
-            {
-                checkIfThePhotoShouldShow = "true";
-            }
-
-            return checkIfThePhotoShouldShow;
-        }
-
-        IEnumerable<string> PickUsageTips(bool html = true)
-        {
-            // Splits a '|'-separated list and drops duplicates and the generic "word something"
-            // entries, linking unknown words only when rendering HTML.
-            string[] csvSplitter(string text) => text.OrEmpty().Split('|')
-               .Trim().Distinct()
-               .Except(Word?.ToString() + " something")
-               .Except(Word?.ToString() + " (something)").Select(v => html ? v.LinkUnknownWords(Word) : v).ToArray();
-
-            var grammar = new[] { Usage, Grammar, Regulation, Format }
-                     .Trim().SelectMany(text =>
-                     {
-                         // The paired grammar labels are removed in both word orders before the
-                         // text is checked for being empty.
-                         text = text.Remove("Transitive|intransitive");
-                         text = text.Remove("Intransitive|transitive");
-                         text = text.Remove("Countable|uncountable");
-                         text = text.Remove("Uncountable|countable");
-
-                         if (text.LacksValue()) return Enumerable.Empty<string>();
-
-                         // Outer parentheses are removed only when the text holds a single '(', so
-                         // "(a) or (b)" stays as it is.
-                         if (text.StartsWith("(") && text.EndsWith(")") && text.AllIndicesOf('(').IsSingle())
-                         {
-                             text = text.TrimStart("(").TrimEnd(")");
-                         }
-                         text = text.CapitaliseFirstLetter();
-
-                         return csvSplitter(text).Trim();
-                     });
-
-            foreach (var item in grammar)
-                yield return item;
-
-            if (British) yield return "<img style='width:20px; height:12px' src='https://cdn.example/images/flag-uk.png'/> ".OnlyWhen(html) + "British";
-            if (American) yield return "<img style='width:20px; height:12px' src='https://cdn.example/images/flag-us.png'/>".OnlyWhen(html) + "American";
-
-            var synonyms = csvSplitter(Synonyms);
-            // The label becomes plural only when there are two or more entries.
-            if (synonyms.Any()) yield return "⇄ Synonym" + (synonyms.Length > 1).OnlyWhen("s") + ": " + synonyms.ToString(", ");
-
-            var opposites = csvSplitter(Opposite);
-            if (opposites.Any()) yield return "◑ Antonym" + (opposites.Length > 1).OnlyWhen("s") + ": " + opposites.ToString(", ");
-        }
-
-        string RenderUsageTips()
-        {
-            return PickUsageTips(true).Trim()
-                                        .Select(x => "<div class='usage-tips'>" + x + "</div>").ToString("");
-        }
-
         public string GetExample() => Examples.OrEmpty().ToLines().Trim().PickRandom();
 
-        string RenderExamples()
-        {
-            return Examples.OrEmpty().ToLines().Trim()
-                           .Select(v => "<div class='example'>" + v.RenderHtml(Word) + "</div>").ToString("");
-        }
-
-        string RenderDefinition()
-        {
-            return Definition.CapitaliseFirstLetter().RenderHtml(Word);
-        }
         public string GetUsageTips()
         {
             // The plain-text summary is cut by Summarize(50).
