@@ -12,13 +12,6 @@ public class DiscoverTests
 {
     static string Word(string card) => Regex.Match(card, "Bold #Title \"(.*)\"").Groups[1].Value;
 
-    /// <summary>The screen once the app has gone on by itself for a while (a tap on nothing prints it).</summary>
-    static string Later(Phone phone)
-    {
-        Thread.Sleep(3000);
-        return phone.Do("tap (nothing)");
-    }
-
     [Fact]
     public void Each_uncertain_word_of_the_range_is_shown_in_turn_and_once_all_are_known_the_user_is_back_Home_with_them_counted_and_the_range_opens_as_tags()
     {
@@ -32,7 +25,7 @@ public class DiscoverTests
         Assert.Equal(new[] { "Water", "Book", "Apple", "Travel" }, shown);
         Assert.Contains("CelebrateLottie", card);
 
-        home = Later(phone);
+        home = phone.Later();
         Assert.True(Phone.Shows(home, "Home"), home);
         Assert.Contains("#KnewCount \"Knew 8\"", home);
         // With no uncertain word left the range opens as tags, coloured by knowledge.

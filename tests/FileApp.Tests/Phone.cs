@@ -53,6 +53,13 @@ sealed class Phone : IDisposable
         return NextScreen();
     }
 
+    /// <summary>The screen once the app has gone on by itself for a while, as after work it runs on a thread of its own (a tap on nothing prints it).</summary>
+    public string Later()
+    {
+        Thread.Sleep(3000);
+        return Do("tap (nothing)");
+    }
+
     /// <summary>Everything the host and its server printed so far, such as the PIN that the server prints in place of an e-mail.</summary>
     public string AllOutput { get { lock (Output) return Output.ToString(); } }
 

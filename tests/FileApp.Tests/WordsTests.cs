@@ -47,7 +47,8 @@ public class WordsTests
         Assert.Contains("NavTitle \"Not started\"", toLearn);
         Assert.Equal(new[] { "water" }, Words(toLearn));
         phone.Do("back");
-        Assert.Contains("Info \"1 word\"", phone.Do("tap WordListsComponent > More"));
+        phone.Do("tap WordListsComponent > More");
+        Assert.Contains("Info \"1 word\"", phone.Later());
     }
 
     [Fact]
@@ -63,7 +64,8 @@ public class WordsTests
 
         phone.Do("tap Save");
         phone.Do("tap BackIcon");
-        Assert.Contains("Info \"no words\"", phone.Do("tap WordListsComponent > More"));
+        phone.Do("tap WordListsComponent > More");
+        Assert.Contains("Info \"no words\"", phone.Later());
     }
 
     [Fact]
