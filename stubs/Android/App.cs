@@ -1,5 +1,5 @@
 // Stand-in for .NET for Android's Android.App: Application, Activity, their manifest attributes,
-// and what the system does to start them (Instrumentation).
+// and what the system does to start and close them (Instrumentation).
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -67,6 +67,12 @@ namespace Android.App
 
         protected virtual void OnResume() => Application.Dispatch(x => x.OnActivityResumed(this));
 
+        protected virtual void OnPause() => Application.Dispatch(x => x.OnActivityPaused(this));
+
+        protected virtual void OnStop() => Application.Dispatch(x => x.OnActivityStopped(this));
+
+        protected virtual void OnDestroy() => Application.Dispatch(x => x.OnActivityDestroyed(this));
+
         /// <summary>Inflates the layout: activity_main is the FrameLayout MainLayout.</summary>
         public void SetContentView(int layoutResID)
         {
@@ -82,9 +88,15 @@ namespace Android.App
         internal void Start() => OnStart();
 
         internal void Resume() => OnResume();
+
+        internal void Pause() => OnPause();
+
+        internal void Stop() => OnStop();
+
+        internal void Destroy() => OnDestroy();
     }
 
-    /// <summary>What Android does to start an activity: create it, then OnCreate, OnStart and OnResume.</summary>
+    /// <summary>What Android does to start an activity (create it, then OnCreate, OnStart and OnResume) and to close it.</summary>
     public static class Instrumentation
     {
         public static Activity Launch(Type activityType, Bundle savedInstanceState = null)
@@ -94,6 +106,14 @@ namespace Android.App
             activity.Start();
             activity.Resume();
             return activity;
+        }
+
+        /// <summary>What Android does when the user leaves the app and it is ended: OnPause, OnStop, then OnDestroy.</summary>
+        public static void Close(Activity activity)
+        {
+            activity.Pause();
+            activity.Stop();
+            activity.Destroy();
         }
     }
 

@@ -21,6 +21,7 @@ namespace Host
         static readonly TimeSpan StartTimeout = TimeSpan.FromSeconds(60), StepTimeout = TimeSpan.FromSeconds(15);
 
         Microsoft.AspNetCore.Builder.WebApplication Server;
+        Activity Launcher;
 
         public string BaseUrl { get; private set; }
         public string DataFolder { get; private set; }
@@ -59,7 +60,7 @@ namespace Host
                 application.OnCreate();
 
                 var launcher = app.GetType(LauncherType, throwOnError: true);
-                Instrumentation.Launch(launcher);
+                phone.Launcher = Instrumentation.Launch(launcher);
                 launching = (launcher.GetField("Launching", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
                     ?.GetValue(null) as TaskCompletionSource<bool>)?.Task;
             });
@@ -166,6 +167,9 @@ namespace Host
             await Settle(back);
             return !back.IsCompleted || await back;
         }
+
+        /// <summary>The user leaves the app and it is ended, as Android closes its activity (the app goes into the background, then stops).</summary>
+        public Task Quit() => Zebble.Thread.UI.Run(() => Instrumentation.Close(Launcher));
 
         /// <summary>Runs the user's action on the UI thread and waits for its result on screen.</summary>
         async Task Do(Func<Task> action)

@@ -33,7 +33,7 @@ namespace Host
                 {
                     switch (parts[0].ToLowerInvariant())
                     {
-                        case "quit": return 0;
+                        case "quit": await phone.Quit(); return 0;
                         case "tap": await phone.Tap(argument); break;
                         case "open": await phone.Open(argument); break;
                         case "notification": await phone.TapNotification(argument); break;

@@ -32,4 +32,26 @@ public class StartTests
         Assert.True(Phone.Shows(signUp, "SignUpOptions"), signUp);
         Assert.Contains("Continue with Email", signUp);
     }
+
+    [Fact]
+    public void An_interest_picked_just_before_the_app_is_closed_is_there_at_the_next_start()
+    {
+        var folder = Path.Combine(Path.GetTempPath(), "fileapp-test-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            using (var phone = new Phone(folder))
+            {
+                AccountTests.Register(phone, "rose.reader@example.com");
+                phone.Do($"type Security PIN = {AccountTests.PinSentTo(phone, "rose.reader@example.com")}");
+                foreach (var command in new[] { "tap Log in", "tap Yes, I'm in", "tap BackIcon", "tap MenuIcon", "tap My Interests", "tap Add", "type Search = dog", "tap Dogs" })
+                    phone.Do(command);
+            }
+
+            using var again = new Phone(folder);
+            again.Do("tap XIcon");
+            again.Do("tap MenuIcon");
+            Assert.Contains("Regular \"Dogs\"", again.Do("tap My Interests"));
+        }
+        finally { try { Directory.Delete(folder, recursive: true); } catch (IOException) { } }
+    }
 }

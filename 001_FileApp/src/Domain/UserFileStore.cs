@@ -11,7 +11,8 @@ namespace Domain
 {
     /// <summary>
     /// Keeps the current user's file on the device, loads it at start-up and uploads it to the
-    /// back-end (a UserFileQueueMessage). While the app runs, new progress is uploaded every minute.
+    /// back-end (a UserFileQueueMessage). While the app runs, new progress is uploaded every minute,
+    /// and it is saved when the user leaves the app.
     /// </summary>
     static class UserFileStore
     {
@@ -34,8 +35,8 @@ namespace Domain
 
         /// <summary>
         /// Loads the user from the file, else from the file of an interrupted save, else from a recent
-        /// older version, else starts a new user. Then keeps the upload going. The user's words are
-        /// looked up in Words, so this waits for Words to be initialized.
+        /// older version, else starts a new user. Then keeps the upload going, and saves when the user
+        /// leaves the app. The user's words are looked up in Words, so this waits for Words to be initialized.
         /// </summary>
         public static async Task Initialize()
         {
@@ -50,6 +51,7 @@ namespace Domain
             if (IsKeepingUploaded) return;
             IsKeepingUploaded = true;
             UserSession.RunOnNewThread(KeepUploading);
+            Device.App.WentIntoBackground += () => Save();
         }
 
         static Task<bool> TryLoad(FileInfo file)

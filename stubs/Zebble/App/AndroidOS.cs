@@ -13,6 +13,19 @@ namespace Zebble.AndroidOS
             UIRuntime.CurrentActivity = this;
         }
 
+        /// <summary>The app is no longer seen: the user has left it.</summary>
+        protected override void OnStop()
+        {
+            base.OnStop();
+            Device.App.RaiseWentIntoBackground();
+        }
+
+        protected override void OnDestroy()
+        {
+            base.OnDestroy();
+            Device.App.RaiseStopping();
+        }
+
         /// <summary>The phone's back key: Zebble's navigation handles it first.</summary>
         public virtual void OnBackPressed() => Thread.UI.Run(() => Nav.OnHardwareBack());
     }
