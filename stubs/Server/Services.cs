@@ -1,7 +1,7 @@
 // The app's back-end services, kept in memory and, when a state file is given, in that file across starts: accounts and e-mail login with a PIN (written to this
 // program's output instead of an e-mail), tokens, friends, ranking, custom lists, notes and
 // translations merge, queue messages (feedback, user files, votes), subscription queries (never
-// subscribed), certificates and a plain stand-in for the AI chat.
+// subscribed, no free-Pro link accepted), certificates and a plain stand-in for the AI chat.
 using System.Collections.Concurrent;
 using System.IO.Compression;
 using System.Security.Cryptography;
@@ -178,7 +178,8 @@ class Services(Content content, string stateFile = null)
         // Speech to text stand-in: it cannot hear, so it says what it received.
         app.MapPost("/openai/v1/audio/transcriptions", async (HttpRequest r) =>
             Json(new { text = $"(stand-in) {(await r.ReadFormAsync()).Files.Sum(x => x.Length)} bytes of audio received" }));
-        app.MapGet("/subs/free/validate", (string userId, string url) => Results.Text(Uri.IsWellFormedUriString(url, UriKind.Absolute) ? "OK" : "This is not a valid link."));
+        // Free-Pro links: no licence server checks them here, so none is accepted.
+        app.MapGet("/subs/free/validate", () => Results.Text("We could not verify this link."));
         app.MapGet("/userfile/{**path}", () => Results.Ok());
 
         // Web pages the app opens in a browser or a web view; videos of the feature pages.

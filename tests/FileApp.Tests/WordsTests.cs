@@ -69,6 +69,19 @@ public class WordsTests
     }
 
     [Fact]
+    public void A_word_added_on_a_lists_Add_Words_page_reads_Added_and_is_saved_in_the_list()
+    {
+        using var phone = AccountTests.AtHome("words.addwords@example.com", out _);
+        phone.Do("tap Discover");
+        foreach (var step in new[] { "tap SecondaryIconButton", "tap Add to list", "tap Favourite", "tap Save", "tap Should Learn",
+            "tap UncertainStack", "tap BackIcon", "tap WordListsComponent > Favourite", "tap MenuIcon", "tap Add Words" })
+            phone.Do(step);
+        Assert.Contains("PrimaryButton \"+ Add\"", phone.Do("type QueryInput = ap"));
+        Assert.Contains("PrimaryButton \"- Added\"", phone.Do("tap + Add"));
+        Assert.Equal(new[] { "water", "apple" }, Words(phone.Do("tap Save")));
+    }
+
+    [Fact]
     public void A_user_without_Pro_is_offered_Pro_in_place_of_a_new_word_list()
     {
         using var phone = AccountTests.AtHome("words.newlist@example.com", out _);
@@ -98,7 +111,7 @@ public class WordsTests
     }
 
     [Fact]
-    public void Interests_list_their_categories_and_a_picked_favourite_stays_liked()
+    public void Interests_list_their_categories_and_a_picked_favourite_stays_liked_and_is_a_word_list_on_Home()
     {
         using var phone = AccountTests.AtHome("words.interests@example.com", out _);
         phone.Do("tap MenuIcon");
@@ -115,6 +128,10 @@ public class WordsTests
 
         phone.Do("back");
         Assert.Matches(liked, phone.Do("tap Add"));
+
+        phone.Do("back");
+        phone.Do("back");
+        Assert.Contains("Regular \"Dogs\"", phone.Later());
     }
 
     [Fact]

@@ -73,6 +73,16 @@ namespace Zebble.Billing
 
     public class BillingContext
     {
+        /// <summary>The products the stand-in store was set up with (every code the app declares) and their prices in USD:
+        /// the app's own price where it names one (its SubscriptionProduct classes), else one the stand-in gives.</summary>
+        static readonly (decimal Price, string Ids)[] StoreProducts =
+        {
+            (59m, "annual_pro pro_annual_2023 ProAnnual solverio_annually"), (11.99m, "standard_annual standard_annual_ios EssentialAnnual"),
+            (99m, "solverio_life ProLife"), (39m, "essential_life EssentialLife"), (89.99m, "pro_annual_family_2023"),
+            (9.99m, "solverio_monthly pro_monthly_2021 pro_monthly_2023 ProMonthly"), (4.99m, "essential_monthly_2021 EssentialMonthly"),
+            (14.99m, "pro_monthly_family_2023"), (24.99m, "solverio_quarterly"), (3.99m, "charity")
+        };
+
         public static BillingContext Current { get; private set; } = new();
 
         /// <summary>The store that takes the payment.</summary>
@@ -88,6 +98,9 @@ namespace Zebble.Billing
         bool hasPro;
 
         public bool IsLoaded { get; private set; }
+
+        /// <summary>The store has listed its products with their prices from its start.</summary>
+        public BillingContext() => SetStorePrices();
 
         public static void Initialize(BillingContextOptions options, BillingUser user)
         {
@@ -121,22 +134,17 @@ namespace Zebble.Billing
             lock (Products) return Products.ToArray();
         }
 
-        /// <summary>The products the stand-in store was set up with (every code the app declares) and their prices in USD:
-        /// the app's own price where it names one (its SubscriptionProduct classes), else one the stand-in gives.</summary>
-        static readonly (decimal Price, string Ids)[] StoreProducts =
-        {
-            (59m, "annual_pro pro_annual_2023 ProAnnual solverio_annually"), (11.99m, "standard_annual standard_annual_ios EssentialAnnual"),
-            (99m, "solverio_life ProLife"), (39m, "essential_life EssentialLife"), (89.99m, "pro_annual_family_2023"),
-            (9.99m, "solverio_monthly pro_monthly_2021 pro_monthly_2023 ProMonthly"), (4.99m, "essential_monthly_2021 EssentialMonthly"),
-            (14.99m, "pro_monthly_family_2023"), (24.99m, "solverio_quarterly"), (3.99m, "charity")
-        };
-
         /// <summary>The store answers the prices of the products it was set up with (nothing is bought).</summary>
         public Task UpdateProductPrices(BillingUser user)
         {
+            SetStorePrices();
+            return PriceUpdated.Raise();
+        }
+
+        void SetStorePrices()
+        {
             foreach (var (price, ids) in StoreProducts)
                 foreach (var id in ids.Split(' ')) { var product = GetOrAddProduct(id); product.OriginalPrice = product.DiscountedPrice = price; }
-            return PriceUpdated.Raise();
         }
 
         /// <summary>Asks the (absent) store again: nothing is bought, so nothing changes.</summary>

@@ -13,10 +13,11 @@ namespace Zebble
 
         internal readonly List<Action> BindingRefreshers = new();
 
-        /// <summary>Sets again every bound property from its source.</summary>
+        /// <summary>Sets again every bound property of this view and of its children from its source.</summary>
         public Task RefreshBindings()
         {
             foreach (var refresh in BindingRefreshers.ToArray()) refresh();
+            foreach (var child in AllChildren.ToArray()) child.RefreshBindings();
             return Task.CompletedTask;
         }
 

@@ -104,7 +104,10 @@ namespace Zebble.Mvvm
             foreach (var value in values ?? Array.Empty<T>())
             {
                 if (value is T item) { result.Add(item); continue; }
-                result.Add(old.FirstOrDefault(x => x is IViewModelOf vm && Equals(vm.SourceValue, value)) ?? CreateItem(value));
+                var kept = old.FirstOrDefault(x => x is IViewModelOf vm && Equals(vm.SourceValue, value));
+                // A row kept for the same item takes it again, so what it works out from its source is worked out anew.
+                if (kept is IViewModelOf row) row.SourceValue = value;
+                result.Add(kept ?? CreateItem(value));
             }
 
             return result;

@@ -15,7 +15,9 @@ namespace Zebble.Mvvm
 
         public virtual void Toast(string message, bool cancelRunning = false) => Thread.UI.Post(() => Dialogs.Current.Toast(message));
 
-        public virtual void Alert(string message, string title = null) => Thread.UI.Post(() => Dialogs.Current.Alert(title ?? "", message));
+        public virtual void Alert(string message) => Alert("", message);
+
+        public virtual void Alert(string title, string message) => Thread.UI.Post(() => Dialogs.Current.Alert(title, message));
 
         public virtual bool Confirm(string title, string message = null) => Wait(() => Dialogs.Current.Confirm(title, message));
 
