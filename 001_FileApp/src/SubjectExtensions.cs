@@ -59,7 +59,7 @@ static class SubjectExtensions
             else
                 await FantasyChatPage.Launch(subject);
         }
-        else if (subject.GetWords().Any(UserSession.Knowledge.IsUncertain))
+        else if (subject.GetWords().Any(UserSession.Knowledge.IsUncertain) || subject.CustomWordListId == "0" && subject.GetWords().None())
         {
             UserSession.Current.Saw(subject);
             if (!subject.IsPseudo)

@@ -48,9 +48,6 @@ namespace Domain
         }
 
         /// <summary>
-        /// A new array is built on each read, so callers cannot change the shared lists.
-        /// </summary>
-        /// <summary>
         /// Opens the plans, telling them which feature led there.
         /// </summary>
         public Task Buy() => VM.Pages.Membership.Launch(EventName);
@@ -60,6 +57,9 @@ namespace Domain
         /// </summary>
         public Task Peek() => VM.Pages.FeatureDetailPopUp.Launch(this, promoting: true);
 
+        /// <summary>
+        /// A new array is built on each read, so callers cannot change the shared lists.
+        /// </summary>
         public static Feature[] Free => new[] { KnowledgeMap, Context, SmartRepetition, ProgressTracking };
         /// <summary>
         /// The list order is the display order; Personalised and Offline are defined but not

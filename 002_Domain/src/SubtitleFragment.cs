@@ -33,10 +33,6 @@ namespace Domain
         }
 
         /// <summary>
-        /// Pipes in the text become hyphens so the fragment cannot break the outer "|"-separated
-        /// format.
-        /// </summary>
-        /// <summary>
         /// The text as html with unknown words linked; highLightWord puts the forms of the word in bold.
         /// </summary>
         public string Render(Word word, bool highLightWord = true)
@@ -45,6 +41,10 @@ namespace Domain
             return highLightWord ? html.Transform(word.GetAllForms(), x => $"<b>{x}</b>") : html;
         }
 
+        /// <summary>
+        /// Pipes in the text become hyphens so the fragment cannot break the outer "|"-separated
+        /// format.
+        /// </summary>
         public string ToText() => From.ToString() + (To.ToString()?.WithPrefix("-")) + "╣" + Text.Replace("|", "-");
 
         /// <summary>

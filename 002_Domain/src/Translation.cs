@@ -83,7 +83,7 @@ public class Translation
         if (Language == null || Language.ShortCode == "en") return true;
 
         // The general file is used only for languages without sense translations; user
-        // translations are always loaded on top of it.
+        // translations are loaded on top of it, and not at all when it fails to load.
         if (!SenseTranslation.IsSupported(Language.ShortCode))
             if (!await LoadTranslations(UrlDiscovery.GetTranslationUrl(Language.ShortCode), GeneralTranslationFile, false, LoadFromGeneralTranslationsFile)) return false;
 

@@ -15,7 +15,7 @@ namespace Domain
 
     public enum CardAnswer { Correct, Incorrect, Neutral }
 
-    public enum AdType { Unrewarded, Rewarded, Message, Heart }
+    public enum AdType { Unrewarded, Rewarded, Message }
 
     public enum AgeGroup { Adult, Teenager, Child, AdultProfessional }
 

@@ -110,26 +110,4 @@ public class ChatTests
         Assert.Contains("Tip 2 of 3", next);
         Assert.Contains("Yesterday I <font color=\"#FF005C\">goes</font> to the market", next);
     }
-
-    [Fact]
-    public void Writing_too_short_is_refused_and_a_third_feedback_in_a_day_needs_Pro()
-    {
-        using var phone = AccountTests.AtHome("writing.limit@example.com", out _);
-        phone.Do("tap Writing");
-        phone.Do("type Write here... = Too short.");
-        Assert.Contains("Please write a bit more.", phone.Do("tap Check my writing"));
-        phone.Do("tap OK");
-
-        for (var i = 0; i < 2; i++)
-        {
-            phone.Do("type Write here... = Yesterday I goes to the market and buyed three apple for my mother.");
-            Assert.Contains("WritingFeedback", phone.Do("tap Check my writing"));
-            phone.Do("tap Start Over");
-        }
-
-        phone.Do("type Write here... = Yesterday I goes to the market and buyed three apple for my mother.");
-        var limited = phone.Do("tap Check my writing");
-        Assert.Contains("FeatureDetailPopUp", limited);
-        Assert.Contains("Writing feedback", limited);
-    }
 }

@@ -13,5 +13,8 @@ public class HomeTests
         Assert.True(Phone.Shows(home, "Home"), home);
         foreach (var part in new[] { "AccountSummary", "ReviewComponent", "DiscoverComponent", "PracticeComponent", "WordListsComponent", "FriendsAndPeopleComponent" })
             Assert.Contains(part, home);
+
+        var favourite = phone.Do("tap Favourite"); // a new user's list, still empty
+        Assert.True(Phone.Shows(favourite, "WordsList"), favourite);
     }
 }

@@ -184,7 +184,8 @@ namespace Domain
 
             if (Content != null) return;
 
-            // If Load throws, this flag stays true and every later caller waits forever.
+            // WordContent.For answers offline content when the load fails, so the flag is always
+            // cleared.
             IsLoadingContent = true;
 
             Content = await WordContent.For(this);

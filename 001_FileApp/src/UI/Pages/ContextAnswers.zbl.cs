@@ -64,9 +64,9 @@ namespace UI.Pages
 		{
 			if (Model.Leave)
 			{
-				// When leaving, the container itself is removed along with its children, so the
-				// next reset works on an emptied page.
-				await CarouselContainer.ClearChildren(includingSelf: true).ConfigureAwait(false);
+				// When leaving, only the container's children are removed, so the next reset adds
+				// its carousel to the container still on the page.
+				await CarouselContainer.ClearChildren().ConfigureAwait(false);
 				return;
 			}
 

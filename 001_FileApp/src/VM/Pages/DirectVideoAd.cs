@@ -76,7 +76,7 @@ namespace VM.Pages
 
         public Task TapContinue()
         {
-            // Hearts are credited only when the ad is a heart ad and the page beneath is
+            // Hearts are credited only when the ad is a rewarded ad and the page beneath is
             // EarnHearts; otherwise it just goes back.
             if (Ad.Value.Type == AdType.Rewarded && Stack.TryPeek() is EarnHearts)
                 return The<EarnHearts>().BackAndUpdate(HeartTransaction.Ad);
