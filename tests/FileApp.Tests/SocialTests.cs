@@ -78,6 +78,7 @@ public class SocialTests
         Assert.True(Phone.Shows(progress, "MyAccount"), progress);
         Assert.Contains("Bold \"Uncover first 100 words\"", progress);
         Assert.Contains("Regular \"Sam\"", progress);
+        Assert.Contains("Regular \"You\"", progress);
 
         Assert.True(Phone.Shows(phone.Do("tap Continue"), "Milestones"));
         Assert.Contains("Become an official WordUpper by uncovering 100 words!", Part(phone.Do("tap QuestionImage"), "MilestoneDescriptionPopUp"));

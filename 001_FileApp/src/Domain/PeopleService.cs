@@ -28,9 +28,11 @@ public abstract class PeopleService
     protected abstract Task<FriendSummaryData[]> GetPeople();
 
     /// <summary>
-    /// The people by their progress this week, most first, each with its position from 1.
+    /// The people and the user's own row by their progress this week, most first, each with its
+    /// position from 1; none while there is nobody else.
     /// </summary>
-    public PeopleSummary[] Summaries => Items.Value.Select(GetSummary).OrderByDescending(x => x.CurrentWeekProgress)
+    public PeopleSummary[] Summaries => Items.Value.None() ? new PeopleSummary[0] : Items.Value.Select(GetSummary)
+        .Concat(UserSummary.Of(UserSession.Current)).OrderByDescending(x => x.CurrentWeekProgress)
         .Select((x, index) => { x.Position = index + 1; return x; }).ToArray();
 
     /// <summary>

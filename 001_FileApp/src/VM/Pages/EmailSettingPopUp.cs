@@ -11,8 +11,6 @@ namespace VM.Pages
     /// </summary>
     class EmailSettingPopUp : ModalScreen
     {
-        static User User => UserSession.Current;
-
         public readonly Bindable<string> Email = new();
         public readonly Bindable<string> Pin = new();
         public readonly Bindable<bool> IgnoreEmailInput = new();
@@ -61,11 +59,6 @@ namespace VM.Pages
             catch (Exception ex) { Dialogs.Toast(ex.Message); }
         }
 
-        public Task TapClose()
-        {
-            // The pop-up is offered again only a year after it was last seen.
-            User.NextSecondaryEmailPopupVisit = DateTime.Today;
-            return HidePopUp();
-        }
+        public Task TapClose() => HidePopUp();
     }
 }
