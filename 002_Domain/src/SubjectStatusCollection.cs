@@ -62,6 +62,10 @@ namespace Domain
             Items.RemoveWhere(x => x.SubjectId == subjectId && x.CategoryId == categoryId);
         }
 
+        public void Like(Subject subject) => Personalization.LikeSubject(subject);
+
+        public void Neutralize(Subject subject) => Personalization.NeutralizeSubject(subject);
+
         public void Clear() => Items.Clear();
 
         public int[] GetLikedSubjectIds(int categoryId)

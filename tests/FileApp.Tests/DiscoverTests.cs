@@ -1,3 +1,4 @@
+using System.Text.Json.Nodes;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -33,7 +34,7 @@ public class DiscoverTests
     }
 
     [Fact]
-    public void A_word_marked_to_learn_is_learnt_step_by_step_with_its_definition_and_review_plan_and_counts_as_started()
+    public void A_word_marked_to_learn_is_learnt_step_by_step_with_its_definition_examples_and_review_plan_and_counts_as_started()
     {
         using var phone = AccountTests.AtHome("learn.reader@example.com", out _);
         phone.Do("tap Discover");
@@ -49,6 +50,8 @@ public class DiscoverTests
         var definition = phone.Do("tap Learn More");
         Assert.Contains("DefinitionPopUp", definition);
         Assert.Contains("CardTitle \"Pro Tips\"", definition);
+        // The quote the server sends for Water.
+        Assert.Contains("Thousands have lived without love, not one without", definition);
         Assert.Contains("\"Total remembered: once\"", phone.Do("tap More"));
         phone.Do("tap Remember it after a week");
         phone.Do("tap Continue");
@@ -71,6 +74,42 @@ public class DiscoverTests
         phone.Do("tap Already knew");
         phone.Do("back");
         Assert.Contains("#KnewCount \"Knew 5\"", phone.Do("tap BackIcon"));
+    }
+
+    [Fact]
+    public void Uncovering_the_word_past_the_first_hundred_shows_the_congratulation_pop_up_of_the_milestone()
+    {
+        var folder = Path.Combine(Path.GetTempPath(), "fileapp-test-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            using (var first = new Phone(folder))
+            {
+                AccountTests.Register(first, "milestone.reader@example.com");
+                first.Do($"type Security PIN = {AccountTests.PinSentTo(first, "milestone.reader@example.com")}");
+                first.Do("tap Log in");
+                first.Do("tap Yes, I'm in");
+                first.Do("tap BackIcon");
+            }
+
+            // A user who knows 100 words (the app's word list in the data folder gets 96 more).
+            var words = Path.Combine(folder, "Words-v14.txt");
+            File.AppendAllLines(words, Enumerable.Range(9, 96).Select(x => $"{x}|{2000 + x}|word{x}||a word|{x}-1"));
+            var file = Path.Combine(folder, "User-file-v1.json");
+            var user = JsonNode.Parse(File.ReadAllText(file))!;
+            user["KnownWordIds"] = "3-4|6-7|9-104";
+            File.WriteAllText(file, user.ToJsonString());
+
+            using var phone = new Phone(folder);
+            Assert.Contains("#UncoveredTextView \"100\"", phone.Do("tap XIcon"));
+            phone.Later(); // the milestones load on a thread of their own
+            phone.Do("tap Discover");
+            var reached = phone.Do("tap Already Knew");
+            Assert.True(Phone.Shows(reached, "PopUp"), reached);
+            Assert.Contains("CongratulationMilestonePopUp", reached);
+            Assert.Contains("\"Become an official WordUpper by uncovering 100 words!\"", reached);
+            Assert.Contains("NavTitle \"Milestones\"", phone.Do("tap Go to Milestones"));
+        }
+        finally { try { Directory.Delete(folder, recursive: true); } catch (IOException) { } }
     }
 
     [Fact]

@@ -126,8 +126,8 @@ public class WordsTests
         Assert.DoesNotMatch(liked, pick);
         Assert.Matches(liked, phone.Do("tap Dogs"));
 
-        phone.Do("back");
-        Assert.Matches(liked, phone.Do("tap Add"));
+        Assert.Contains("Regular \"Dogs\"", phone.Do("back"));
+        Assert.Matches(liked, phone.Do("tap More..."));
 
         phone.Do("back");
         phone.Do("back");

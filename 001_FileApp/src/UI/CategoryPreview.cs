@@ -67,7 +67,7 @@ namespace UI
 		public override async Task OnInitializing()
 		{
 			await base.OnInitializing();
-			CategoryType.Refresh();
+			await NowAndOnPageRevisiting(CategoryType.Refresh);
 		}
 
 		[CacheView]

@@ -38,6 +38,7 @@ class StartUp : Zebble.StartUp
 		UserSession.SaveUserFile = () => Thread.Pool.RunActionOnNewThread(async () => await UserFileStore.Save());
 		UserSession.RequestTranslation = english => new MissingUiTranslationQueueMessage(english, ((UserInfo)UserSession.Current).NativeLanguageCode).Send();
 		UserSession.RescheduleRemindres = () => Reminders.Reschedule();
+		Milestone.UncoverMilestoneAchieved = x => VM.Pages.CongratulationMilestonePopUp.Launch(x);
 		UserSession.IsOnNoBlurPage = () =>
 		{
 			if (Zebble.Mvvm.ViewModel.ActiveScreen is VM.Pages.Discover) return true;

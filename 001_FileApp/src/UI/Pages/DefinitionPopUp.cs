@@ -9,8 +9,8 @@ namespace UI.Pages
     using Zebble;
 
     /// <summary>
-    /// The definition of one word: its senses, pro tips, usage analysis and the words to compare
-    /// it with; the buttons end the visit as known or continue.
+    /// The definition of one word: its senses, pro tips, usage analysis, the words to compare it
+    /// with and its examples; the buttons end the visit as known or continue.
     /// </summary>
     [CacheView]
     [Olive.EscapeGCop("Auto-generated")]
@@ -58,6 +58,8 @@ namespace UI.Pages
                     .Bind("SourceText", () => Model.SelectedComparisonAnalysis)
             });
 
+            var examples = new CollectionView<Example, ExampleView> { Id = "Examples", Source = Model.Examples };
+
             var buttons = new Row { Id = "Buttons" };
             await buttons.AddRange(new View[]
             {
@@ -67,7 +69,7 @@ namespace UI.Pages
             });
 
             var scroller = new VStickyScroll { Id = "BodyScroller" };
-            await scroller.AddRange(new View[] { SensesStack, tips, analysis, comparisons });
+            await scroller.AddRange(new View[] { SensesStack, tips, analysis, comparisons, examples });
 
             await AddRange(new View[] { header, scroller, buttons });
         }
@@ -113,6 +115,31 @@ namespace UI.Pages
         {
             Model.Senses.Changed -= OnSensesChanged;
             base.Dispose();
+        }
+
+        /// <summary>
+        /// One example of the word, in the view of its kind.
+        /// </summary>
+        [Olive.EscapeGCop("Auto-generated")]
+        [Zebble.Services.Css.SourceCode("Views/Definition/DefinitionPopUp.zbl")]
+        public class ExampleView : Stack
+        {
+            public Example Item;
+
+            protected override async Task InitializeFromMarkup()
+            {
+                await base.InitializeFromMarkup();
+                IDefinitionChild view = Item switch
+                {
+                    Quote { Title: "Words of Wisdom" } => new WordsOfWisdom(),
+                    Quote => new QuoteView(),
+                    News => new NewsView(),
+                    Youtube => new YoutubeView(),
+                    _ => throw new System.NotSupportedException("Unsupported example: " + Item?.GetType().Name)
+                };
+                view.Model.Set(new WordCardViewModel(Zebble.Mvvm.ViewModel.The<VM.Pages.DefinitionPopUp>().Word.Value, Item));
+                await Add(view as View);
+            }
         }
 
         /// <summary>

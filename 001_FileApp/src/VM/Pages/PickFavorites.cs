@@ -108,14 +108,14 @@ namespace VM.Pages
         {
             var model = UserSession.Current.Subjects;
 
-            if (model.Liked(subject)) subject.Neutralize();
+            if (model.Liked(subject)) model.Neutralize(subject);
             else
             {
                 // Two or more liked professions already means this like would make more than
                 // three, so it is refused.
                 if (CategoryType == Domain.CategoryType.Profession && model.Liked((CategoryType)CategoryType).Count() > 2)
                     Dialogs.Toast("You can only choose up to 3 professions.");
-                else subject.Like();
+                else model.Like(subject);
             }
         }
 
