@@ -20,11 +20,12 @@ public class AccountTests
 
     /// <summary>
     /// Starts a phone, registers a new user with the e-mailed PIN and goes past the consent and the
-    /// plans comparison (back) to Home, as a user who signs up today would.
+    /// plans comparison (back) to Home, as a user who signs up today would; on the data folder given,
+    /// else on a folder of its own.
     /// </summary>
-    internal static Phone AtHome(string email, out string home)
+    internal static Phone AtHome(string email, out string home, string dataFolder = null)
     {
-        var phone = new Phone();
+        var phone = new Phone(dataFolder);
         Register(phone, email);
         phone.Do($"type Security PIN = {PinSentTo(phone, email)}");
         phone.Do("tap Log in");

@@ -82,14 +82,7 @@ public class DiscoverTests
         var folder = Path.Combine(Path.GetTempPath(), "fileapp-test-" + Guid.NewGuid().ToString("N"));
         try
         {
-            using (var first = new Phone(folder))
-            {
-                AccountTests.Register(first, "milestone.reader@example.com");
-                first.Do($"type Security PIN = {AccountTests.PinSentTo(first, "milestone.reader@example.com")}");
-                first.Do("tap Log in");
-                first.Do("tap Yes, I'm in");
-                first.Do("tap BackIcon");
-            }
+            AccountTests.AtHome("milestone.reader@example.com", out _, folder).Dispose();
 
             // A user who knows 100 words (the app's word list in the data folder gets 96 more).
             var words = Path.Combine(folder, "Words-v14.txt");

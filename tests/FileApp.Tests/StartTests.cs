@@ -39,13 +39,9 @@ public class StartTests
         var folder = Path.Combine(Path.GetTempPath(), "fileapp-test-" + Guid.NewGuid().ToString("N"));
         try
         {
-            using (var phone = new Phone(folder))
-            {
-                AccountTests.Register(phone, "rose.reader@example.com");
-                phone.Do($"type Security PIN = {AccountTests.PinSentTo(phone, "rose.reader@example.com")}");
-                foreach (var command in new[] { "tap Log in", "tap Yes, I'm in", "tap BackIcon", "tap MenuIcon", "tap My Interests", "tap Add", "type Search = dog", "tap Dogs" })
+            using (var phone = AccountTests.AtHome("rose.reader@example.com", out _, folder))
+                foreach (var command in new[] { "tap MenuIcon", "tap My Interests", "tap Add", "type Search = dog", "tap Dogs" })
                     phone.Do(command);
-            }
 
             using var again = new Phone(folder);
             again.Do("tap XIcon");
