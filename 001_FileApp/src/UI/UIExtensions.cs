@@ -14,21 +14,11 @@ public static class UIExtensions
     static readonly TimeSpan SwiftDuration = 150.Milliseconds(), FastDuration = 300.Milliseconds(), LongDuration = 1.Seconds();
 
     /// <summary>
-    /// Shows a text view in the user's UI language: the text it holds now, and the text it holds
-    /// when it is rendered, are replaced by their translation.
+    /// Keeps a text view in the user's UI language, following the translations as they arrive or change.
     /// </summary>
     public static TView Translate<TView>(this TView view) where TView : View
     {
-        if (view is not TextView textView) return view;
-
-        void Apply()
-        {
-            var translated = UITranslations.Translate(textView.Text);
-            if (translated != textView.Text) textView.Text = translated;
-        }
-
-        Apply();
-        view.PreRendered.Handle(Apply);
+        if (view is TextView textView) new PropertyTranslation<TextView>(textView, x => x.Text, x => x.TextChanged).Apply();
         return view;
     }
 

@@ -32,7 +32,7 @@ namespace Zebble
         string text;
         public TextView() { }
         public TextView(string text) => this.text = text;
-        public override string Text { get => text; set { if (text == value) return; text = value; OnTextChanged(); } }
+        public override string Text { get => text; set { if (text == value) return; text = value; TextChanged.Raise().GetAwaiter(); } }
         public bool? Wrap { get; set; }
         public bool AutoSizeWidth { get; set; }
         public Font Font { get => Css.Font; set => Css.Font = value; }
@@ -40,7 +40,7 @@ namespace Zebble
         public TextTransform TextTransform { get => Css.TextTransform ?? TextTransform.None; set => Css.TextTransform = value; }
         public float? LineHeight { get => Css.LineHeight; set => Css.LineHeight = value; }
         public string TransformedText => Css.TextTransform == Zebble.TextTransform.Upper ? text?.ToUpper() : text;
-        partial void OnTextChanged();
+        public readonly Olive.AsyncEvent TextChanged = new();
     }
 
     public partial class ImageView : View

@@ -5,11 +5,7 @@ namespace UI.Modules
 {
     class TypeCard : LessonCard<Domain.TypeCard>
     {
-        /// <summary>
-        /// FirstAttempt starts as false, and nothing shown sets it to true, so the branch that
-        /// reveals the answer is the one taken.
-        /// </summary>
-        bool FirstAttempt;
+        bool FirstAttempt = true;
         SolveRioTextInput Input = new SolveRioTextInput { Placeholder = "Type in English...", Translate = true };
         Canvas WelldoneContainer = new Canvas();
         static Domain.Scenarios.Knowledge Knowledge => UserSession.Current.ScenariosKnowledge;
