@@ -22,6 +22,9 @@ public class LessonTests
         phone.Do("tap Continue");
         Thread.Sleep(1500); // as a user would: the deck readies the next card half a second after showing one
         phone.Do("tap Skip"); // pronouncing needs a microphone
+        phone.Do("type Type in English... = What would you like to eat?");
+        Assert.Contains("It's OK. Try again.", phone.Do("tap Check"));
+        phone.Do("tap OK");
         phone.Do("type Type in English... = What would you like to drink?");
         phone.Do("tap Check");
         var done = phone.Do("tap Continue");

@@ -50,4 +50,27 @@ public class StartTests
         }
         finally { try { Directory.Delete(folder, recursive: true); } catch (IOException) { } }
     }
+
+    [Fact]
+    public void A_user_who_chose_Spanish_for_the_app_sees_the_first_page_in_Spanish_after_a_restart()
+    {
+        var folder = Path.Combine(Path.GetTempPath(), "fileapp-test-" + Guid.NewGuid().ToString("N"));
+        try
+        {
+            using (var phone = new Phone(folder))
+            {
+                foreach (var command in new[] { "tap Start", "type Search Language = span", "tap Spanish", "tap Continue", "tap Spanish", "tap Continuar",
+                    "tap Continuar", "tap Basic", "tap Continuar", "tap Casual", "tap Continuar", "tap Continue with Email", "type Email Address = ines.vidal@example.com",
+                    "type First Name = Ines", "type Last Name = Vidal", "type Year of birth = 2000", "tap Siguiente" })
+                    phone.Do(command);
+                phone.Do($"type Security PIN = {AccountTests.PinSentTo(phone, "ines.vidal@example.com")}");
+                phone.Do("tap Log in");
+                phone.Do("tap Yes, I'm in");
+            }
+
+            using var again = new Phone(folder);
+            Assert.Contains("AccentButton \"Continuar\"", again.Later());
+        }
+        finally { try { Directory.Delete(folder, recursive: true); } catch (IOException) { } }
+    }
 }
