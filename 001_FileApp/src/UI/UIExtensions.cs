@@ -14,7 +14,8 @@ public static class UIExtensions
     static readonly TimeSpan SwiftDuration = 150.Milliseconds(), FastDuration = 300.Milliseconds(), LongDuration = 1.Seconds();
 
     /// <summary>
-    /// Keeps a text view in the user's UI language, following the translations as they arrive or change.
+    /// Keeps a text view in the user's UI language, following the translations as they arrive or
+    /// change.
     /// </summary>
     public static TView Translate<TView>(this TView view) where TView : View
     {
