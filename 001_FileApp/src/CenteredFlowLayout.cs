@@ -59,7 +59,7 @@ class CenteredFlowLayout : Canvas, IAutoContentHeightProvider
 
 			// Wraps when the child plus its margins would pass the inner width; a child wider than
 			// a row still gets its own row.
-			if (x + childWidth > width)
+			if (x + childWidth > left + width)
 			{
 				x = left;
 				y = parentY;
