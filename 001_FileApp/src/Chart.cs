@@ -51,7 +51,7 @@ class Chart : Canvas
 
             /// <summary>
             /// Values are sorted by period Index, so the order of the Periods array does not
-            /// matter; Labels below keeps array order.
+            /// matter; Labels below uses the same order.
             /// </summary>
             public string[] Data => Periods.OrderBy(x => x.Index).Select(x => x.ToString()).ToArray();
             public TheOptions Options { get; set; }
@@ -86,14 +86,14 @@ class Chart : Canvas
         /// <summary>
         /// With no dataset this yields an empty array rather than null.
         /// </summary>
-        public string[] Labels => (Dataset?.Periods.Select(x => x.Title).OrEmpty()).ToArray();
+        public string[] Labels => (Dataset?.Periods.OrderBy(x => x.Index).Select(x => x.Title)).OrEmpty().ToArray();
         public float Max { get; set; }
 
         [JsonIgnore]
         public TheDataset Dataset
         {
             // Throws if Datasets holds more than one entry; the setter always stores exactly one.
-            get => Datasets.SingleOrDefault();
+            get => Datasets?.SingleOrDefault();
             set => Datasets = [value];
         }
 
