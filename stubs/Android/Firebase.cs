@@ -41,7 +41,7 @@ namespace Firebase.Analytics
             Record($"LogEvent: {name} {string.Join(", ", text)}");
         }
 
-        public enum ConsentType { AdStorage, AnalyticsStorage }
+        public enum ConsentType { AdStorage, AnalyticsStorage, AdUserData, AdPersonalization }
 
         public enum ConsentStatus { Granted, Denied }
     }

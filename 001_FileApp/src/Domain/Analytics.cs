@@ -59,12 +59,13 @@ namespace Domain
             try
             {
                 var analytics = FirebaseAnalytics.GetInstance(UIRuntime.CurrentActivity);
-                // Only the storage consents are sent; the other two arguments are accepted but not
-                // passed on.
+                // All four consents are sent.
                 var dic = new Dictionary<FirebaseAnalytics.ConsentType, FirebaseAnalytics.ConsentStatus>
                 {
                     [FirebaseAnalytics.ConsentType.AnalyticsStorage] = Status(analyticsStorage),
-                    [FirebaseAnalytics.ConsentType.AdStorage] = Status(adStorage)
+                    [FirebaseAnalytics.ConsentType.AdStorage] = Status(adStorage),
+                    [FirebaseAnalytics.ConsentType.AdUserData] = Status(adUserData),
+                    [FirebaseAnalytics.ConsentType.AdPersonalization] = Status(adPersonalization)
                 };
 
                 analytics.SetConsent(dic);
