@@ -117,6 +117,7 @@ namespace Domain
                         continue;
                     }
                     await response.Save();
+                    DialogsViewModel.Current.HideWaiting();
                     return true;
                 }
                 catch (Exception ex)
@@ -132,8 +133,8 @@ namespace Domain
                 }
             }
 
-            // The waiting dialog is hidden only once the attempts run out; a successful return
-            // leaves it showing.
+            // The waiting dialog is hidden here once the attempts run out; a successful return
+            // hides it before returning.
             DialogsViewModel.Current.HideWaiting();
             return false;
         }
