@@ -42,12 +42,19 @@ namespace Domain
 				Loaded[word.ID] = null;
 				Queue.TryRemove(word);
 
-				var contentLoading = word.LoadContent();
+				try
+				{
+					var contentLoading = word.LoadContent();
 
-				if (User.Current.IncludeExamples(ContentType.News))
-					await word.News(); // News differ by user and resource usage is low so we can do that!
+					if (User.Current.IncludeExamples(ContentType.News))
+						await word.News(); // News differ by user and resource usage is low so we can do that!
 
-				await contentLoading;
+					await contentLoading;
+				}
+				catch (Exception)
+				{
+					// Keep the loop alive so the remaining words still get downloaded.
+				}
 			}
 		}
 	}
