@@ -22,7 +22,7 @@ namespace Domain
         /// <summary>
         /// "Sex" is shown only to users older than 15. Order: liked, popular, priority, then name.
         /// </summary>
-        public Subject[] GetSubjects() => Subjects
+        public Subject[] GetSubjects() => Subjects.ExceptNull()
             .Where(x => x.Name != "Sex" || UserSession.Current.Age > 15)
             .Except(x=> Retired.Contains(x.Name)).OrderByDescending(x => x.IsLiked)
             .ThenByDescending(x => Popular.Contains(x.Name))

@@ -84,7 +84,7 @@ namespace Domain
 
             foreach (var group in Groups)
             {
-                foreach (var subject in group.Subjects)
+                foreach (var subject in group.Subjects.ExceptNull())
                 {
                     subject.ParentGroup = group;
                     subject.ParentCategory = this;
@@ -120,7 +120,7 @@ namespace Domain
         {
             // Note this is false for any category with no liked subjects, even if all details are
             // loaded.
-            return LikedStuff.Any() && Groups.SelectMany(x => x.Subjects).Select(x => x.HasDetails).All(x => x);
+            return LikedStuff.Any() && Groups.SelectMany(x => x.Subjects).ExceptNull().Select(x => x.HasDetails).All(x => x);
         }
 
         public string GetSampleImagePath()
