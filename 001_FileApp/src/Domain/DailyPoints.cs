@@ -101,7 +101,7 @@ namespace Domain
 			{
 				var monthEnd = monthStart.GetEndOfMonth();
 				var monthEndNo = Day(monthEnd);
-				var value = User.Current.DailySeconds.SumInRange(monthStartNo, monthEndNo);
+				var value = User.Current.DailySeconds.SumInRange(monthStartNo, monthEndNo + 1);
 
 				yield return new Period
 				{
