@@ -175,14 +175,17 @@ namespace Domain
             => Earn(type, notify, $"{Olive.ShortGuid.NewGuid()}");
 
         /// <summary>
-        /// The params are formatted into type.Key with invariant culture to build the item key; an
-        /// existing item with that key makes this return null and change nothing.
+        /// The params are formatted into type.Key with invariant culture to build the item key (or
+        /// joined after the method with '_' when the type has no Key); an existing item with that
+        /// key makes this return null and change nothing.
         /// </summary>
         public static Item Earn(Type type, bool notify = true, params object[] @params)
         {
             if (type.IsReserved) throw new ArgumentException(type.Method + " is a reserved method.", nameof(type));
 
-            var key = string.Format(System.Globalization.CultureInfo.InvariantCulture, type.Key, @params);
+            var key = type.Key == null
+                ? string.Join("_", new[] { type.Method }.Concat(@params.Select(p => string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}", p))))
+                : string.Format(System.Globalization.CultureInfo.InvariantCulture, type.Key, @params);
             var items = ParseAll(UserSession.Current.HeartsString);
             if (items.Any(x => x.Key == key)) return null;
 
