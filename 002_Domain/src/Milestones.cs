@@ -45,6 +45,7 @@ public abstract class Milestones
 
     public static void Reload()
     {
+        foreach (var milestone in All) milestone.Dispose();
         All = [];
         AchievedMilestones.Clear();
         // Pro users get no milestones, so All stays empty and IsLoaded is false.

@@ -58,6 +58,7 @@ namespace Domain
         {
             // Cleared first so callers see an empty list while billing is unloaded or the user has
             // Pro.
+            foreach (var milestone in All) milestone.Dispose();
             All = Array.Empty<Milestone>();
             AchievedMilestones.Clear();
             if (!BillingContext.Current.IsLoaded || BillingContext.Current.HasPro()) return;
