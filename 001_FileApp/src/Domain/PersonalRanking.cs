@@ -13,10 +13,8 @@ namespace Domain
     {
         public static void Update()
         {
+            // Structures are initialised by UpdateFavouredStatus once the favoured list is updated.
             UpdateFavouredStatus();
-            // Runs straight after the favoured update starts, which is async void and may not have
-            // finished yet.
-            Words.InitializeStructures();
         }
 
         public static async Task LoadQuotes()
@@ -39,15 +37,22 @@ namespace Domain
         /// </summary>
         static async void UpdateFavouredStatus()
         {
-            var chosen = Personalization.GetLikedSubjects(CategoryType.Profession)
-                .Select(x => x.Id).ToArray();
+            try
+            {
+                var chosen = Personalization.GetLikedSubjects(CategoryType.Profession)
+                    .Select(x => x.Id).ToArray();
 
-            // No liked professions means an empty favoured list is still passed on.
-            var words = new int[0];
-            if (chosen.HasAny())
-                words = await GetWordsFor(chosen);
+                // No liked professions means an empty favoured list is still passed on.
+                var words = new int[0];
+                if (chosen.HasAny())
+                    words = await GetWordsFor(chosen);
 
-            Words.UpdatedFavoured(words);
+                Words.UpdatedFavoured(words);
+            }
+            catch (Exception ex) { Log.For(typeof(PersonalRanking)).Error(ex); }
+
+            try { Words.InitializeStructures(); }
+            catch (Exception ex) { Log.For(typeof(PersonalRanking)).Error(ex); }
         }
 
         static async Task<int[]> GetWordsFor(int[] likedSubjects)
