@@ -187,9 +187,13 @@ namespace Domain
 
         internal override async Task Stop()
         {
-            // Nothing has been played in the last two minutes, so there is nothing to stop and the
-            // state is left as it is.
-            if (LastPlayed < DateTime.UtcNow.AddMinutes(-2)) return;
+            // Nothing has been played in the last two minutes, so there is nothing to stop; only
+            // pending playback is prevented from starting.
+            if (LastPlayed < DateTime.UtcNow.AddMinutes(-2))
+            {
+                Context.Stopped = true;
+                return;
+            }
 
             await base.Stop().ConfigureAwait(false);
         }
