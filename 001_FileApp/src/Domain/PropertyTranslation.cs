@@ -72,8 +72,9 @@ namespace Domain
             if (UITranslations.CanTranslate()) DoTranslate();
             else SetValue(RetrieveOrigin());
 
-            // Subscribes on every Translate call; DoTranslate unsubscribes once the view is gone
-            // or disposing.
+            // Keeps a single subscription across Translate calls; DoTranslate unsubscribes once
+            // the view is gone or disposing.
+            UITranslations.ReadyOrChanged -= DoTranslate;
             UITranslations.ReadyOrChanged += DoTranslate;
         }
 
