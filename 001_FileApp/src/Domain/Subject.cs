@@ -214,14 +214,14 @@ namespace Domain
         /// <summary>
         /// Builds the array only while the list holds none, then stores it in the list.
         /// </summary>
-        public Word[] GetWords() => Words.Words ??= Frequencies.OrEmpty().Select(x => x.Key).Concat(Words.Words.ExceptNull().ToArray()).Distinct().ToArray();
+        public Word[] GetWords() => Words.Words ??= Frequencies.OrEmpty().Select(x => x.Key).Concat(Words.Words.OrEmpty().ExceptNull().ToArray()).Distinct().ToArray();
 
         public async Task<HashSet<int>> GetPeople()
         {
             await LoadDetails();
             // Details.People is a comma-separated list of ids; a missing or empty value gives an
             // empty set.
-            if (!Details.People.HasValue()) return new HashSet<int>();
+            if (!(Details?.People).HasValue()) return new HashSet<int>();
             return Details.People.Split(",").Select(x => x.FastToInt()).ToHashSet();
         }
 
