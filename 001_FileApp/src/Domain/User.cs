@@ -94,6 +94,10 @@ namespace Domain
             }
 
             UserFile.Delete();
+            foreach (var oldFile in UserFile.GetOlderVersions())
+            {
+                try { await oldFile.DeleteAsync(); } catch { }
+            }
             Current = null;
             await UserFile.Initialize();
         }
