@@ -374,9 +374,8 @@ namespace Domain
 
             foreach (var i in text.OrEmpty().Split('|').Trim())
             {
-                // This tests the whole text, not the item, so one '♦' anywhere makes the result
-                // empty.
-                if (text.Contains("♦")) continue;
+                // An item containing '♦' is skipped; the other items are still parsed.
+                if (i.Contains("♦")) continue;
 
                 if (i.Contains("-")) // Range block
                 {

@@ -103,9 +103,8 @@ namespace Domain
 
             foreach (var item in (text.OrEmpty().Split('|')).Trim())
             {
-                // This checks the whole text, not the item, so any "♦" anywhere yields an empty
-                // result.
-                if (text.Contains("♦")) continue;
+                // An item containing "♦" is skipped; the other items are still parsed.
+                if (item.Contains("♦")) continue;
 
                 if (item.Contains("-"))
                 {
