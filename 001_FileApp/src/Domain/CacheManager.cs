@@ -80,7 +80,7 @@ namespace Domain
 
         static IEnumerable<string> GetAssetUrls(Word word)
         {
-            yield return WordImages.GetImageUrl(word);
+            yield return Services.WordImages.GetImageUrl(word);
             yield return ClientVerifiedVideoProvider.Current.TryGetUrl(word);
         }
 

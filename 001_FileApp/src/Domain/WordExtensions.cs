@@ -56,7 +56,7 @@ namespace Domain
         public static string GetQuestion(this Word word, ChallengeType type) => type.Given() switch
         {
             "Definition" => word.PrimaryMeaning,
-            "Photo" => WordImages.GetImageUrl(word),
+            "Photo" => Services.WordImages.GetImageUrl(word),
             "Audio" => word.GetUsablePronunciationFile(),
             _ => word?.ToString() + "?".OnlyWhen(UserSession.Current.DateAdded.Date == LocalTime.Today),
         };
