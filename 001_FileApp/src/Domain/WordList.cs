@@ -62,8 +62,8 @@ namespace Domain
             foreach (var word in Words)
                 switch (UserSession.Knowledge.Of(word))
                 {
-                    case WordKnowledge.Known: yield return true; break;
-                    case WordKnowledge.Unknown: yield return false; break;
+                    case WordKnowledge.Knew: yield return true; break;
+                    case WordKnowledge.ToLearn: yield return false; break;
                     default: yield return null; break;
                 }
         }
