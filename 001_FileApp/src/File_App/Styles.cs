@@ -206,7 +206,7 @@ namespace File_App.UI.Styles.Common {
             // follow remain.
             view.Css.Border = 0;
             view.Css.Border.Color = "#2C69C5";
-            view.Css.Border.Color = "1";
+            view.Css.Border.Bottom = 1;
             return Task.CompletedTask;
         }
     }
