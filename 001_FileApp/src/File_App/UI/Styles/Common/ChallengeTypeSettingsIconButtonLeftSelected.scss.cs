@@ -31,8 +31,8 @@ namespace File_App.UI.Styles.Common
             view.Css.Width = 60;
             view.Css.Font.Size = 12;
             view.Css.Padding.Bottom = 8;
-            // Passing null keeps the existing top margin; only right (0) and bottom (5) are set
-            // from "margin: 5px 0".
+            // Margin(all, horizontal, vertical): horizontal 0 sets right and left, vertical 5 sets
+            // top and bottom, from "margin: 5px 0".
             view.Css.Margin(null, 0, 5);
             view.Css.BackgroundColor = "#32BDD2";
             view.Css.TextColor = "#FFFFFF";
