@@ -31,8 +31,8 @@ namespace File_App.UI.Styles.Common
             view.Css.Width = 60;
             view.Css.Font.Size = 12;
             view.Css.Padding.Bottom = 8;
-            // Margin(null, 0, 5) mirrors "margin: 5px 0": the null leaves top untouched and right
-            // takes 0 while bottom takes 5, so top keeps any earlier value.
+            // Margin(null, 0, 5) mirrors "margin: 5px 0": the arguments are all, horizontal and
+            // vertical, so top and bottom take 5 while right and left take 0.
             view.Css.Margin(null, 0, 5);
             view.Css.BackgroundColor = "#D9DDED";
             view.Css.TextColor = "#755985";
