@@ -113,7 +113,7 @@ namespace File_App.UI.Styles.Common
 			// Margin is 10 on all four sides. For example, two stacked containers are separated by
 			// 10 + 10 = 20 if the margins do not collapse.
 			view.Css.Margin(all: 10);
-			view.Css.Border = new Border { Color = "1" };
+			view.Css.Border.Bottom = 1;
 			view.Css.Border.Color = "#cdcdcd";
 			return Task.CompletedTask;
 		}
@@ -330,7 +330,7 @@ namespace File_App.UI.Styles.Common
 			view.Css.Padding.Bottom = 7;
 			view.Css.TextColor = "#bababa";
 			view.Css.Border.Color = "#eee";
-			view.Css.Border = new Border { Color = "1" };
+			view.Css.Border.Bottom = 1;
 			return Task.CompletedTask;
 		}
 	}
@@ -350,7 +350,7 @@ namespace File_App.UI.Styles.Common
 			view.Css.Padding.Bottom = 7;
 			view.Css.TextColor = "#bababa";
 			view.Css.Border.Color = "#eee";
-			view.Css.Border = new Border { Color = "1" };
+			view.Css.Border.Bottom = 1;
 			return Task.CompletedTask;
 		}
 	}
