@@ -174,9 +174,9 @@ namespace File_App.UI.Styles.Common
 
             button.Css.BorderRadius = (BorderRadius)(2f);
 
-            // The spread of -5 matches the blur of 5. That gives the box-shadow "0 0 5px" with no
-            // extra size beyond the blur.
-            button.BoxShadow(0, 0, 5, -5, (Color)"#3A1251");
+            // The spread of 0 matches the box-shadow "0 0 5px", which declares no spread. That
+            // gives no extra size beyond the blur.
+            button.BoxShadow(0, 0, 5, 0, (Color)"#3A1251");
 #pragma warning restore CS0168 // Variable is declared but never used
             return System.Threading.Tasks.Task.CompletedTask;
         }
