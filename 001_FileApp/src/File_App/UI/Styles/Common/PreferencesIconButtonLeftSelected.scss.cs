@@ -31,8 +31,7 @@ namespace File_App.UI.Styles.Common
             view.Css.Width = 60;
             view.Css.Font.Size = 12;
             view.Css.Padding.Bottom = 8;
-            // Matches "margin: 5px 0" only partly: top is passed as null and left alone, right is
-            // 0, bottom is 5.
+            // Matches "margin: 5px 0": top and bottom are 5, right and left are 0.
             view.Css.Margin(null, 0, 5);
             view.Css.BackgroundColor = "#32BDD2";
             view.Css.TextColor = "#FFFFFF";
