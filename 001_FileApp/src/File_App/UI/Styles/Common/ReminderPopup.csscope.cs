@@ -161,7 +161,7 @@ namespace File_App.UI.Styles.Common
 		public override Task Apply(View view)
 		{
 			view.Css.Border.Color = "#D3D6E1";
-			view.Css.Border = new Border { Color = "1" };
+			view.Css.Border.Bottom = 1;
 			return Task.CompletedTask;
 		}
 	}
@@ -187,7 +187,7 @@ namespace File_App.UI.Styles.Common
 			// negative bottom margin pulls content up, which reduces this gap.
 			view.Css.Margin.Top = 30;
 			view.Css.Border.Color = "#D3D6E1";
-			view.Css.Border = new Border { Color = "1" };
+			view.Css.Border.Top = 1;
 			return Task.CompletedTask;
 		}
 	}
