@@ -283,8 +283,8 @@ namespace File_App.UI.Styles.Common
 		{
 			view.Css.Height = 60;
 			view.Css.Border.Color = "#eee";
-			view.Css.Border = new Border { Color = 1.ToString() };
-			view.Css.Border = new Border { Color = 0.ToString() };
+			view.Css.Border.Bottom = 1;
+			view.Css.Border.Top = 0;
 			return Task.CompletedTask;
 		}
 	}
