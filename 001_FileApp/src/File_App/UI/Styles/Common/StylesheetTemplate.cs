@@ -425,10 +425,7 @@ namespace File_App.UI.Styles.Common
         public override Task Apply(View view)
         {
 			view.Css.Border.Color="#eee";
-			view.Css.Border=new Zebble.Border
-			{
-				Color = "1"
-			};
+			view.Css.Border.Top=1;
 			return Task.CompletedTask;
          }
     }
