@@ -64,7 +64,7 @@ public class Guide : Backstage, ITemplate<Guide_vm>
 
     public void OnGuideChanged()
     {
-        if (Model.GuideTask == null) return;
+        if (Model.GuideTask?.Value == null) return;
         DummyCover.X(Model.GuideTask.Value.TargetView.CalculateAbsoluteX())
             .Y(Model.GuideTask.Value.TargetView.CalculateAbsoluteY())
             .Width(Model.GuideTask.Value.TargetView.ActualWidth)
