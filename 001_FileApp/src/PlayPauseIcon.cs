@@ -38,9 +38,9 @@ abstract class PlayPauseIcon : Icon
 
     void StopForOthers(string text)
     {
-        // Another text started playing, so only the icon reverts; Playing stays true and the next
-        // tap calls Stop.
-        if (text != Text) this.Of("play-circle");
+        // Another text started playing, so the icon reverts and Playing is reset; the next
+        // tap plays this text again.
+        if (text != Text) { Playing = false; this.Of("play-circle"); }
     }
 
     public string Text
