@@ -48,8 +48,8 @@ class SolveRioWaiting
             Busy = true;
             try
             {
-                // A hide whose version matches the current one is ignored.
-                if (version is not null && version.Value.Equals(Version)) return;
+                // A hide whose version does not match the current one is ignored.
+                if (version is not null && !version.Value.Equals(Version)) return;
                 // Nothing to hide if Show never ran.
                 if (Indicator.Parent == null) return;
                 await Indicator.Hide().SendToBack();
