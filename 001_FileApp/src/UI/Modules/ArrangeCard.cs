@@ -435,7 +435,8 @@ namespace UI.Modules
 
             System.Collections.Generic.IEnumerable<Placeholder> RightSiblings()
             {
-                return Parent.Descendents<Placeholder>().SkipWhile(x => x != this).Skip(1);
+                return Parent.Descendents<Placeholder>().Where(x => !x.Expected.IsAnyOf("?", "!", "."))
+                    .SkipWhile(x => x != this).Skip(1);
             }
         }
     }
