@@ -276,19 +276,20 @@ public class AssessmentCard : TextView
             var x = lastSister.ActualRight - (ActualWidth * (1 - lastSister.ScaleX)) / 2;
             var newX = x + scaleFactor - ((1 - scales[order]) * ActualWidth / 2);
             var newY = ActualY - bottoms[order];
+            var newOpacity = opacities[order];
+            var newScale = scales[order];
             if (UIContext.IsTestMode()) BoxCardStack(sister);
             else sister.Animate(BoxCardStack);
 
-            // Incremented before BoxCardStack reads it, so in test mode the stack uses the next
-            // table entry; with a fifth sibling the index reaches 5 and is past the end of the
-            // arrays.
+            // BoxCardStack uses the table entries captured above, so a deferred animation is not
+            // affected by this increment.
             order++;
 
             lastSister = sister;
 
             void BoxCardStack(AssessmentCard x)
             {
-                x.X(newX).Y(newY).Opacity(opacities[order]).Scale(scales[order]);
+                x.X(newX).Y(newY).Opacity(newOpacity).Scale(newScale);
             }
         }
     }
