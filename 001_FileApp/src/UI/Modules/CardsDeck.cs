@@ -116,12 +116,18 @@ public abstract class CardsDeck<TCards> : Canvas where TCards : Cards
         IsLoadingCards = true;
         this.SafeModifyDom(async () =>
         {
-            await ClearChildren(disposeCurrentChildren: true);
-            Cards = CreateCards();
-            await PrepareNext();
-            await ActivateNext();
-            // Not reset if any step above throws, which would leave later Recreate calls ignored.
-            IsLoadingCards = false;
+            try
+            {
+                await ClearChildren(disposeCurrentChildren: true);
+                Cards = CreateCards();
+                await PrepareNext();
+                await ActivateNext();
+            }
+            finally
+            {
+                // Reset even if any step above throws, so later Recreate calls still run.
+                IsLoadingCards = false;
+            }
         }).RunInParallel();
     }
 
