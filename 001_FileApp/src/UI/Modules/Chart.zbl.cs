@@ -44,7 +44,7 @@ namespace UI.Modules
                                .Replace("#DARK#", "dark-mode".OnlyWhen(Session.IsDark));
         }
 
-        string GetChartDate() => $@"{{ ""labels"": [{GetLabelsString()}], ""max"":{MaxValue}, ""datasets"": [{GetDatasetString()}] }}";
+        string GetChartDate() => $@"{{ ""labels"": [{GetLabelsString()}], ""max"":{MaxValue.ToString(System.Globalization.CultureInfo.InvariantCulture)}, ""datasets"": [{GetDatasetString()}] }}";
         /// <summary>
         /// Labels are emitted by descending key, matching the descending Index order used for each
         /// dataset's data. Values are quoted but not escaped.
