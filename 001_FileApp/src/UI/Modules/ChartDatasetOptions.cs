@@ -17,7 +17,7 @@ namespace UI.Modules
         {
             // Values use one decimal place, so 72.46 is written as 72.5; titles and colours are
             // inserted without escaping quotes.
-            return $"{{\"IdealTitle\":\"{IdealTitle}\", \"IdealValue\":{IdealValue:F1},\"DangerValue\":{DangerValue:F1},\"IdealColor\":\"{IdealColor}\",\"WarningColor\":\"{WarningColor}\",\"DangerColor\":\"{DangerColor}\"}}";
+            return System.FormattableString.Invariant($"{{\"IdealTitle\":\"{IdealTitle}\", \"IdealValue\":{IdealValue:F1},\"DangerValue\":{DangerValue:F1},\"IdealColor\":\"{IdealColor}\",\"WarningColor\":\"{WarningColor}\",\"DangerColor\":\"{DangerColor}\"}}");
         }
 
     }
