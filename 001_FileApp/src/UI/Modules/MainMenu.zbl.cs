@@ -103,9 +103,9 @@ namespace UI.Modules
             MainMenuLauncher<MainMenu>.Current.AutoFlash = false;
             MainMenuLauncher<MainMenu>.Current.Tapped.Handle(ev =>
             {
-                // A tap counts as a request to close only when it lands left of MenuContainer's
-                // right edge; taps beyond that width leave the menu open.
-                if (ev.Point.X < MenuContainer.ActualWidth) HideMenu();
+                // A tap counts as a request to close only when it lands right of MenuContainer's
+                // right edge; taps inside that width leave the menu open.
+                if (ev.Point.X > MenuContainer.ActualWidth) HideMenu();
             });
 
             RefreshStyles();
