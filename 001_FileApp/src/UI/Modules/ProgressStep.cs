@@ -63,9 +63,8 @@ public class ProgressStep : Canvas
 
     public float GetStepWidth(float width)
     {
-        // Gap between circle centres; with one question MaxSteps - 1 is zero and the width is a
-        // float division by zero.
-        var stepWidth = (width - ((2 * innerPadding) + circleWidth)) / (MaxSteps - 1);
+        // Gap between circle centres; with one question there is no gap, so the width is zero.
+        var stepWidth = MaxSteps > 1 ? (width - ((2 * innerPadding) + circleWidth)) / (MaxSteps - 1) : 0;
         return stepWidth;
     }
     public Task GoNext() => GoToStep(CurrentStep + 1);
