@@ -42,7 +42,8 @@ namespace UI.Modules
         /// Derived from the bound sense, so it follows Sense changes but needs an explicit refresh
         /// after the note itself is edited.
         /// </summary>
-        Bindable<string> Note => Sense.Get(x => x.Word.Note(x));
+        Bindable<string> Note => note ?? (note = Sense.Get(x => x.Word.Note(x)));
+        Bindable<string> note;
 
         async Task AddNote()
         {
