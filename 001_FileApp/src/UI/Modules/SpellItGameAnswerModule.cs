@@ -64,6 +64,6 @@ namespace UI.Modules
             txtCorrectAnswer.Visible(Item.Status == UserAnswerStatus.Wrong);
         }
 
-        async Task OptionTapped(TouchEventArgs e) => await PeekViewLearn.ShowAndWait(Words.FindByText((e.View as TextView).Text.Substring(2)), true);
+        async Task OptionTapped(TouchEventArgs e) => await PeekViewLearn.ShowAndWait(Words.FindByText((e.View as TextView).Text), true);
     }
 }
