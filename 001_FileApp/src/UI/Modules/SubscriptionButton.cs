@@ -42,7 +42,7 @@ namespace UI.Modules
             this.ClipChildren = false;
             Tapped.Handle(HandleTapped);
             Price = new TextView() { Id = "Price" }.Bind("Text", Product, GetPrice);
-            Promo = new TextView() { Id = "Promo" }.Bind("Text", Product, x => x.GetPromo());
+            Promo = new TextView() { Id = "Promo" }.Bind("Text", Product, x => x == null ? "" : x.GetPromo());
             await this.AddRange(Price, Promo);
         }
 
