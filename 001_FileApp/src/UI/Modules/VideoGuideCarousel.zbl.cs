@@ -63,10 +63,10 @@ namespace UI.Modules
             // page revisit.
             var allVideos = AllDescendents().OfType<VideoFrame>().ToArray();
             allVideos.Do(x => x.Player.Stop());
-            // Videos are indexed by slide position, so this assumes one VideoFrame per data item
-            // in slide order; fewer frames than CurrentSlideIndex + 1 throws
-            // IndexOutOfRangeException.
-            var currentVideo = allVideos[CurrentSlideIndex];
+            // The current video is found through its slide's data index, since recycled slides
+            // can sit in any order and there may be fewer frames than data items.
+            var currentVideo = AllDescendents().OfType<Slide>().FirstOrDefault(x => x.Index == CurrentSlideIndex)?.LearnVideo;
+            if (currentVideo == null) return;
             // The path is reassigned each time from the static guide list at the same index, so
             // the list must stay in the same order as the data source.
             currentVideo.Player.Path = VideoGuidesFeature.VideoGuide[CurrentSlideIndex].VideoUrl;
