@@ -119,7 +119,7 @@ class WordListCard : Stack
                 ToLearn.Css.Width = WordListVM.Value.WordList.PercentUnknown().Percent();
                 Uncover.Css.Width = WordListVM.Value.WordList.PercentUncertain().Percent();
 
-                await ProgressRow.AddRange([Known, ToLearn, Uncover]);
+                if (Known.Parent is null) await ProgressRow.AddRange([Known, ToLearn, Uncover]);
                 ProgressRow.Visible = true;
             }
             else
@@ -131,6 +131,7 @@ class WordListCard : Stack
 
     void SetImage()
     {
+        if (WordListVM.Value?.WordList is null) return;
         // An empty icon URL leaves the previous image in place.
         if (WordListVM.Value.WordList.IconUrl.HasValue())
             ImageView.Path(WordListVM.Value.WordList.IconUrl);
