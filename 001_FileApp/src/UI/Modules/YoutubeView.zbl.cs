@@ -222,7 +222,7 @@ class YoutubeView : Stack, IDefinitionChild
         var text = Youtube.Value.Subtitle
             .OrEmpty().Select(sub =>
             {
-                if (sub.From <= time && sub.To < time)
+                if (sub.From > time || sub.To < time)
                     return sub.Text;
 
                 return $"<font color=\"{BrandGreen}\">{sub.Text}</font>";
