@@ -159,6 +159,8 @@ namespace UI.Pages
                     Recently.Progress.Add(properNoun);
                 }
             }
+
+            await UserFileStore.Save(true);
             await RefreshUnknown();
         }
     }
