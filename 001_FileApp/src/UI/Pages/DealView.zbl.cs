@@ -99,6 +99,7 @@ namespace UI.Pages
             var input = FindDescendent<TextInput>();
             if (input is null)
             {
+                await Waiting.Hide();
                 await Nav.Back();
                 return;
             }
