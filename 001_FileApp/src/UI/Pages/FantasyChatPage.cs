@@ -33,7 +33,7 @@ class FantasyChatPage : NavBarPage, ITemplate<VM.Pages.FantasyChatPage>
         // and Quote. The old one is removed first, so only one chat is ever in the body.
         await Thread.UI.Run(async () =>
         {
-            await CurrentChat.RemoveSelf();
+            if (CurrentChat != null) await CurrentChat.RemoveSelf();
             CurrentChat = new FantasyChatModule(Model.Person, Model.Quote);
             await Body.Add(CurrentChat);
         });
