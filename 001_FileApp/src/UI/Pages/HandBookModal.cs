@@ -39,8 +39,8 @@ abstract partial class HandBookModal : BaseModal
 
     void PlaySound()
     {
-        // The audio file name is the SpeakInfo text plus ".mp3".
-        Guide.PlayGuide(SpeakInfo().Text + ".mp3");
+        // The audio file name is the SpeakInfo slug plus ".mp3".
+        Guide.PlayGuide(SpeakInfo().Slug + ".mp3");
     }
 
     async Task SpeakerTapped()
