@@ -219,14 +219,14 @@ namespace UI.Pages
         {
             await base.OnNavigationCompleted();
 
-            // These continuations are not awaited and run on a thread-pool thread after the delay.
+            // These continuations are not awaited; after the delay their view work is passed to the UI thread.
             // The carousel jumps to the requested feature after 300 ms.
-            Task.Delay(300).ContinueWith(x => Benefits.CurrentSlideIndex = Model.SelectedFeatureIndex).GetAwaiter();
+            Task.Delay(300).ContinueWith(x => Thread.UI.Run(() => Benefits.CurrentSlideIndex = Model.SelectedFeatureIndex)).GetAwaiter();
 
             // The selected card bounces twice, at 1 s and at 1.7 s, to draw attention to it.
             // GetChoices is evaluated late so it finds whichever cards exist at that point.
-            Task.Delay(1.Seconds()).ContinueWith(x => GetChoices().FirstOrDefault(a => a.IsSelected)?.PushBounce()).GetAwaiter();
-            Task.Delay(1700.Milliseconds()).ContinueWith(x => GetChoices().FirstOrDefault(a => a.IsSelected)?.PushBounce()).GetAwaiter();
+            Task.Delay(1.Seconds()).ContinueWith(x => Thread.UI.Run(() => GetChoices().FirstOrDefault(a => a.IsSelected)?.PushBounce())).GetAwaiter();
+            Task.Delay(1700.Milliseconds()).ContinueWith(x => Thread.UI.Run(() => GetChoices().FirstOrDefault(a => a.IsSelected)?.PushBounce())).GetAwaiter();
         }
 
         public override async Task OnInitialized()
