@@ -163,7 +163,9 @@ namespace UI.Pages
             {
                 await base.OnPreRender();
 
-                // Adds one button per synonym on each pre-render.
+                // Rebuilds the buttons on each pre-render: the old ones are cleared, then one is
+                // added per synonym.
+                await Items.ClearChildren();
                 foreach (var item in Model.Synonyms.Value)
                 {
                     var button = new SecondaryButton().Text(item.Other.ToString()).TextColor(SolveRioColors.Text).NoAutoFlash()
