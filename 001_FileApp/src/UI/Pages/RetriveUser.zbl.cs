@@ -29,15 +29,19 @@ namespace UI.Pages
 
         async Task OnLoginAsTapped()
         {
-            // A failed load only shows a toast, so the steps below then run on whatever
-            // User.Current already holds.
+            // A failed load only shows a toast, so the steps below stop unless User.Current
+            // is the old user.
             await LoadLatestVersion(OldUser.UserId, OldUser.Ticket);
 
             var user = User.Current;
-            // A user who finished neither the intro nor the assessment is sent to Start, but the
-            // method then carries on to the checks below.
+            if (user?.UserId != OldUser.UserId) return;
+            // A user who finished neither the intro nor the assessment is sent to Start, and the
+            // method stops there.
             if (!user.CompletedIntro && !user.CompletedAssessment)
+            {
                 await Nav.Go<Start>();
+                return;
+            }
 
             // Started without awaiting so navigation is not held up by it.
             new ReviveTranslationVotes(user).Run().RunInParallel();
