@@ -90,7 +90,7 @@ class Scenarios : ScrollableNavBarPage, ITemplate<VM.Pages.Scenarios>
     protected override async Task OnNavigationStarted()
     {
         await base.OnNavigationStarted();
-        await Load(completed: false);
+        await Load(completed: ShowCompleted);
     }
 
     async Task Load(bool completed)
