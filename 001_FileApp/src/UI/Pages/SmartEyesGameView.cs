@@ -30,7 +30,7 @@ namespace UI.Pages
         public override async Task OnInitializing()
         {
             await base.OnInitializing();
-            await MediaContainer.Add(QuestionImage.Height(Length.AutoStartegy.FitContent));
+            await MediaContainer.Add(QuestionImage.Height(Length.AutoStrategy.Content));
             // CountDown is reached through SmartEyesQuestionView itself, not through this page's
             // question view instance.
             SmartEyesQuestionView.CountDown.Handle(x => ScoreStars.UpdateScore(x));
