@@ -26,6 +26,7 @@ namespace UI.Pages
 			{
 				// HidePopUp(true) reports an undo to the caller, and the "sure" button sends
 				// false.
+				timer?.Stop();
 				await Nav.HidePopUp(true);
 			});
 
@@ -36,6 +37,7 @@ namespace UI.Pages
 				.Bind("Text", sureBtnText)
 				.On(x => x.Tapped, async () =>
 				{
+					timer?.Stop();
 					await Nav.HidePopUp(false);
 				});
 
@@ -67,6 +69,7 @@ namespace UI.Pages
 
 		async Task CloseTouched()
 		{
+			timer?.Stop();
 			await Nav.HidePopUp();
 		}
 	}
