@@ -88,8 +88,9 @@ internal abstract class VideoAdHost<ViewModel> : BasePage, Zebble.ITemplate<View
 
 		await base.WhenShownOrPageRevisited(() =>
 		{
-			// This runs on every show or revisit, so the handler can be added more than once;
-			// Dispose removes one subscription.
+			// This runs on every show or revisit, so any previous handler is removed first;
+			// Dispose removes the single subscription.
+			EverySecond.Tick -= OnCount;
 			EverySecond.Tick += OnCount;
 			Player.On(x => x.FinishedPlaying, OnFinishedPlaying);
 
@@ -127,7 +128,8 @@ internal abstract class VideoAdHost<ViewModel> : BasePage, Zebble.ITemplate<View
 		Subtitle.TextColor(SolveRioColors.Black).Font(size: 14);
 
 		// Height follows the measured width to keep the player square.
-		Player.Width(Length.AutoStrategy.Content).Height(Player.ActualWidth);
+		Player.Width(Length.AutoStrategy.Content);
+		Player.Height.BindTo(Player.Width);
 
 		TextOverlay.Height(120).BackgroundColor(SolveRioColors.Light2)
 			.Padding(10, 15);
