@@ -47,7 +47,7 @@ namespace UI.Pages
             await Body.AddRange(new View[] { Player, ControlOverlay, TextOverlay });
         }
         
-        public bool IsEnded => RemainingSeconds == 0;
+        public bool IsEnded => RemainingSeconds.Value <= 0;
         public TimeSpan WaitTime { get; set; }
         public string VideoPath { get; set; }
 
