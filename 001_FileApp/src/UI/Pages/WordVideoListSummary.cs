@@ -152,6 +152,12 @@ namespace UI.Pages
             await GenresView.IgnoredAsync(!Video.Genres.HasValue());
 
         }
+
+        public override void Dispose()
+        {
+            if (Graph != null) Item.Changed -= Graph.UpdateBars;
+            base.Dispose();
+        }
         #endregion
 
         #region Properties
