@@ -15,8 +15,8 @@ namespace UI
     class ScenariosListItemPreview : global::Zebble.Stack
     {
         /// <summary>
-        /// Shared by every ItemView across all previews; it is never reset, so the column pattern
-        /// continues from earlier lists.
+        /// Shared by every ItemView across all previews; it is reset whenever the items are
+        /// rebuilt, so each list starts its column pattern at the first column.
         /// </summary>
         static int count = 1;
 
@@ -86,6 +86,7 @@ namespace UI
             // The "More" tile is always appended last, even when no unfinished contexts remain, so
             // the list is never empty.
             items.Add(CreateMoreItem());
+            count = 1;
             Items.Replace(items);
         }
 
