@@ -160,7 +160,7 @@ namespace UI.Templates
 			});
 		}
 
-		protected override View CreateBackButton() => new ImageView { CssClass = "back", Id = "BackIcon" };
+		protected override View CreateBackButton() => BackButton = new ImageView { CssClass = "back", Id = "BackIcon" };
 
 		protected override View Wrapper => SafeAreaContainer;
 
