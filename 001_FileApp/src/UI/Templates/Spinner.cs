@@ -20,7 +20,7 @@ namespace UI.Templates
             // degrees every 200 ms without end, so the WhenAll here is not expected to complete
             // while the spinner lives.
             await AddRange(new View[] { LeftCircle, MiddleCircle, RightCircle });
-            await Task.WhenAll(
+            _ = Task.WhenAll(
                 LeftCircle.Animate(new Animation
                 {
                     Duration = 200.Milliseconds(),
