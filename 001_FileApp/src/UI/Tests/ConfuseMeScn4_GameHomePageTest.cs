@@ -37,7 +37,7 @@ namespace UI.Tests
             foreach (var question in questions)
             {
                 // From 7 to 9 index, it will give wrong answer
-                var ansLabel = (indx > 6 && indx < 10) ? question.Choices[rnd.Next(0,2)] : question.CorrectAnswer;
+                var ansLabel = (indx > 6 && indx < 10) ? question.Choices.Take(2).Where(c => !Equals(c, question.CorrectAnswer)).OrderBy(c => rnd.Next()).First() : question.CorrectAnswer;
                 Expect(question.Definition);
                 Tap(ansLabel);
                 indx++;
