@@ -41,9 +41,8 @@ namespace UI.Tests
             Expect(string.Format("{0}%", (((questions.Count - 3) * 100) / questions.Count)));
             Expect("Show Answers");
             Expect("Challenge your friends");
-            // "Start Again" is written with a capital A here, and the tap below uses "Start
-            // again".
-            Expect("Start Again");
+            // "Start again" is written with a lower-case a here, as in the tap below.
+            Expect("Start again");
             Expect("Quit");          
             
             Tap("Start again");
