@@ -28,9 +28,11 @@ namespace UI.Tests
             foreach (var item in mockItems)
             {
                 // Next(0, 2) returns 0 or 1, so a random pick can only be one of the first two
-                // choices. It may be correct by chance, yet the expected score still counts those
-                // three as wrong.
-                string choice = counter < 3 ? item.Choices[randomNumber.Next(0, 2)] : item.CorrectAnswer;
+                // choices. If it lands on the correct one, the other is taken, so the expected
+                // score can count those three as wrong.
+                int pick = randomNumber.Next(0, 2);
+                if (counter < 3 && item.Choices[pick] == item.CorrectAnswer) pick = 1 - pick;
+                string choice = counter < 3 ? item.Choices[pick] : item.CorrectAnswer;
                 Tap(choice, delay: 100);
                 counter++;
             }
