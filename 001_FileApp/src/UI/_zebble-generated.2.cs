@@ -52,6 +52,12 @@ namespace UI
             await NowAndOnPageRevisiting(() => InitializeSubjects());
         }
 
+        public override void Dispose()
+        {
+            Domain.Personalization.LikedSubjectsChanged -= InitializeSubjects;
+            base.Dispose();
+        }
+
         /// <summary>
         /// Runs from the constructor, on every LikedSubjectsChanged event, and on each page
         /// revisit, so both collections are rebuilt from the current session each time.
