@@ -128,7 +128,7 @@ namespace UI
             {
                 await base.InitializeFromMarkup();
 
-                Direction = RepeatDirection.Vertical;
+                Direction = RepeatDirection.Horizontal;
                 // Tap flashing is turned off for menu rows.
                 AutoFlash = false;
 
