@@ -101,7 +101,7 @@ class UiLangSelection : OnboardingPage
         var backButton = NavBar.Left.AllChildren<ImageView>().FirstOrDefault();
         // The back button is hidden only when the page is reached from onboarding; opened from
         // elsewhere, the learner can go back.
-        if (backButton != null && !IsFromOnboarding)
+        if (backButton != null && IsFromOnboarding)
             await backButton.IgnoredAsync();
 
         // A row is always preselected on render, so Continue is active from the start; within
