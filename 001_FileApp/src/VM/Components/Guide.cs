@@ -77,7 +77,7 @@ public class Guide : ViewModel
         lock (Lock)
         {
             var claimedGuides = Pending.Concat(GuideTask.Value).ExceptNull().Select(x => x.Key).ToArray();
-            User.ShownGuidesString = ShownGuides.Except(claimedGuides).Distinct().ToString("|");
+            User.ShownGuidesString = ShownGuides.Except(claimedGuides, StringComparer.OrdinalIgnoreCase).Distinct().ToString("|");
             Pending.Clear();
         }
 
