@@ -54,10 +54,11 @@ namespace VM.Pages
             HeartTransaction.HeartsRefilled += ShowHeartsRefilledPopUp;
 
             // Type carries the reward chosen before leaving; it is set by BackAndUpdate or Launch
-            // and cleared by Record, so a page revisit without a new reward grants nothing.
+            // and cleared once granted and by Record, so a page revisit without a new reward grants nothing.
             var upgrade = Type.Value;
 
             if (upgrade is null) return;
+            Type.Set(null);
             // The reward is granted here, after navigation returns, so the count below reflects
             // it.
             HeartTransaction.EarnRepetitive(upgrade.Value, true);
