@@ -31,6 +31,8 @@ namespace VM.Pages
             }
 
             ViewModel.Dialogs.ShowWaiting(true);
+            try
+            {
 
             List<WordInfo> selectedWords = new List<WordInfo>();
 
@@ -62,9 +64,12 @@ namespace VM.Pages
                 page.PageTitle.Set("Learn your first word");
             }, PageTransition.SlideHorizontallyFromRight);
 
-            // The waiting dialog is hidden only after navigation; an exception above leaves it
-            // visible.
+            }
+            finally
+            {
+            // The waiting dialog is hidden after navigation, or when an exception occurs above.
             ViewModel.Dialogs.HideWaiting();
+            }
         }
 
         void SetSelection(Word selected)
