@@ -52,8 +52,8 @@ namespace VM.Pages
         /// Adds headroom, for example progress 40 and 25 give an ideal of 40 and a max of 50.
         /// </summary>
         public Bindable<int> MaxCurrentWeekProgress => IdealCurrentWeekProgress.Get(x => x + 10);
-        public Bindable<string> UserUncoveredText => UserProgress.Get(x => "Your uncovered " + "word".ToCountString(x.Uncovered, "N0") + ".");
-        public Bindable<string> FriendUncoveredText => FriendProgress.Get(x => "Your friend uncovered " + "word".ToCountString(x.Uncovered, "N0") + ".");
+        public Bindable<string> UserUncoveredText => UserProgress.Get(x => "Your uncovered " + "word".ToCountString(x?.Uncovered ?? 0, "N0") + ".");
+        public Bindable<string> FriendUncoveredText => FriendProgress.Get(x => "Your friend uncovered " + "word".ToCountString(x?.Uncovered ?? 0, "N0") + ".");
         /// <summary>
         /// Shows a single ellipsis while the known list is missing or empty.
         /// </summary>
