@@ -18,7 +18,7 @@ namespace VM.Pages
 		/// </summary>
 		static readonly int[] Sequences = { 1, 1, 3, 7 };
 		readonly AnalyticsScope NavigationScope;
-		public readonly Bindable<bool> GotReview;
+		public readonly Bindable<bool> GotReview = new Bindable<bool>();
 		public Bindable<string> Description => GotReview.Get(x => x ? "Thanks you for feedback." : "Show your love by giving us a review on the " + Session.StoreTitle + ".");
 		public Bindable<string> SkipText => GotReview.Get(x => "< Go Back".OnlyWhen(x).Or("Skip"));
 
