@@ -143,7 +143,7 @@ class MyWordListVM : ViewModel
         public Bindable<string> Title => Source.Get(x => x.ToString());
         public Bindable<bool> IsContain => Source.Get(x => Parent.List.WordsSense.Values.Contains(x));
         public Bindable<string> ButtonTitle => IsContain.Get(x => x ? "- Added" : "+ Add");
-        public Bindable<Color> ButtonColor => IsContain.Get<Bindable<Color>>(x => x ? SolveRioColors.Shade1 : SolveRioColors.Text3);
+        public Bindable<Color> ButtonColor => IsContain.Get<Color>(x => x ? SolveRioColors.Shade1 : SolveRioColors.Text3);
         public Bindable<Color> RankColor => Source.Get(x => UserSession.Knowledge.Of(x) switch
         {
             WordKnowledge.FirstTime => SolveRioColors.Violet,
