@@ -118,7 +118,7 @@ namespace VM.Pages
         {
             // Back first replays in-page history by popping the stack; only when it is empty does
             // it leave the page.
-            if (NavigationStack.TryPop(out var url))
+            if (NavigationStack.TryPop(out _) && NavigationStack.TryPeek(out var url))
             {
                 CurrentUrl.Set(url);
                 return Task.CompletedTask;
