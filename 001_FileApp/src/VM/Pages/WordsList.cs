@@ -209,9 +209,8 @@ namespace VM.Pages
             };
 
             // Re-keys by each word's primary sense, so a list that held several senses of one word
-            // keeps one entry. Two words with the same primary sense ID would make ToDictionary
-            // throw.
-            List.Value.WordsSense = words.ToDictionary(x => x.PrimarySenseId, x => x);
+            // keeps one entry. When words share a primary sense ID, the first one is kept.
+            List.Value.WordsSense = words.GroupBy(x => x.PrimarySenseId).ToDictionary(g => g.Key, g => g.First());
             // Setting the search also refreshes List through its RefreshOn hook, which rebuilds
             // the rows.
             LastSearch.Set("");
