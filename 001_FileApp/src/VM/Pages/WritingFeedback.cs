@@ -90,6 +90,7 @@ namespace VM.Pages
             {
                 var result = await model.Fetch<Gpt4Api>(Original.Value);
                 Items.Set(result);
+                CurrentIndex.Set(0);
             }
             catch
             {
