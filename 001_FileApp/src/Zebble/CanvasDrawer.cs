@@ -9,10 +9,10 @@ namespace Zebble
     {
         internal readonly AsyncEvent OnDrawArrow = new AsyncEvent();
         /// <summary>
-        /// This is static and shared, so a newer DrawArrow call from any instance replaces a
+        /// Each instance holds its own, so a newer DrawArrow call on the same instance replaces a
         /// pending one.
         /// </summary>
-        static TaskCompletionSource<bool> Waiting;
+        TaskCompletionSource<bool> Waiting;
 
         DrawTypes DrawType;
         IDrawerArgs DrawerArgs;
