@@ -17,6 +17,11 @@ namespace Zebble
         [Android.Runtime.PreserveAttribute]
         public NativeProgressDrawer(IntPtr reference, Android.Runtime.JniHandleOwnership handle) : base(reference, handle) { }
 
+        public NativeProgressDrawer(ProgressDrawer view) : base(UIRuntime.CurrentActivity)
+        {
+            View = view;
+        }
+
         protected override void OnPaintSurface(SKPaintSurfaceEventArgs e)
         {
             base.OnPaintSurface(e);
