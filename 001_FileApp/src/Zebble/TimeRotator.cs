@@ -28,17 +28,16 @@ namespace Zebble
         {
             await base.OnInitializing();
 
-            // An unset value defaults to now with minutes rounded up to 5, e.g. 14:07 becomes
-            // 14:10; at :56 or later this gives 60 minutes, which rolls into the next hour.
+            // An unset value defaults to now with minutes rounded up to 15, e.g. 14:07 becomes
+            // 14:15; at :46 or later this gives 60 minutes, which rolls into the next hour.
             if (Value == 0.Hours())
             {
                 var now = DateTime.Now;
-                Value = now.Hour.Hours().Add(DateTime.Now.Minute.RoundUpToNearest(5).Minutes());
+                Value = now.Hour.Hours().Add(DateTime.Now.Minute.RoundUpToNearest(15).Minutes());
             }
 
             await Hours.SetSource(Enumerable.Range(1, 12).Select(hour => new Rotator.Item { Value = hour, Text = hour.ToString("00") }));
-            // Only 0, 15, 30 and 45 are offered, so a minute from the default above, such as 10,
-            // matches no item.
+            // Only 0, 15, 30 and 45 are offered, matching the minutes of the default above.
             await Minutes.SetSource(Enumerable.Range(0, 60).Where(minute => minute % 15 == 0).Select(minute => new Rotator.Item { Value = minute, Text = minute.ToString("00") }));
             await AmPm.SetSource(new[] { new Rotator.Item { Value = AM, Text = "AM" }, new Rotator.Item { Value = PM, Text = "PM" } });
 
