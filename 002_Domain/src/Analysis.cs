@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Olive;
 
 namespace Domain
@@ -99,7 +100,7 @@ namespace Domain
             if (hasSeq)
                 foreach (var i in Enumerable.Range(1, 10))
                 {
-                    result = result.Replace(i + ".", "\n\n" + i + ".");
+                    result = Regex.Replace(result, $@"(?<![\d.]){i}\.(?!\d)", "\n\n" + i + ".");
                 }
 
             // Remove commonly used redundant "inroductions" of the resposes to well phrased questions.

@@ -2,6 +2,7 @@ using Olive;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace Domain
 {
@@ -63,7 +64,7 @@ namespace Domain
             if (result.ContainsAll(new[] { "1.", "2.", "3." }, true))
             {
                 foreach (var number in Enumerable.Range(1, 10))
-                    result = result.Replace(number.ToString() + ".", $"\n\n{number}.");
+                    result = Regex.Replace(result, $@"(?<![\d.]){number}\.(?!\d)", $"\n\n{number}.");
             }
 
             // Drops the intro and capitalises the next word, for example "In short, the cat"
