@@ -10,7 +10,7 @@ namespace Zebble
     public partial class Length
     {
         public enum AutoStrategy { Default, Content, Container, MinContent, MatchChildren, FitToChildren, Explicit }
-        public enum AutoStartegy { Default, Content, Container, FitContent }
+        public enum AutoStartegy { Default, Content, Container }
 
         public static readonly LengthRequest Auto = new AutoLengthRequest(AutoStrategy.Default);
         public static readonly LengthRequest Fit = new AutoLengthRequest(AutoStrategy.Content);
@@ -202,7 +202,7 @@ namespace Zebble
             public AutoLengthRequest(AutoStrategy strategy) => Strategy = strategy;
             public AutoLengthRequest(AutoStartegy strategy) => Strategy = strategy switch
             {
-                AutoStartegy.Content or AutoStartegy.FitContent => AutoStrategy.Content,
+                AutoStartegy.Content => AutoStrategy.Content,
                 AutoStartegy.Container => AutoStrategy.Container,
                 _ => AutoStrategy.Default
             };

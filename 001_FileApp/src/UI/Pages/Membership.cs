@@ -219,7 +219,8 @@ namespace UI.Pages
         {
             await base.OnNavigationCompleted();
 
-            // These continuations are not awaited; after the delay their view work is passed to the UI thread.
+            // These continuations are not awaited; after the delay their view work is passed to the
+            // UI thread.
             // The carousel jumps to the requested feature after 300 ms.
             Task.Delay(300).ContinueWith(x => Thread.UI.Run(() => Benefits.CurrentSlideIndex = Model.SelectedFeatureIndex)).GetAwaiter();
 

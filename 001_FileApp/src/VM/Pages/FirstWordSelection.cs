@@ -33,42 +33,40 @@ namespace VM.Pages
             ViewModel.Dialogs.ShowWaiting(true);
             try
             {
+                List<WordInfo> selectedWords = new List<WordInfo>();
 
-            List<WordInfo> selectedWords = new List<WordInfo>();
-
-            Word selected = null;
-            // Runs once, so exactly one word is offered; the previous pick is excluded each round.
-            await Enumerable.Range(0, 1).Do(async _ =>
-            {
-                selected = SelectUnknowWord(selected) ?? SelectWordBasedOnRank(selected);
-
-                // Both strategies came up empty, so onboarding stops with an exception.
-                if (selected == null) throw new Exception("Error occurred during word selection in the onboarding learning procedure.");
-
-                selectedWords.Add(new WordInfo
+                Word selected = null;
+                // Runs once, so exactly one word is offered; the previous pick is excluded each round.
+                await Enumerable.Range(0, 1).Do(async _ =>
                 {
-                    Word = selected,
-                    Sense = (await selected.Content()).Senses.First()
+                    selected = SelectUnknowWord(selected) ?? SelectWordBasedOnRank(selected);
+
+                    // Both strategies came up empty, so onboarding stops with an exception.
+                    if (selected == null) throw new Exception("Error occurred during word selection in the onboarding learning procedure.");
+
+                    selectedWords.Add(new WordInfo
+                    {
+                        Word = selected,
+                        Sense = (await selected.Content()).Senses.First()
+                    });
                 });
-            });
 
-            Analytics.Record(OnboardingScope, "enter");
+                Analytics.Record(OnboardingScope, "enter");
 
-            await Forward<FirstWordSelection>(page =>
-            {
-                page.Progress.Set(0.415f);
-                page.Items.Replace(selectedWords);
-                // Only Word is set here, so Selected.Sense stays null until something else fills
-                // it.
-                page.SetSelection(selected);
-                page.PageTitle.Set("Learn your first word");
-            }, PageTransition.SlideHorizontallyFromRight);
-
+                await Forward<FirstWordSelection>(page =>
+                {
+                    page.Progress.Set(0.415f);
+                    page.Items.Replace(selectedWords);
+                    // Only Word is set here, so Selected.Sense stays null until something else fills
+                    // it.
+                    page.SetSelection(selected);
+                    page.PageTitle.Set("Learn your first word");
+                }, PageTransition.SlideHorizontallyFromRight);
             }
             finally
             {
-            // The waiting dialog is hidden after navigation, or when an exception occurs above.
-            ViewModel.Dialogs.HideWaiting();
+                // The waiting dialog is hidden after navigation, or when an exception occurs above.
+                ViewModel.Dialogs.HideWaiting();
             }
         }
 

@@ -31,8 +31,7 @@ namespace File_App.UI.Styles.Common
             view.Css.Width = 60;
             view.Css.Font.Size = 12;
             view.Css.Padding.Bottom = 8;
-            // Top 5, right 0, bottom 5 and left 0 come from "margin: 5px
-            // 0".
+            // Top 5, right 0, bottom 5 and left 0 come from "margin: 5px 0".
             view.Css.Margin(null, 0, 5);
             view.Css.BackgroundColor = "#32BDD2";
             view.Css.TextColor = "#FFFFFF";

@@ -31,8 +31,7 @@ namespace File_App.UI.Styles.Common
             view.Css.Width = 60;
             view.Css.Font.Size = 12;
             view.Css.Padding.Bottom = 8;
-            // Top and bottom become 5, right and left 0, following
-            // the "margin: 5px 0" body.
+            // Top and bottom become 5, right and left 0, following the "margin: 5px 0" body.
             view.Css.Margin(null, 0, 5);
             view.Css.BackgroundColor = "#32BDD2";
             view.Css.TextColor = "#FFFFFF";
