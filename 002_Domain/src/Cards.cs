@@ -43,7 +43,7 @@ namespace Domain
 
             // Returns null after an end card has been shown once, so the end card is not shown
             // again.
-            if (Current is EmptyCard || ShowingCard is CompletedReviewsCard) return null;
+            if (ShowingCard is EmptyCard || ShowingCard is CompletedReviewsCard) return null;
             // Only an empty review deck shows EmptyCard; others end with CompletedReviewsCard.
             if (this is ReviewCards && IsEmpty()) return ShowingCard = new EmptyCard();
 
