@@ -40,10 +40,10 @@ namespace Domain
             {
                 case NotifyCollectionChangedAction.Add: args.NewItems.Cast<CustomWordList>().Do(AddNewCustomSubject); break;
                 case NotifyCollectionChangedAction.Remove: args.OldItems.Cast<CustomWordList>().Do(RemoveCustomSubject); break;
-                // A Reset reads OldItems, which ObservableCollection leaves null on Clear, so only
-                // resets that supply old items are handled.
-                case NotifyCollectionChangedAction.Reset: args.OldItems.Cast<CustomWordList>().Do(RemoveCustomSubject); break;
-                case NotifyCollectionChangedAction.Replace: args.NewItems.Cast<CustomWordList>().Do(RefreshCustomSubject); break;
+                // ObservableCollection leaves OldItems null on Clear, so a Reset drops every
+                // subject whose list is no longer in the collection.
+                case NotifyCollectionChangedAction.Reset: Subjects.RemoveWhere(x => GetWordList(x) == null); Save(); break;
+                case NotifyCollectionChangedAction.Replace: args.OldItems.Cast<CustomWordList>().Do(RemoveCustomSubject); args.NewItems.Cast<CustomWordList>().Do(RefreshCustomSubject); break;
                 case NotifyCollectionChangedAction.Move: args.NewItems.Cast<CustomWordList>().Do(RefreshCustomSubject); break;
                 default: break;
             }
