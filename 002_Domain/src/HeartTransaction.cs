@@ -188,8 +188,8 @@ public class HeartTransaction
             result.Do(x => x.Renew());
 
             // Fully used records from before today are dropped so the stored string does not keep
-            // growing.
-            all.RemoveAll(q => q.GetEarnDate().IsBefore(DateTime.Today) && q.Total == q.Used);
+            // growing; friend records stay, as their key is what stops a second reward for a friend.
+            all.RemoveAll(q => q.Method != Friend.Method && q.GetEarnDate().IsBefore(DateTime.Today) && q.Total == q.Used);
 
             Save(all);
             OnHeartsRefilled(result).GetAwaiter();
@@ -200,7 +200,7 @@ public class HeartTransaction
         if (outdated.Any())
         {
             outdated.Do(x => x.Burn());
-            all.RemoveAll(q => q.GetEarnDate().IsBefore(DateTime.Today) && q.Total == q.Used);
+            all.RemoveAll(q => q.Method != Friend.Method && q.GetEarnDate().IsBefore(DateTime.Today) && q.Total == q.Used);
             Save(all);
         }
 
