@@ -11,8 +11,9 @@ namespace Domain
             if (word == null) return null;
             var all = UserSession.Current.Learnings;
 
-            // Lock-free fast path for the common case where the learning already exists.
-            if (all.TryGetValue(word.ID, out var result)) return result;
+            // Fast path for the common case where the learning already exists.
+            Learning result;
+            lock (all) if (all.TryGetValue(word.ID, out result)) return result;
 
             lock (all)
             {
