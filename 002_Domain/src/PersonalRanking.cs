@@ -52,7 +52,7 @@ namespace Domain
             if (subjects.HasAny())
                 list = await GetWordsFor(subjects);
 
-            Words.UpdatedFavoured(list);
+            if (list != null) Words.UpdatedFavoured(list);
         }
 
         static async Task<int[]> GetWordsFor(int[] likedSubjects)
@@ -72,7 +72,7 @@ namespace Domain
                         UserSession.RunOnNewThread(() => CacheWordList(url, data));
                     }
                 }
-                catch { }
+                catch { return null; }
             }
 
             // Ids that fail to parse become 0 and are dropped. Example: "12,5,12,x" gives [12, 5].
