@@ -63,8 +63,7 @@ namespace Domain
             // stops the static constructor.
             Conversations.Do(v => v.Context = Contexts[v.ContextReference]);
 
-            // A context with no conversations keeps a null Conversations array, and code that
-            // enumerates it without a null check will throw.
+            // A context with no conversations keeps a null Conversations array.
             Conversations.GroupBy(x => x.Context).Do(v =>
             {
                 var c = v.Key;
@@ -348,7 +347,7 @@ namespace Domain
                 if (isConversation is false)
                     return context.Challenges.All(x => Completed(x));
                 else
-                    return context.Conversations.All(x => Completed(x));
+                    return (context.Conversations ?? new Conversation[0]).All(x => Completed(x));
             }
 
             public bool Completed(Context context)
@@ -391,9 +390,9 @@ namespace Domain
                         Conversations.Add(item);
                     }
 
-                // A context with null Conversations makes ContainsAll receive null here.
+                // A context with null Conversations is skipped here.
                 foreach (var item in Current.Contexts.Values.Except(ConversationContexts))
-                    if (Conversations.ContainsAll(item.Conversations))
+                    if (item.Conversations != null && Conversations.ContainsAll(item.Conversations))
                     {
                         ConversationContexts.Add(item);
                         ReloadScenarios?.Invoke();
@@ -406,7 +405,7 @@ namespace Domain
                 // the Completed overloads.
                 Answers.Remove(Conversations.SelectMany(x => x.Answers));
                 Challenges.Remove(ChallengeContexts.SelectMany(x => x.Challenges));
-                Conversations.Remove(ConversationContexts.SelectMany(x => x.Conversations));
+                Conversations.Remove(ConversationContexts.SelectMany(x => x.Conversations.OrEmpty()));
             }
 
             public static Knowledge Parse(string input)

@@ -211,6 +211,6 @@ class Scenarios : ScrollableNavBarPage, ITemplate<VM.Pages.Scenarios>
         /// Beginners are counted by conversations instead of challenges, matching the flag used to
         /// decide whether a context is completed.
         /// </summary>
-        string CountChallenges() => "challenge".ToCountString(IsUserAbsoluteBeginner ? Item.Conversations.Length : Item.Challenges.Length);
+        string CountChallenges() => "challenge".ToCountString(IsUserAbsoluteBeginner ? Item.Conversations.OrEmpty().Length : Item.Challenges.Length);
     }
 }
