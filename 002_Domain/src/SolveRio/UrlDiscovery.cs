@@ -181,9 +181,9 @@ namespace SolveRio
         /// Putting the current time in "ver" makes each page load unique and skips cached pages.
         /// </summary>
         public static string GetHybridPageUrl(string path, string tcaToken, bool dark) => $"{Endpoints.MyBaseUrl}/{path}?t={tcaToken}{"&dark=true".OnlyWhen(dark)}&ver={DateTime.Now:s}";
-        public static string GetTeachersPlanUrl(string email, string handle) => $"{Endpoints.PortalBaseUrl}/teachers-plan?email={email}&handle={handle}";
+        public static string GetTeachersPlanUrl(string email, string handle) => $"{Endpoints.PortalBaseUrl}/teachers-plan?email={email?.UrlEncode()}&handle={handle?.UrlEncode()}";
 
-        public static string GetMyProfileUrl(string email, string handle) => $"{Endpoints.PortalBaseUrl}/my-profile?email={email}&handle={handle}";
+        public static string GetMyProfileUrl(string email, string handle) => $"{Endpoints.PortalBaseUrl}/my-profile?email={email?.UrlEncode()}&handle={handle?.UrlEncode()}";
     }
 
     /// <summary>
