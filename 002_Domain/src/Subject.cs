@@ -118,6 +118,7 @@ namespace Domain
             get
             {
                 if (frequencies != null) return frequencies;
+                if (Details == null) return new ConcurrentDictionary<Word, double>();
 
                 // Records each subject name whose frequencies get parsed; entries are never
                 // removed.
