@@ -167,14 +167,15 @@ public static class UITranslations
         {
             // Longer matches are replaced first. The values are ordered by their match position,
             // so they line up with the markers from left to right. Example: "Level 12 of 30"
-            // becomes "Level 8 of 8" with the values ["12","30"].
-            foreach (var match in Regex.Matches(input, pattern).Cast<Match>().OrderByDescending(x => x.Value.Length).Select(x => x.Groups[0]).Except(x => x.Value == "8"))
+            // becomes "Level 8 of 8" with the values ["12","30"]. Until the end the markers are
+            // "\u0001", which no pattern matches, so a literal 8 is taken as a value too.
+            foreach (var match in Regex.Matches(input, pattern).Cast<Match>().OrderByDescending(x => x.Value.Length).Select(x => x.Groups[0]))
             {
-                input = input.Replace(match.Value, "8");
+                input = input.Replace(match.Value, "\u0001");
                 parameters.Add(match.Index, match.Value);
             }
         }
 
-        return (input, parameters.OrderBy(item => item.Key).GetAllValues().ToArray());
+        return (input.Replace("\u0001", Delimiter), parameters.OrderBy(item => item.Key).GetAllValues().ToArray());
     }
 }
