@@ -347,7 +347,7 @@ namespace Domain
                 if (isConversation is false)
                     return context.Challenges.All(x => Completed(x));
                 else
-                    return (context.Conversations ?? new Conversation[0]).All(x => Completed(x));
+                    return context.Conversations.OrEmpty().All(x => Completed(x));
             }
 
             public bool Completed(Context context)
