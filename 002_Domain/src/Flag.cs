@@ -25,8 +25,8 @@ namespace Domain
         protected FlagFile(string name, string suffix = null)
         {
             // suffix, when given, becomes a subfolder.
-            var name2 = Path.Combine(suffix.OrEmpty(), name.ToSafeFileName() + ".txt");
-            File = StorageManager.Flag.GetFile(name2);
+            var relativePath = Path.Combine(suffix.OrEmpty(), name.ToSafeFileName() + ".txt");
+            File = StorageManager.Flag.GetFile(relativePath);
         }
 
         public override bool IsSet()
