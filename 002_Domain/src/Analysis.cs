@@ -136,9 +136,9 @@ namespace Domain
                 }
 
             // "Run is a word that means" becomes "Run means".
-            var removePhares = new[] { " is a term that ", " is a word that ", " is a verb that ", " is a noun that ", " is an adjective that " };
-            foreach (var removePhare in removePhares)
-                result = result.Replace(removePhare, " ");
+            var removePhrases = new[] { " is a term that ", " is a word that ", " is a verb that ", " is a noun that ", " is an adjective that " };
+            foreach (var removePhrase in removePhrases)
+                result = result.Replace(removePhrase, " ");
 
             result = result.Replace("You can use this word ", "Use it ");
             result = result.Replace("Used to describe ", "It describes ");
@@ -156,24 +156,24 @@ namespace Domain
                 (" can also be used to describe ", " can also describe ")
             };
 
-            foreach (var (phare, replacement) in replaceMap)
-                result = result.Replace(phare, replacement);
+            foreach (var (phrase, replacement) in replaceMap)
+                result = result.Replace(phrase, replacement);
 
             result =
                 result.Replace("As an AI language model,", "As your assistant,");
 
             var startPhrases = new[] { "This", "The", "Using this" };
-            var describerPhare = new[] { "phrase", "word", "verb", "idiom" };
+            var describerPhrases = new[] { "phrase", "word", "verb", "idiom" };
             var medPhrase = new[] { "", " often", " usually", " sometimes" };
             var redundancies = new[] { "can", "implies", "means", "is", "describes", "indicates", "refers", "reflects", "suggests", "shows", "specifies" };
-            foreach (var descr in describerPhare)
-                foreach (var strt in startPhrases)
+            foreach (var describer in describerPhrases)
+                foreach (var startPhrase in startPhrases)
                     foreach (var med in medPhrase)
-                        foreach (var rdcy in redundancies)
+                        foreach (var redundancy in redundancies)
                         {
                             // Tries all 4×3×4×11 combinations, so "This word often means " becomes
                             // "It means ".
-                            result = result.Replace($"{strt} {descr}{med} {rdcy} ", $"It {rdcy} ");
+                            result = result.Replace($"{startPhrase} {describer}{med} {redundancy} ", $"It {redundancy} ");
                         }
 
             return BreakLongParagraphs(result).ToString("\n\n");

@@ -241,8 +241,8 @@ namespace Domain
         {
             // Chops words into blocks of 100; block i covers positions i*100+1 onward, e.g. the
             // third block starts at 201.
-            return (words.OrEmpty()).FastChop(100)
-                .Select((x, i) => new KnowledgeRange(x.ToArray(), i * 100 + 1, Known, Unknown)).ToArray();
+            return (words.OrEmpty()).FastChop(KnowledgeRange.RangeSize)
+                .Select((x, i) => new KnowledgeRange(x.ToArray(), i * KnowledgeRange.RangeSize + 1, Known, Unknown)).ToArray();
         }
 
         /// <summary>

@@ -41,17 +41,17 @@ namespace Domain
         // A yield function was used to make the method deferred. Hence exceptions are deferred.
         IEnumerable<KeyValuePair<string, string>> GetMergeParams()
         {
-            yield return ky(nameof(ID), GetId());
+            yield return KeyValue(nameof(ID), GetId());
             // Type is the first letter of the lowercase class name, "y" here.
-            yield return ky("Type", GetType().Name.ToLower().Substring(0, 1));
-            yield return ky("Title", TitleName.HtmlSafe(int.MaxValue));
+            yield return KeyValue("Type", GetType().Name.ToLower().Substring(0, 1));
+            yield return KeyValue("Title", TitleName.HtmlSafe(int.MaxValue));
             // VideoID carries the numeric ID, while VideoId carries the video key; the
             // placeholders differ only by case.
-            yield return ky("VideoID", ID.ToString());
-            yield return ky("SourceLink", SourceLink);
-            yield return ky("VideoId", VideoId);
-            yield return ky("Start", Start.ToString());
-            yield return ky("End", End.ToString());
+            yield return KeyValue("VideoID", ID.ToString());
+            yield return KeyValue("SourceLink", SourceLink);
+            yield return KeyValue("VideoId", VideoId);
+            yield return KeyValue("Start", Start.ToString());
+            yield return KeyValue("End", End.ToString());
         }
 
         /// <summary>
@@ -83,6 +83,6 @@ namespace Domain
         /// </summary>
         public string ToText() => $"{ID}|{Escape(TitleName)}|{SubtitleFragment.ToText(Subtitle)}|{VideoId}|{Start * 1000}-{End * 1000}";
 
-        internal static KeyValuePair<string, string> ky(string key, string value) => new KeyValuePair<string, string>(key, value);
+        internal static KeyValuePair<string, string> KeyValue(string key, string value) => new KeyValuePair<string, string>(key, value);
     }
 }

@@ -33,13 +33,13 @@ internal partial class FriendProfileData
         Unknown = data?.Unknown ?? [],
         FriendProgress = new()
         {
-            Known = ecf(data?.Known, user.Learnings.NotYetLearnt(WordType.LearningItem).Select(x => x.WordId).ToArray()),
+            Known = SharedWordTexts(data?.Known, user.Learnings.NotYetLearnt(WordType.LearningItem).Select(x => x.WordId).ToArray()),
             Uncovered = data?.Uncovered ?? 0,
             CurrentWeekProgress = data?.CurrentWeekProgress ?? 0
         },
         UserProgress = new()
         {
-            Known = ecf(user.Known.Ids, data?.NotYetLearnt),
+            Known = SharedWordTexts(user.Known.Ids, data?.NotYetLearnt),
             Uncovered = user.Known.Count() + user.Unknown.Count(),
             CurrentWeekProgress = user.DailySeconds.Last7DaysPeriod(),
         },
@@ -50,7 +50,7 @@ internal partial class FriendProfileData
     /// <summary>
     /// The texts of the words whose ids stand in both lists.
     /// </summary>
-    static string[] ecf(int[] ids, int[] others) => ids.OrEmpty().Intersect(others.OrEmpty()).Select(Words.ById).ExceptNull().Select(x => x.Text).ToArray();
+    static string[] SharedWordTexts(int[] ids, int[] others) => ids.OrEmpty().Intersect(others.OrEmpty()).Select(Words.ById).ExceptNull().Select(x => x.Text).ToArray();
 }
 
 internal class FriendProfileProgressData

@@ -23,13 +23,13 @@ namespace Domain
         /// </summary>
         async Task<GameQuestion[]> GetQuestions()
         {
-            var swQuestions = Database.GetQuestions(QuestionsPerSession);
+            var available = Database.GetQuestions(QuestionsPerSession);
 
-            var orderSwQuestions = (await Select(swQuestions, QuestionsPerSession)).Randomize().ToArray();
+            var questions = (await Select(available, QuestionsPerSession)).Randomize().ToArray();
 
-            orderSwQuestions.Do(x => x.InitializeChoices(GetWrongAnswers(x.Answer)));
+            questions.Do(x => x.InitializeChoices(GetWrongAnswers(x.Answer)));
 
-            return orderSwQuestions;
+            return questions;
         }
 
         public virtual Task<GameQuestion[]> Select(GameQuestion[] available, int count)

@@ -17,20 +17,20 @@ namespace Domain
         /// Returned for any lookup miss, including before Initialize has run.
         /// </summary>
         static Phonetic Unknown = new Phonetic("");
-        public bool SupporsNativePronouncian { get; }
+        public bool SupportsNativePronunciation { get; }
         public string Standard { get; }
         public string British { get; }
         public string American { get; }
 
         public Phonetic(string standard)
         {
-            SupporsNativePronouncian = false;
+            SupportsNativePronunciation = false;
             Standard = British = American = standard;
         }
 
         public Phonetic(string standard, string british, string american)
         {
-            SupporsNativePronouncian = true;
+            SupportsNativePronunciation = true;
             Standard = standard;
             British = british;
             American = american;
@@ -39,7 +39,7 @@ namespace Domain
         /// <summary>
         /// With native pronunciation it returns both accents and leaves out Standard.
         /// </summary>
-        public string[] All => SupporsNativePronouncian ? new[] { British, American }.ToArray() : new[] { Standard };
+        public string[] All => SupportsNativePronunciation ? new[] { British, American }.ToArray() : new[] { Standard };
 
         public static Phonetic GetPhonetic(Word word)
         {
@@ -84,7 +84,7 @@ namespace Domain
 
         public override string ToString()
         {
-            if (!SupporsNativePronouncian) return Standard;
+            if (!SupportsNativePronunciation) return Standard;
             // For "us" it falls back from American to Standard to British. Any other accent falls
             // back from British to Standard.
             if (UserSession.Current.GetAccent() == "us") return American.Or(Standard).Or(British);

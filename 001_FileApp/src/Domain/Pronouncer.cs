@@ -89,16 +89,16 @@ namespace Domain
                 var result = new TaskCompletionSource<bool>();
                 // The handler removes itself on the first Completed event so handlers do not pile
                 // up on the shared player across calls.
-                async Task rel()
+                async Task OnCompleted()
                 {
-                    try { Device.Audio.DefaultPlayer.Completed.RemoveHandler(rel); }
+                    try { Device.Audio.DefaultPlayer.Completed.RemoveHandler(OnCompleted); }
                     catch (Exception ex) { await ex.Report(); }
 
                     result.TrySetResult(true);
                     await Task.CompletedTask;
                 }
 
-                Device.Audio.DefaultPlayer.Completed.Handle(rel);
+                Device.Audio.DefaultPlayer.Completed.Handle(OnCompleted);
                 LastPlayed = LocalTime.UtcNow;
                 await Device.Audio.DefaultPlayer.Play(file.FullName);
                 // The task resolves only when the player raises Completed, not when Play returns.

@@ -274,14 +274,14 @@ namespace Domain
         {
             var content = await GetExamples();
 
-            var inOfflineMood = await UI.UIContext.IsOffline();
+            var inOfflineMode = await UI.UIContext.IsOffline();
             // Videos need the network, so offline they are dropped and a retry banner is put
             // first.
-            if (inOfflineMood) content = content.Except(x => x is Youtube).ToArray();
+            if (inOfflineMode) content = content.Except(x => x is Youtube).ToArray();
 
             var output = content.Select(x => x.RenderHtml()).ToList();
 
-            if (inOfflineMood)
+            if (inOfflineMode)
                 output.Insert(0, @"<div style=""background:#aaa; padding: 20px; color:#fff; text-align:center;"">Connect to network for more examples.<br/><a href=""http://refresh-command/"">Retry</a></div>");
 
             return output.ToArray();

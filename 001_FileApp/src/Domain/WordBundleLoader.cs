@@ -72,22 +72,20 @@ namespace Domain
 
         private async Task<string> DownloadJson()
         {
-            var ended = await Download();
+            var data = await Download();
 
-            if (ended == null) return null;
+            if (data == null) return null;
 
             try
             {
-                var result = ended.UnGZip().ToString(Encoding.UTF8);
-                return result;
+                return data.UnGZip().ToString(Encoding.UTF8);
             }
             catch
             {
                 try
                 {
                     // Fallback when UnGZip fails. Null is returned if both decompressors fail.
-                    var decompressed = MyDecompress.AlternativeDecompress(ended);
-                    return decompressed;
+                    return MyDecompress.AlternativeDecompress(data);
                 }
                 catch
                 {
