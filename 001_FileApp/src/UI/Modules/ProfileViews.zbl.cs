@@ -236,7 +236,7 @@ namespace UI.Modules
         /// This only marks the chart as stale. The redraw happens the next time the module is shown
         /// or its page is revisited, through RedrawChartIfNeeded.
         /// </summary>
-        void GoalChanged(int mode) => ChartNeedsRedraw = true;
+        void GoalChanged(int newGoal) => ChartNeedsRedraw = true;
 
         void RedrawChartIfNeeded()
         {

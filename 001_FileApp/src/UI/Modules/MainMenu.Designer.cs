@@ -22,7 +22,7 @@ namespace UI.Modules
             var __menuItem1 = new UI.Modules.MainMenu.MenuItem { Text = "Search", Icon = "search" }.On(x => x.Tapped, SearchTapped);
             Theme.Id = "Theme";
             Theme.CssClass = "SwitchItem";
-            var a = new ImageView { CssClass = "icon icon-tablet" };
+            var themeIcon = new ImageView { CssClass = "icon icon-tablet" };
             ThemeText.Id = "ThemeText";
             ThemeText.Translate = true;
             ThemeText.Text = "Theme";
@@ -60,9 +60,8 @@ namespace UI.Modules
             var __menuItem7 = new UI.Modules.MainMenu.MenuItem { Text = "About us", Icon = "info" }.On(x => x.Tapped, AboutTapped);
             // The version text is read once while the markup is built, so it does not update
             // later.
-            var light = new Light { Translate = true, Text = VersionMessage }.Set(x => { x.Style.Font.Size = 12f; });
-            var __light1 = light.Set(x => { x.Style.Margin.Top = 20f; }).Set(x => { x.Style.TextAlignment = Alignment.Center; }).Set(x => { x.Style.Opacity = .7f; });
-            await Theme.AddRange(a, ThemeText, ThemeDark, ThemeLight);
+            var __light1 = new Light { Translate = true, Text = VersionMessage }.Set(x => { x.Style.Font.Size = 12f; }).Set(x => { x.Style.Margin.Top = 20f; }).Set(x => { x.Style.TextAlignment = Alignment.Center; }).Set(x => { x.Style.Opacity = .7f; });
+            await Theme.AddRange(themeIcon, ThemeText, ThemeDark, ThemeLight);
             await PlaySound.AddRange(__imageView3, PronounceText, PlaySound_Off, PlaySound_On);
             // The order of children here sets the order of the rows on screen: search, the two
             // switch rows, then the link items.
