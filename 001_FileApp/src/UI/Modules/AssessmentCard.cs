@@ -163,18 +163,18 @@ public class AssessmentCard : TextView
         var maxHeight = Parent.ActualHeight - ActualHeight - (MAX__EDGE / 2);
 
         // The card may overhang the left edge by 50 and the top by 25 before it is clamped.
-        var xPosission = (ActualX + xDiff).LimitWithin(-MAX__EDGE, maxWidth);
-        var yPosiosion = (ActualY + yDiff).LimitWithin(-(MAX__EDGE / 2), maxHeight);
+        var xPosition = (ActualX + xDiff).LimitWithin(-MAX__EDGE, maxWidth);
+        var yPosition = (ActualY + yDiff).LimitWithin(-(MAX__EDGE / 2), maxHeight);
 
         var ratio = 1f;
         if (DistanceToBox > 0)
         {
             // Scale shrinks with vertical distance from the centre, never below ScaleInBox;
             // halfway to the box gives 0.5.
-            ratio -= Math.Abs(yPosiosion - TopCardY.Value) / DistanceToBox;
+            ratio -= Math.Abs(yPosition - TopCardY.Value) / DistanceToBox;
         }
 
-        this.BatchUpdate(v => v.X(xPosission).Y(yPosiosion).Scale(ratio.LimitMin(ScaleInBox)));
+        this.BatchUpdate(v => v.X(xPosition).Y(yPosition).Scale(ratio.LimitMin(ScaleInBox)));
     }
 
     /// <summary>
@@ -319,7 +319,7 @@ public class AssessmentCard : TextView
             return;
         }
 
-        var sss = Animation.Create(this, duration, x => action())
+        var animation = Animation.Create(this, duration, x => action())
             .Easing(easing)
             .OnCompleted(() =>
             {
@@ -327,7 +327,7 @@ public class AssessmentCard : TextView
                 return Task.CompletedTask;
             });
 
-        this.Animate(sss).RunInParallel();
+        this.Animate(animation).RunInParallel();
     }
 
     public async Task Peek()

@@ -19,9 +19,9 @@ namespace UI.Modules
             // Children may draw outside the banner bounds.
             ClipChildren = false;
 
-            var l0 = new Row();
+            var titleRow = new Row();
         
-            var l1 = new ImageView();
+            var icon = new ImageView();
 
             TitleText.Id("TitleText");
             TitleText.Wrap = true;
@@ -48,8 +48,8 @@ namespace UI.Modules
             ActionButton.On(x => x.Touched, OnActionTapped);
          
 
-            await l0.AddRange(l1, TitleText, DismissButton);
-            await AddRange(l0, BodyText, ActionButton);
+            await titleRow.AddRange(icon, TitleText, DismissButton);
+            await AddRange(titleRow, BodyText, ActionButton);
         }
 
        

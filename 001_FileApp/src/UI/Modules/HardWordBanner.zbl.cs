@@ -68,7 +68,7 @@ namespace UI.Modules
         /// A null word does not compare equal to false, so with the setting on, a missing word
         /// leaves the banner visible.
         /// </summary>
-        bool ShouldSkip() => !((UserInfo)UserSession.Current).ShowHardWordBanner || (Word?.IsTooHard() == false);
+        bool ShouldSkip() => !UserSession.Current.ShowHardWordBanner || (Word?.IsTooHard() == false);
 
         public Learning Learning
         {
@@ -114,7 +114,7 @@ namespace UI.Modules
                 new ("Don't Show", false),
                 new ("Keep Showing", true)]);
 
-            ((UserInfo)UserSession.Current).ShowHardWordBanner = dontShow;
+            UserSession.Current.ShowHardWordBanner = dontShow;
         }
 
 

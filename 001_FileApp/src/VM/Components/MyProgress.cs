@@ -40,7 +40,7 @@ class MyProgress : ViewModel
         OnUserGoalChanged(0);
     }
 
-    void OnUserGoalChanged(int a) => DailyGoalText.Set(User.DailyGoalText());
+    void OnUserGoalChanged(int newGoal) => DailyGoalText.Set(User.DailyGoalText());
 
     public void TapDaily() => SelectedRangeType.Set(DateRangeType.Daily);
     public void TapWeekly() => SelectedRangeType.Set(DateRangeType.Weekly);

@@ -125,11 +125,11 @@ namespace VM.Pages
 
             // Counts the senses after the chosen one, which is every sense but the first, since
             // the chosen sense is the first.
-            var akHomonymsCount = content.Senses.SkipWhile(x => x != sense).Skip(1).Count();
+            var remainingHomonymsCount = content.Senses.SkipWhile(x => x != sense).Skip(1).Count();
 
             Word.Set(word);
             Sense.Set(sense);
-            RemainingMeanings.Set(akHomonymsCount);
+            RemainingMeanings.Set(remainingHomonymsCount);
             Synonyms.Set(comparisons);
             CompareWith.Set(comparisons.FirstOrDefault());
             Collocations.Set(collocation);

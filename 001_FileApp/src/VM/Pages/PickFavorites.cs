@@ -54,30 +54,30 @@ namespace VM.Pages
                 // Single throws if no group has the selected name, so a name like "Cartoon" must
                 // exist among the groups unless only "All" is present.
                 var selectedGp = x.Single(gp => gp.Name == (HasNoGroups.Value ? "All" : SelectedGroup.Value));
-                var X = selectedGp.Subjects.Except(s => s.Pinned);
+                var subjects = selectedGp.Subjects.Except(s => s.Pinned);
 
                 // An empty or null id list means no people filter.
-                if (PeopleIds.Value.HasAny()) X = X.Where(s => PeopleIds.Value.Contains(s.Id));
+                if (PeopleIds.Value.HasAny()) subjects = subjects.Where(s => PeopleIds.Value.Contains(s.Id));
 
                 var words = Query.Value.TrimOrEmpty().Split(' ').Trim().ToArray();
                 if (words.Any())
                 {
                     // Rate the results and then sort by the most relevant results based on how many words contain in the title
                     var results = new Dictionary<int, List<Subject>>();
-                    X.Do(x =>
+                    subjects.Do(x =>
                     {
                         // Score is how many query words appear in the sort key; subjects matching
                         // none are dropped.
-                        var Count = words.Count(y => x.SortKey.Contains(y, false));
-                        if (Count == 0) return;
-                        if (results.Keys.Lacks(Count)) results.Add(Count, new List<Subject> { x });
-                        else results[Count].Add(x);
+                        var score = words.Count(y => x.SortKey.Contains(y, false));
+                        if (score == 0) return;
+                        if (results.Keys.Lacks(score)) results.Add(score, new List<Subject> { x });
+                        else results[score].Add(x);
                     });
                     // Highest score first; subjects with equal scores keep their original order.
-                    X = results.OrderByDescending(x => x.Key).SelectMany(x => x.Value);
+                    subjects = results.OrderByDescending(x => x.Key).SelectMany(x => x.Value);
                 }
 
-                return X.Take(500); // Only take first x to save memory.
+                return subjects.Take(500); // Only take first x to save memory.
             });
 
         public CollectionViewModel<Item> Items => Subjects.Get(x => x.Select(item => item.Set(a => a.Parent = this)));
