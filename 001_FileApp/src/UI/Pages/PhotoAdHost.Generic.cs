@@ -36,7 +36,7 @@ namespace UI.Pages
 			// source: 2,3,MiddleContainer,#MiddleContainer
 			MiddleContainer.Id = "MiddleContainer";
 
-			var vGap_0_44_44_0 = new VGap { Xxl = true };
+			var topGap = new VGap { Xxl = true };
 
 			// source: 7,3,TextOverlay,#TextOverlay
 			TextOverlay.Id = "TextOverlay";
@@ -46,7 +46,7 @@ namespace UI.Pages
 			Icon.Path = "Images/logo.png";
 
 			// source: 9,4,TextStack,#TextStack
-			var textstack_0_400_51_0 = new Zebble.Stack();
+			var textStack = new Zebble.Stack();
 
 			// source: 10,5,Title,#Title
 			Title.Id = "Title";
@@ -80,12 +80,12 @@ namespace UI.Pages
 			OpenButton.Text = "Open";
 			OpenButton.On(x => x.Tapped, OpenTapped);
 
-			await textstack_0_400_51_0.AddRange(Title, Subtitle);
-			await TextOverlay.AddRange(Icon, textstack_0_400_51_0);
+			await textStack.AddRange(Title, Subtitle);
+			await TextOverlay.AddRange(Icon, textStack);
 			await ButtonsOverlay.AddRange(CloseButton, OpenButton);
 			// The order here is the vertical order on screen, from the top gap down to the
 			// buttons.
-			await MiddleContainer.AddRange(vGap_0_44_44_0, TextOverlay, Image, Comment, ButtonsOverlay);
+			await MiddleContainer.AddRange(topGap, TextOverlay, Image, Comment, ButtonsOverlay);
 			await Body.Add(MiddleContainer);
 		}
 

@@ -18,7 +18,7 @@ namespace UI
             // center, center into stack, stack into spacer, and finally the row into this view.
             Row __row1 = new Row();
             Light intro = new Light() { Xs = true };
-            ((global::Zebble.TextControl)intro).Text = "Learning on SolveRio is more fun with friends. Try adding your friends to your Friends League.";
+            intro.Text = "Learning on SolveRio is more fun with friends. Try adding your friends to your Friends League.";
             intro.Translate = true;
             intro.Wrap = new global::System.Nullable<bool>(true);
             // The intro text and the button spacer sit side by side in one row; the 7.5 bottom

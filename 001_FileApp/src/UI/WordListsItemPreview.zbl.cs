@@ -34,14 +34,14 @@ namespace UI
                 Zebble.StylesheetPropertyExtensions.Padding(x.Style, 0f, null, null, null, null, null, null);
             };
             HSpacer __hSpacer1 = new HSpacer().Set(__mutator1);
-            SmartFlow<WordListsItemPreview.Item, WordListsItemPreview.ItemView> a =
+            SmartFlow<WordListsItemPreview.Item, WordListsItemPreview.ItemView> flow =
                 new SmartFlow<WordListsItemPreview.Item, WordListsItemPreview.ItemView>
                 {
                     BatchSize = 7,
                     HideExtras = true,
                     DataSource = Items
                 };
-            await __hSpacer1.Add(a);
+            await __hSpacer1.Add(flow);
             await Add(__hSpacer1);
         }
 
@@ -141,7 +141,7 @@ namespace UI
                 BorderedFrame __borderedFrame1 = new BorderedFrame()
                     .On(v => v.Tapped,
                         () => Model.Tap());
-                Icon p = new Icon
+                Icon icon = new Icon
                 {
                     Placeholder = "GeneralTopic"
                 }
@@ -150,7 +150,7 @@ namespace UI
                 {
                     Zebble.StylesheetPropertyExtensions.Width(x.Style, (Zebble.Length.LengthRequest)100.Percent());
                 };
-                Icon __icon1 = p.Set(__mutator1);
+                Icon __icon1 = icon.Set(__mutator1);
                 System.Action<Icon> __mutator2 = x =>
                 {
                     Zebble.StylesheetPropertyExtensions.Height(x.Style, 80);
@@ -164,7 +164,7 @@ namespace UI
                 .Set(x => Zebble.StylesheetPropertyExtensions.Width(x.Style, (Zebble.Length.LengthRequest)100.Percent()));
                 Middle __middle1 =
                     new Middle();
-                Regular a = new Regular
+                Regular label = new Regular
                 {
                     Translate = true,
                     Xs = true,
@@ -173,7 +173,7 @@ namespace UI
                 }
                 .Bind("Text", () => Model.Text)
                 .Bind("TextColor", () => Domain.SolveRioColors.Text2);
-                await __middle1.Add(a);
+                await __middle1.Add(label);
                 await __spacer1.Add(__middle1);
                 await __borderedFrame1.AddRange(new Zebble.View[] { __icon2, __spacer1 });
                 await Add(__borderedFrame1);
