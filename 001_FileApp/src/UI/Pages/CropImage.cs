@@ -102,14 +102,14 @@ namespace UI.Pages
         async Task OnPinching(PinchedEventArgs args)
         {
             // Zooming out never goes below the fitted size, a scale of 1.
-            var targtetScale = (Photo.ScaleX * args.ChangeScale).LimitMin(1);
+            var targetScale = (Photo.ScaleX * args.ChangeScale).LimitMin(1);
 
             // A pinch that would uncover any part of the frame is dropped whole rather than
             // clamped.
-            if (WouldExceedHorizontalFrame(targtetScale, shiftX: 0)) return;
-            if (WouldExceedVerticalFrame(targtetScale, shiftY: 0)) return;
+            if (WouldExceedHorizontalFrame(targetScale, shiftX: 0)) return;
+            if (WouldExceedVerticalFrame(targetScale, shiftY: 0)) return;
 
-            Photo.Scale(targtetScale);
+            Photo.Scale(targetScale);
         }
 
         async Task OnPanned(PannedEventArgs args)

@@ -13,14 +13,13 @@ namespace UI.Pages
         protected override async Task InitializeFromMarkup()
         {
             await base.InitializeFromMarkup();
-            // Each row is an ItemView bound to one Item from Model.Items; the cast lets any
-            // enumerable of Items serve as the source.
+            // Each row is an ItemView bound to one Item from Model.Items.
             var __itemView1 = new Zebble.CollectionView<VM.Pages.EnglishLevel.Item, EnglishLevel.ItemView>
             {
             };
-            __itemView1.Source = (Model.Items as System.Collections.Generic.IEnumerable<VM.Pages.EnglishLevel.Item>);
+            __itemView1.Source = Model.Items;
             // Fixed 90-unit row height for every item, so an item's content must fit within it.
-            __itemView1.ItemSize = (float)90d;
+            __itemView1.ItemSize = 90f;
             var __primaryButton1 = new PrimaryButton
             {
                 Text = "Continue",

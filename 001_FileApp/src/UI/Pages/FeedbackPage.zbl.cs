@@ -164,7 +164,7 @@ namespace UI.Pages
         bool SeemsHappy()
         {
             var message = Message.Text.ToLowerOrEmpty();
-            var handHegativeWords = "not,bad,poor,shit,crap,abysmal,appalling,lousy,useless,pathetic,rotten,inept,terrible,sorry,worthless,hopeless,disgraceful,careless," +
+            var negativeWords = "not,bad,poor,shit,crap,abysmal,appalling,lousy,useless,pathetic,rotten,inept,terrible,sorry,worthless,hopeless,disgraceful,careless," +
                         "ux,ui,faulty,bug,crash,error,unacceptable,deficient,awful,dreadful,basic,worse,worst,hate,dislike,hang,froze,freeze,touch".Split(',');
             var happyWords = "ace,admirable,best,amazing,excited,astonishing,astounding,divine,dreamy,enjoyable,excellent,exceptional,exciting,extraordinary,happy,superior,supreme," +
                         "sweet,terrific,tremendous,unbelievable,wonderful,world,life,perfect,phenomenal,powerful,remarkable,sensational,smashing,spectacular,splendid,startling," +
@@ -172,7 +172,7 @@ namespace UI.Pages
                         "magnificent,marvellous,neat,neatest,top,outstanding,speechless,amazed,awesome,brilliant,scrumptious,super,inspiring,delighted,gorgeous,great,greatest,heavenly," +
                         "highest,incredible,awesome,badass,blowing,breathtaking,brill,champion,competent,cool,coolest,delightful".Split(',');
             // Negative words are checked first, so any negative hit outweighs every happy word.
-            if (handHegativeWords.Any(x => message.Contains(x))) return false;
+            if (negativeWords.Any(x => message.Contains(x))) return false;
             if (happyWords.Any(x => message.Contains(x))) return true;
             return false;
         }

@@ -31,10 +31,10 @@ namespace UI.Pages
 			ReportTypeOptionsList.MultiSelect = true;
 			System.ZebbleExtensions.Set<Zebble.OptionsList<string>>(ReportTypeOptionsList, new System.Action<Zebble.OptionsList<string>>((Zebble.OptionsList<string> x) =>
 			{
-				Zebble.Stylesheet b_ = ((Zebble.View)x).Style;
+				Zebble.Stylesheet style = x.Style;
 				System.Nullable<System.Single> __right1 = new System.Nullable<System.Single>(0f);
 				System.Nullable<System.Single> __bottom1 = new System.Nullable<System.Single>((float)20);
-				Zebble.StylesheetPropertyExtensions.Margin(b_, default(System.Nullable<System.Single>), __bottom1, __right1, default(System.Nullable<System.Single>), default(System.Nullable<System.Single>), default(System.Nullable<System.Single>), default(System.Nullable<System.Single>));						
+				Zebble.StylesheetPropertyExtensions.Margin(style, default(System.Nullable<System.Single>), __bottom1, __right1, default(System.Nullable<System.Single>), default(System.Nullable<System.Single>), default(System.Nullable<System.Single>), default(System.Nullable<System.Single>));						
 			}
 			));
 			Reason.Id = "Reason";
@@ -43,12 +43,12 @@ namespace UI.Pages
 			Reason.KeyboardActionType = Zebble.KeyboardActionType.Done;
 			System.ZebbleExtensions.Set<Zebble.TextInput>(Reason, new System.Action<Zebble.TextInput>((Zebble.TextInput x) =>
 			{
-				Zebble.Stylesheet b_ = ((Zebble.View)x).Style;
+				Zebble.Stylesheet style = x.Style;
 				System.Nullable<System.Single> __top1 = new System.Nullable<System.Single>((float)-10);
 				System.Nullable<System.Single> __bottom2 = new System.Nullable<System.Single>((float)20);
 				System.Nullable<System.Single> __left1 = new System.Nullable<System.Single>(0f);
 				System.Nullable<System.Single> __right2 = new System.Nullable<System.Single>((float)20);
-				Zebble.StylesheetPropertyExtensions.Margin(b_, default(System.Nullable<System.Single>), default(System.Nullable<System.Single>), default(System.Nullable<System.Single>), __top1, __bottom2, __left1, __right2);
+				Zebble.StylesheetPropertyExtensions.Margin(style, default(System.Nullable<System.Single>), default(System.Nullable<System.Single>), default(System.Nullable<System.Single>), __top1, __bottom2, __left1, __right2);
 			}
 			));
 			var __center1 = new Zebble.Center();

@@ -216,9 +216,9 @@ class ScenarioChallenge : BasePage, ITemplate<VM.Pages.ScenarioChallenge>
         {
             UserSession.Current.ScenariosKnowledge.Done(Model.Challenge);
 
-            var z = await Chat.MessageScroller.AddAfter(new Center().Margin(top: 10));
+            var continueCenter = await Chat.MessageScroller.AddAfter(new Center().Margin(top: 10));
 
-            await z.Add(new PrimaryButton
+            await continueCenter.Add(new PrimaryButton
             {
                 Text = "Continue"
             }.On(x => x.Tapped,  _ => VM.Pages.Scenarios.Launch(PageTransition.SlideBack)));

@@ -27,7 +27,7 @@ namespace UI.Pages
             ContinueButton.Translate();
         }
 
-        public void SelectActiveLanguages()
+        public void SelectActiveCountry()
         {
             CountryListView.Descendents<CountryRow>().Do(x => x.SelectActive(SelectedCountry));
         }
@@ -58,13 +58,13 @@ namespace UI.Pages
         {
             public void RowTapped()
             {
-                var Country = Item.Value;
+                var country = Item.Value;
                 var parent = FindParent<SelectCountryPopup>();
 
-                if (parent == null || Country == null) return;
+                if (parent == null || country == null) return;
 
-                SelectedCountry = Country;
-                parent.SelectActiveLanguages();
+                SelectedCountry = country;
+                parent.SelectActiveCountry();
             }
 
             public void SelectActive(Country selected)

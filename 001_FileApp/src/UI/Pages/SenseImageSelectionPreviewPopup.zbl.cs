@@ -43,14 +43,14 @@ namespace UI.Pages
             PreviewType = Nav.Param<PreviewTypes>("PreviewType");
             if (PreviewType == PreviewTypes.Video)
             {
-                var vidoPlayer = new VideoPlayer { Loop = true, AutoPlay = true }.Height(200)
+                var videoPlayer = new VideoPlayer { Loop = true, AutoPlay = true }.Height(200)
                     .Background(Color.Parse("#aaa"));
 
-                await Content.Add(vidoPlayer);
+                await Content.Add(videoPlayer);
 
                 // The video path is only set once the popup is shown, so playback does not start
                 // while the popup is off screen.
-                await this.WhenShown(() => vidoPlayer.Path = Nav.Param<string>("Url"));
+                await this.WhenShown(() => videoPlayer.Path = Nav.Param<string>("Url"));
             }
             else if (PreviewType == PreviewTypes.Image)
             {

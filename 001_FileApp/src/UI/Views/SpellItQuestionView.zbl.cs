@@ -106,23 +106,23 @@ public class SpellItQuestionView : GameQuestionView
 
         // One slot per character of the answer text, so LetterIndex and the Ok button both measure
         // against this same length.
-        var requried = Answer.Text.Length;
+        var required = Answer.Text.Length;
 
         // Slot views are hidden rather than removed, so a shorter word leaves its extra slots in
         // the row for reuse by a later, longer word.
-        var redundant = existingLetters.Skip(requried).ToArray();
+        var redundant = existingLetters.Skip(required).ToArray();
 
         foreach (var item in redundant)
             await item.IgnoredAsync(true);
 
         // Reused slots are cleared and shown again, since a previous question may have filled or
         // hidden them.
-        foreach (var item in existingLetters.Take(requried))
+        foreach (var item in existingLetters.Take(required))
             await item.Text("").IgnoredAsync(false);
 
         // New slots go before PushLeft so they stay between the two spacer canvases and keep the
         // row centred.
-        for (var i = 0; i < requried - existingLetters.Length; i++)
+        for (var i = 0; i < required - existingLetters.Length; i++)
             await PushLeft.AddBefore(new TextView { CssClass = "txt-useranswer-letter" });
     }
 
