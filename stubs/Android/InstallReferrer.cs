@@ -1,5 +1,5 @@
-// Stand-in for the Play Install Referrer library, under both namespaces the app uses: there is no
-// Play Store here, so a connection always finishes as "service unavailable".
+// Stand-in for the Play Install Referrer library: there is no Play Store here, so a connection
+// always finishes as "service unavailable".
 using Android.Content;
 
 namespace Com.Android.Installreferrer.Api
@@ -48,20 +48,5 @@ namespace Com.Android.Installreferrer.Api
         public long InstallBeginTimestampSeconds { get; init; }
         public bool GooglePlayInstantParam { get; init; }
         public string InstallVersion { get; init; }
-    }
-}
-
-namespace Xamarin.Android.InstallReferrer.Api
-{
-    public interface IInstallReferrerStateListener : Com.Android.Installreferrer.Api.IInstallReferrerStateListener { }
-
-    public class InstallReferrerClient : Com.Android.Installreferrer.Api.InstallReferrerClient
-    {
-        public static new Builder NewBuilder(Context context) => new();
-
-        public new class Builder : Java.Lang.Object
-        {
-            public InstallReferrerClient Build() => new();
-        }
     }
 }

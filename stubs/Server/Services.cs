@@ -270,7 +270,7 @@ class Services(Content content, string stateFile = null)
             var sense = Get(message, "SenseId");
             if (Get(message, "KeyNote") is string note)
             {
-                var list = notes.GetOrAdd((int?)Number(Get(message, "WordId")) ?? content.WordOfSense(sense) ?? 0).GetOrAdd(sense);
+                var list = notes.GetOrAdd(Number(Get(message, "WordId")) ?? content.WordOfSense(sense) ?? 0).GetOrAdd(sense);
                 var operation = Get(message, "Operation");
                 if (operation is "0" or "Addition") list.Add(note);
                 else if (operation is "1" or "Modification") list[Math.Max(0, list.IndexOf(note))] = Get(message, "UpdatedNote");

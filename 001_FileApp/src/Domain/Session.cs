@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Xamarin.Android.InstallReferrer.Api;
+using Com.Android.Installreferrer.Api;
 using Android.OS;
 using Android.Runtime;
 using Firebase.Analytics;

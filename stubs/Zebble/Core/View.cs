@@ -25,8 +25,8 @@ namespace Zebble
             {
                 if (root != null) return root;
                 var result = new Canvas { Id = "Root" };
-                result.Width.Set(400);
-                result.Height.Set(800);
+                result.Width.Set(Device.Screen.Width);
+                result.Height.Set(Device.Screen.Height);
                 result.IsInitialized = result.isRendered = result.IsShown = true;
                 return root = result;
             }
