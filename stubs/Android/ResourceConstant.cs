@@ -1,4 +1,4 @@
-// Stand-in for the resource ids that the Android build generates from 001_FileApp/Resources
+// Stand-in for the resource ids that the Android build generates from FileApp/Resources
 // (the ids below are those aapt gave these resources).
 namespace _Microsoft.Android.Resource.Designer
 {
