@@ -28,9 +28,12 @@ namespace Domain
             var result = new StringBuilder();
             var first = true;
 
-            // Snapshotting with ToArray lets the loop finish even if another thread adds a
-            // learning meanwhile.
-            foreach (var learning in Values.ExceptNull().Where(x => x.EverLearnt()).ToArray())
+            // The snapshot is taken under the lock that adds take (LearningExtensions), so a
+            // learning added by another thread meanwhile cannot break the enumeration.
+            Learning[] learnings;
+            lock (this) learnings = Values.ExceptNull().Where(x => x.EverLearnt()).ToArray();
+
+            foreach (var learning in learnings)
             {
                 if (first) first = false;
                 else result.Append(',');

@@ -20,7 +20,7 @@ namespace Domain
         }
 
         /// <summary>
-        /// The ids are kept for every later batch until they are replaced.
+        /// The ids are used by the next batch that loads its words, then cleared.
         /// </summary>
         internal static void OnNextUse(int[] wordIds) => PreSelectedWordIds = wordIds;
 
@@ -70,6 +70,7 @@ namespace Domain
         {
             var result = await Range.GetPendingWordsBatch();
             var selected = PreSelectedWordIds.Select(Domain.Words.ById).ExceptNull().ToArray();
+            PreSelectedWordIds = new int[0];
             if (selected.Any())
             {
                 // The preselected words replace the same number of words at the front of the batch

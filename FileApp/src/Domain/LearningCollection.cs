@@ -18,7 +18,7 @@ namespace Domain
                   .Distinct(x => x.WordId).ToDictionary(x => x.WordId, x => x));
         }
 
-        public string Serialize() => this.ToArray().Select(x => x.Value.Serialize()).ToString(",");
+        public string Serialize() { lock (this) return this.ToArray().Select(x => x.Value.Serialize()).ToString(","); }
 
         public Learning[] Active()
         {

@@ -85,7 +85,7 @@ namespace Domain
             // Upload the latest data before logout.
             try
             {
-                await UserFile.Upload(doOnlyIfSocialUser: false);
+                await UserFile.Upload(automatic: false);
             }
             catch (Exception ex)
             {
@@ -117,7 +117,7 @@ namespace Domain
                 // A failed delete of an old file is ignored so the reset still reaches the upload.
                 try { await oldFile.DeleteAsync(); } catch { }
             }
-            await UserFile.Upload(doOnlyIfSocialUser: false);
+            await UserFile.Upload(automatic: false);
         }
 
         /// <summary>
