@@ -21,7 +21,7 @@ namespace Zebble
         public float ProgressValue { get; set; }
 
         /// <summary>
-        /// Nothing in the shown native drawer listens to this event.
+        /// The native drawer repaints the circle when this event is raised.
         /// </summary>
         public void Redraw() => OnRedraw.Raise();
     }

@@ -20,6 +20,7 @@ namespace Zebble
         public NativeProgressDrawer(ProgressDrawer view) : base(UIRuntime.CurrentActivity)
         {
             View = view;
+            View.OnRedraw.HandleActionOn(Thread.UI, () => Invalidate());
         }
 
         protected override void OnPaintSurface(SKPaintSurfaceEventArgs e)

@@ -34,9 +34,9 @@ namespace UI.Tests
             Tap("Add");
 
             Expect("Matching result");
-            // The capital letter at "we" differs from the positive message, and the expected text
-            // must match the screen exactly.
-            Expect("Your list contains 1 unique words. we could match 0 in our database.");
+            // The expected text must match the screen exactly, with the capital "We" of the
+            // positive message.
+            Expect("Your list contains 1 unique words. We could match 0 in our database.");
             Tap("OK");
 
             // Positive test
