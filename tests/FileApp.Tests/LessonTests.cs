@@ -34,4 +34,17 @@ public class LessonTests
         Assert.True(Phone.Shows(answers, "ContextAnswers"), answers);
         Assert.Contains("BigTitle \"A glass of water, please.\"", answers);
     }
+
+    [Fact]
+    public void The_arrange_card_shows_its_question_mark_slot_after_the_word_slots()
+    {
+        using var phone = AccountTests.AtHome("lesson.slots@example.com", out _);
+        phone.Do("tap Beginner-friendly lessons, step by step.");
+        phone.Do("tap Café");
+        phone.Do("tap Start");
+        phone.Do("tap speaker-square");
+        var slots = System.Text.RegularExpressions.Regex.Matches(phone.Do("tap Continue"), "Placeholder.*").Select(x => x.Value).ToArray();
+        Assert.Equal(7, slots.Length);
+        Assert.Equal("Placeholder \"?\"", slots.Last());
+    }
 }

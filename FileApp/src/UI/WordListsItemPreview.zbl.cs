@@ -11,8 +11,9 @@ namespace UI
     internal class WordListsItemPreview : Zebble.Stack
     {
         /// <summary>
-        /// Shared by every ItemView instance; its value decides which tiles get right padding, so
-        /// it keeps counting across refreshes and across previews.
+        /// Shared by every ItemView instance; its value decides which tiles get right padding. It
+        /// is reset when a preview builds its flow, so each preview counts its own tiles from the
+        /// first, and a refresh counts on from the tiles the flow already holds.
         /// </summary>
         static int count = 1;
 
@@ -34,6 +35,7 @@ namespace UI
                 Zebble.StylesheetPropertyExtensions.Padding(x.Style, 0f, null, null, null, null, null, null);
             };
             HSpacer __hSpacer1 = new HSpacer().Set(__mutator1);
+            count = 1;
             SmartFlow<WordListsItemPreview.Item, WordListsItemPreview.ItemView> flow =
                 new SmartFlow<WordListsItemPreview.Item, WordListsItemPreview.ItemView>
                 {

@@ -82,7 +82,6 @@ namespace UI.Modules
             Parts = GetTokens().Select(x => new DraggableWord(x).Absolute()).ToArray();
 
             await CreatePlaceholders();
-            await TargetContainer.AddRange(Placeholders);
 
             foreach (var part in Parts.Randomize())
             {

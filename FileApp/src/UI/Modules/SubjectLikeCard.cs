@@ -122,8 +122,7 @@ internal class SubjectLikeCard : Canvas
 
     Task OnItemTapped(TouchEventArgs arg)
     {
-        // The like state is toggled before navigation on every tap of the card.
-        OnLiked();
+        // A tap of the card only opens the topic; the like state is toggled from the like icon.
         return SubjectExtensions.Launch(Subject);
     }
 
@@ -138,8 +137,9 @@ internal class SubjectLikeCard : Canvas
         await Container.AddRange([ImageView, Titles, LikeIcon]);
         await AddRange(Container);
 
-        // The tap handler is attached once here, so rebuilding data does not add handlers.
+        // The tap handlers are attached once here, so rebuilding data does not add handlers.
         this.On(x => x.Tapped, OnItemTapped);
+        LikeIcon.On(x => x.Tapped, OnLiked);
     }
 
     async Task ConfigureProgress(bool loadOnly)

@@ -265,7 +265,7 @@ namespace UI.Modules
                 // known. Any other value runs LookUpTapped 100ms after the popup has returned.
                 if (result == -1) return;
                 if (result == 1) await RememberTapped();
-                else await Task.Delay(100).ContinueWith(v => LookUpTapped());
+                else { await Task.Delay(100); await LookUpTapped(); }
             }
 
             await ShowCompletedReviewIfNeeded();

@@ -32,8 +32,8 @@ namespace UI.Pages
             await base.OnInitializing();
             await MediaContainer.Add(QuestionImage.Height(Length.AutoStrategy.Content));
             // CountDown is reached through SmartEyesQuestionView itself, not through this page's
-            // question view instance.
-            SmartEyesQuestionView.CountDown.Handle(x => ScoreStars.UpdateScore(x));
+            // question view instance; the handler is removed in Dispose.
+            SmartEyesQuestionView.CountDown.Handle(ScoreStars.UpdateScore);
             await Body.Add(ScoreText);
         }
 
@@ -46,6 +46,12 @@ namespace UI.Pages
 
             await QuestionsWrapper.AddBefore(ScoreStars);
             QuestionsWrapper.Height(130);
+        }
+
+        public override void Dispose()
+        {
+            SmartEyesQuestionView.CountDown.RemoveHandler(ScoreStars.UpdateScore);
+            base.Dispose();
         }
 
         protected override bool SupportsPronounciation => false;
