@@ -122,4 +122,16 @@ public class SocialTests
         Assert.Contains("[phone] OpenBrowser https://instagram.com/", phone.AllOutput);
         Assert.DoesNotContain("Open Instagram", phone.Do(Link + "continue"));
     }
+
+    [Fact]
+    public void A_reminder_set_to_12_30_AM_is_kept_at_half_past_midnight()
+    {
+        using var phone = AccountTests.AtHome("midnight.reader@example.com", out _);
+
+        phone.Do(Link + "settings");
+        phone.Do("tap Reminders");
+        phone.Do("tap In bed?");
+        foreach (var cell in new[] { "12", "30", "AM", "OK" }) phone.Do("tap " + cell);
+        Assert.Contains("Value \"00:30", phone.Do("tap Continue"));
+    }
 }

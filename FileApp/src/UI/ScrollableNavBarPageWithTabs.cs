@@ -9,11 +9,6 @@ namespace UI
     internal abstract class ScrollableNavBarPageWithTabs : ScrollableNavBarPage
     {
         public readonly Modules.BottomTabs Tabs = new();
-        /// <summary>
-        /// This field hides the inherited Drawer, so the base layout adds one drawer and this class
-        /// adds another.
-        /// </summary>
-        public readonly Modules.MainDrawer Drawer = new();
 
         /// <summary>
         /// Bottom inset is removed because the tabs occupy the bottom edge.
@@ -23,8 +18,8 @@ namespace UI
         protected override async Task AddViews()
         {
             await base.AddViews();
+            // The drawer is added by the base layout.
             await SafeArea.Add(Tabs);
-            await Add(Drawer);
         }
     }
 }

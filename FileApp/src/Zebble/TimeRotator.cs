@@ -62,9 +62,9 @@ namespace Zebble
         {
             var time = Value;
             var hour = time.Hours;
-            // Midnight stays 0, which is not in the 1..12 list, so no hour is pre-selected for
-            // 00:xx.
+            // Midnight's hour 0 shows as 12 (AM), as 1..12 are the hours listed.
             if (hour > 12) hour -= 12;
+            if (hour == 0) hour = 12;
             Hours.PreSelect(x => x.Value == hour);
             Minutes.PreSelect(x => x.Value == time.Minutes);
             AmPm.PreSelect(x => x.Value == (time.TotalHours >= 12 ? PM : AM));
@@ -77,10 +77,11 @@ namespace Zebble
             var minute = Minutes.SelectedItem?.Value;
             if (minute == null) return;
 
-            // Under PM, 1..11 become 13..23 and 12 stays 12; under AM, 12 is kept as 12, i.e. noon
-            // rather than midnight.
+            // Under PM, 1..11 become 13..23 and 12 stays 12; under AM, 12 becomes 0, i.e. midnight.
             if (AmPm.SelectedItem?.Value == PM && hour < 12)
                 hour += 12;
+            else if (AmPm.SelectedItem?.Value != PM && hour == 12)
+                hour = 0;
 
             // Without a selected hour and minute, ConfirmTime returns early and the previous Value
             // is kept.

@@ -75,30 +75,29 @@ namespace UI.Pages
             });
         }
 
-        Task Continue()
+        async Task Continue()
         {
-            if (TappingInProccess) return Task.CompletedTask;
+            if (TappingInProccess) return;
 
             if (SelectedLanguage == null)
-                return Alert.Toast("Select your native language first.");
+            {
+                await Alert.Toast("Select your native language first.");
+                return;
+            }
 
-            // The flag is cleared in finally as soon as the task is returned, not when it
-            // completes.
+            // The flag is cleared in finally once the selection's work has completed.
             TappingInProccess = true;
 
             try
             {
                 if (DoSelectUserLanguage)
-                    return SelectUserLanguage();
-
-                if (Then != null) return Then(SelectedLanguage);
+                    await SelectUserLanguage();
+                else if (Then != null) await Then(SelectedLanguage);
             }
             finally
             {
                 TappingInProccess = false;
             }
-
-            return Task.CompletedTask;
         }
 
         async Task SelectUserLanguage()

@@ -22,11 +22,10 @@ namespace VM.Pages
 
         public static Task TryLaunch()
         {
-            // Once the popup has been answered, later launches grant all four flags, whatever was
-            // chosen before.
+            // Once the popup has been answered, later launches keep what was chosen then, which
+            // Firebase keeps from that SetConsent.
             if (User.FirebaseAnalyticsConsentShown)
             {
-                Analytics.UpdateConsent(true, true, true, true);
                 return Task.CompletedTask;
             }
 

@@ -58,17 +58,16 @@ namespace VM.Pages
 		public async Task Select(Language selected)
 		{
 			Selected.Set(selected);
-			// SetResult throws if the task has already completed. A second tap before the popup
-			// hides would hit this.
-			CompletionSource.SetResult(Selected);
+			// A second tap before the popup hides finds the task completed and is ignored.
+			if (!CompletionSource.TrySetResult(Selected)) return;
 			await ViewModel.HidePopUp();
 		}
 
 		public async Task TapClose()
 		{
 			// Closing still completes the task, using the current selection, which is the one
-			// passed to Launch unless the user changed it.
-			CompletionSource.SetResult(Selected);
+			// passed to Launch unless the user changed it. A tap after a selection is ignored.
+			if (!CompletionSource.TrySetResult(Selected)) return;
 			await ViewModel.HidePopUp();
 		}
 	}
